@@ -1,0 +1,7 @@
+using UnityEngine;
+
+/// <summary>
+/// Adds nothing to Slime_Class.
+/// </summary>
+public class Slime_People_Cntr : Slime_Class {
+}
