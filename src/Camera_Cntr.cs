@@ -1,7 +1,6 @@
-using UnityEngine;using UnityEngine.Analytics;using System;
+using UnityEngine;using System;
 using System.Collections;
 using System.Collections.Generic;
-using DarkTonic.MasterAudio;
 using DG.Tweening;
 using CodeStage.AntiCheat.ObscuredTypes;
 

@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using Prime31.TransitionKit;
 using DG.Tweening;
 using CodeStage.AntiCheat.ObscuredTypes;
 

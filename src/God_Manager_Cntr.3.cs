@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections;
 using UnityEngine.UI;
 using CodeStage.AntiCheat.ObscuredTypes;
-using DarkTonic.MasterAudio;
 
 public partial class God_Manager_Cntr : MonoBehaviour {
 

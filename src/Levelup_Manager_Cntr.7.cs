@@ -1,36 +1,14 @@
 using UnityEngine;
 using UnityEngine.UI;
 using CodeStage.AntiCheat.ObscuredTypes;
-using SWS;
 
 /// <summary>
 /// Drives the upgrade screen: tracks the chosen hero class and stat, writes the cost texts and
 /// fills and places the confirmation popup. Every lookup goes through scene object names and tags,
 /// so renaming any of them breaks it silently at run time.
 /// </summary>
-public class Levelup_Manager_Cntr : MonoBehaviour
+public partial class Levelup_Manager_Cntr : MonoBehaviour
 {
-	/// <summary>
-	/// Last computed medal cost for the selected class and stat; only getPrice writes it.
-	/// </summary>
-	int Price_Medal;
-	GameObject Levelup_Confirm_Window;
-	Text Text_Selected_Upgrade;
-    Lang_Manager LC;
-    /// <summary>
-    /// Never assigned here, so the star cost always shows its default of 0.
-    /// </summary>
-    int Price_Star;
-
-    /// <summary>
-    /// Class key used both in the "Detail_" object name and as the prefix of the saved level key.
-    /// </summary>
-    string Selected_Class;
-    /// <summary>
-    /// Stat key; must match a child object name under the class detail panel and a case in
-    /// ShowSelectedUpgradeName.
-    /// </summary>
-    string Slelected_Stat;
 
     /// <summary>
     /// Writes the medal and star cost texts for the current class and stat. Both are reset to "0"

@@ -5,34 +5,9 @@ using DG.Tweening;
 using CodeStage.AntiCheat.ObscuredTypes;
 
 /*스테이지 내부 매니저*/
-public class Stage_Cntr : MonoBehaviour
+public partial class Stage_Cntr : MonoBehaviour
 {
 
-    /// <summary>
-    /// This is hidden in the Inspector, so it has to be assigned from code before NextWave runs.
-    /// </summary>
-    [HideInInspector]public GameObject Wave_Manager;
-    GameObject UI;
-    private Text Text_Combo_Count;
-    /// <summary>
-    /// Combo_Count is the running streak. MaxCombo is the best streak that has ended through
-    /// ResetComboCount, not the best so far including the current one.
-    /// </summary>
-    private int Combo_Count = 0, MaxCombo = 0;
-    private int ComboTime = 0;
-    private Text Text_Combo_Class;
-    private Lang_Manager LC;
-    /// <summary>
-    /// This holds the last grade given. It is only overwritten when a grade band matches, so it can
-    /// carry over between streaks.
-    /// </summary>
-    private string Combo_Class;
-
-    /// <summary>
-    /// GodChat reads -1 as the title screen. Other values pick the enemy's lines when the selected
-    /// character is 0.
-    /// </summary>
-    [HideInInspector] public int Enemy_God_No;
 
     /*대화들*/
     public ArrayList GodChat ()

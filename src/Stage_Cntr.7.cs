@@ -6,31 +6,6 @@ using UnityEngine.UI;
 
 public partial class Stage_Cntr : MonoBehaviour {
 
-	Item_Manager_Cntr ITEM_MANAGER_C;
-
-	[HideInInspector]
-	public GameObject Party_Manager;
-	[HideInInspector]
-	public GameObject GPGS;
-	GameObject UI;
-
-	public Sprite Sprite_God_45;
-	public Sprite Sprite_God_46;
-
-	GameObject Mission_Completed;
-	GameObject Result_Rank;
-
-	public string Duo_Slot_First_Top;
-	public string Duo_Slot_First_Bottom;
-
-	[HideInInspector]
-	public ArrayList Selected_Slimes;
-
-	[HideInInspector]
-	public int Enemy_God_No;
-
-	Hashtable HT_God_Sprite;
-	Hashtable HT_Slime_Sprite;
 
 	void StageResultView(string ResultType){
 		// Achievements are checked before any rewards below are written to prefs, so rewards from

@@ -1,0 +1,98 @@
+// Stand-in for Unity's MonoBehaviour: coroutines, Invoke and the yield instructions the scripts use.
+// The frame loop that drives them is Engine.cs. Not Unity.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Reflection;
+
+namespace UnityEngine
+{
+    public class YieldInstruction { }
+    public sealed class WaitForSeconds : YieldInstruction { internal float seconds; public WaitForSeconds(float seconds) { this.seconds = seconds; } }
+    public sealed class WaitForEndOfFrame : YieldInstruction { }
+    public sealed class WaitForFixedUpdate : YieldInstruction { }
+    public class WaitForSecondsRealtime : CustomYieldInstruction
+    {
+        readonly float until;
+        public WaitForSecondsRealtime(float time) { until = Time.unscaledTime + time; }
+        public override bool keepWaiting { get { return Time.unscaledTime < until; } }
+    }
+    public abstract class CustomYieldInstruction : IEnumerator
+    {
+        public abstract bool keepWaiting { get; }
+        public object Current { get { return null; } }
+        public bool MoveNext() { return keepWaiting; }
+        public void Reset() { }
+    }
+    public class WaitUntil : CustomYieldInstruction
+    {
+        readonly Func<bool> predicate;
+        public WaitUntil(Func<bool> predicate) { this.predicate = predicate; }
+        public override bool keepWaiting { get { return !predicate(); } }
+    }
+    public class WaitWhile : CustomYieldInstruction
+    {
+        readonly Func<bool> predicate;
+        public WaitWhile(Func<bool> predicate) { this.predicate = predicate; }
+        public override bool keepWaiting { get { return predicate(); } }
+    }
+
+    public class AsyncOperation : YieldInstruction
+    {
+        internal bool done;
+        public bool allowSceneActivation = true;
+        public bool isDone { get { return done; } }
+        public float progress { get { return done ? 1f : (allowSceneActivation ? 0.5f : 0.9f); } }
+        public int priority;
+    }
+
+    public sealed class Coroutine : YieldInstruction
+    {
+        internal readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
+        internal MonoBehaviour owner;
+        internal string methodName;
+        internal bool finished;
+        internal float waitUntil = -1f;
+        internal bool waitEndOfFrame;
+        internal Coroutine waitFor;
+        internal AsyncOperation waitOp;
+        internal IEnumerator routine;
+        internal int stepFrame;
+    }
+
+    public class MonoBehaviour : Behaviour
+    {
+        internal readonly List<Coroutine> coroutines = new List<Coroutine>();
+        internal readonly List<Engine.PendingInvoke> invokes = new List<Engine.PendingInvoke>();
+        public bool useGUILayout = true;
+
+        public static void print(object message) { Debug.Log(message); }
+
+        public Coroutine StartCoroutine(IEnumerator routine) { return Engine.StartCoroutine(this, routine, null); }
+        public Coroutine StartCoroutine(string methodName) { return StartCoroutine(methodName, null); }
+        public Coroutine StartCoroutine(string methodName, object value)
+        {
+            MethodInfo m = Messages.Fit(GetType(), methodName, value, out bool pass);
+            if (m == null) { Debug.LogError("Coroutine '" + methodName + "' couldn't be started!"); return null; }
+            var e = Engine.Call(this, m, pass ? new[] { value } : null) as IEnumerator;
+            return e == null ? null : Engine.StartCoroutine(this, e, methodName);
+        }
+        public void StopCoroutine(string methodName)
+        {
+            foreach (Coroutine c in coroutines.ToArray()) if (c.methodName == methodName) Engine.Stop(c);
+        }
+        public void StopCoroutine(IEnumerator routine)
+        {
+            foreach (Coroutine c in coroutines.ToArray()) if (c.routine == routine) Engine.Stop(c);
+        }
+        public void StopCoroutine(Coroutine routine) { if (routine != null) Engine.Stop(routine); }
+        public void StopAllCoroutines() { foreach (Coroutine c in coroutines.ToArray()) Engine.Stop(c); }
+
+        public void Invoke(string methodName, float time) { invokes.Add(new Engine.PendingInvoke(methodName, Time.time + time, -1f)); Engine.Track(this); }
+        public void InvokeRepeating(string methodName, float time, float repeatRate) { invokes.Add(new Engine.PendingInvoke(methodName, Time.time + time, repeatRate)); Engine.Track(this); }
+        public void CancelInvoke() { invokes.Clear(); }
+        public void CancelInvoke(string methodName) { invokes.RemoveAll(i => i.method == methodName); }
+        public bool IsInvoking() { return invokes.Count > 0; }
+        public bool IsInvoking(string methodName) { return invokes.Exists(i => i.method == methodName); }
+    }
+}
