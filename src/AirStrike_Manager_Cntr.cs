@@ -645,7 +645,7 @@ public class AirStrike_Manager_Cntr : MonoBehaviour {
 
 			for (int i = 0; i < Enemys.Length; i++) 
 			{
-				Enemys[i].SendMessage("Hurt", ObscuredPrefs.GetInt("Level")*2);
+				Enemys[i].SendMessage("Hurt", ObscuredPrefs.GetInt("Level")*2f);
 			}
 
 			yield return new WaitForSeconds (0.1f);
@@ -941,7 +941,7 @@ public class AirStrike_Manager_Cntr : MonoBehaviour {
 
 					if (hit.transform.gameObject.tag.Equals ("Enemy_Shield")) {
 						hit.transform.gameObject.SendMessage ("Defend_Enemy_Bullet");
-						hit.transform.gameObject.transform.SendMessage ("Hurt", ObscuredPrefs.GetInt ("Level"));
+						hit.transform.gameObject.transform.SendMessage ("Hurt", ObscuredPrefs.GetInt ("Level") * 1f);
 
 						arr.Clear ();
 						arr.Add ("Ani_DefenceByShield");

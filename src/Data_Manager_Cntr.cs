@@ -1677,10 +1677,8 @@ public class Data_Manager_Cntr : MonoBehaviour {
 			ObscuredPrefs.SetInt ("Wizard_MAGIC_SPEED_Level", MaxLevelUp);
 		}
 
-		// The default is written through SetInt. A read of this key as a float may not find the
-		// value.
 		if (!ObscuredPrefs.HasKey ("Audio_Volume")) {
-			ObscuredPrefs.SetInt ("Audio_Volume", 1);
+			ObscuredPrefs.SetFloat ("Audio_Volume", 1.0f);
 		}
 
 		// GetInt returns 0 for a missing key. From here on, "equals 0" means "never set or stored

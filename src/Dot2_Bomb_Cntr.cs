@@ -10,6 +10,9 @@ public class Dot2_Bomb_Cntr : MonoBehaviour {
 	GameObject Sound_Manager;
 
 	[HideInInspector] public float Damage;
+	// The hunter's names; Dot_Bomb_Cntr (the ninja's bomb) overrides them.
+	protected virtual string Explo_Name { get { return "Ani_Dot2_Explo"; } }
+	protected virtual void AddStageDamage (float Damage) { Data_Manager_Cntr.StageDamage_Hunter += Damage; }
 
  	Hashtable HT = new Hashtable() ;
 	ArrayList arr = new ArrayList();
@@ -24,7 +27,7 @@ public class Dot2_Bomb_Cntr : MonoBehaviour {
 
 	public void Explosion (){
 		arr.Clear ();
-		arr.Add ("Ani_Dot2_Explo");
+		arr.Add (Explo_Name);
 		arr.Add (transform.position+new Vector3(0,0,0));
 		// Effect size follows the bomb's own scale times its parent's, so bombs on larger enemies
 		// explode larger.
@@ -53,7 +56,7 @@ public class Dot2_Bomb_Cntr : MonoBehaviour {
 			// Turns physics back on for the enemy the bomb is stuck to.
 			transform.parent.gameObject.GetComponent<Rigidbody2D> ().isKinematic = false;
 			if (name.IndexOf ("NPC") == -1) {
-				Data_Manager_Cntr.StageDamage_Hunter += Damage*2;
+				AddStageDamage (Damage*2);
 				transform.parent.SendMessage ("Hurt", Damage*2);
 			} else {
 				transform.parent.SendMessage ("HurtWithoutCombo", Damage);

@@ -12,6 +12,10 @@ public class Dot2_Bullet_Cntr : MonoBehaviour {
 	SpriteRenderer SpriteRen;
 
 	[HideInInspector] public float MissileDamage;
+	// The hunter's names; Dot_Bullet_Cntr (the ninja's dot) overrides them.
+	protected virtual string Player_Name { get { return "SlimeMissile_Dot2"; } }
+	protected virtual string Sprite_Type { get { return "Dot2BulletSprite"; } }
+	protected virtual void AddStageDamage (float Damage) { Data_Manager_Cntr.StageDamage_Hunter += Damage; }
 
 	public AudioSource Sound;
 	Rigidbody2D Rigid;
@@ -50,8 +54,8 @@ public class Dot2_Bullet_Cntr : MonoBehaviour {
 
 			// Only the player's bullet counts toward stage damage and combos. Any other name hurts
 			// without a combo.
-			if (name.Equals("SlimeMissile_Dot2")) {
-				Data_Manager_Cntr.StageDamage_Hunter += MissileDamage;
+			if (name.Equals(Player_Name)) {
+				AddStageDamage (MissileDamage);
 				coll.gameObject.SendMessage ("Hurt", MissileDamage);
 			} else {
 				coll.gameObject.SendMessage ("HurtWithoutCombo", MissileDamage);
@@ -60,7 +64,7 @@ public class Dot2_Bullet_Cntr : MonoBehaviour {
 			// Stops the spin so the planted sprite keeps the rotation the bullet had on impact.
 			DOTween.Pause (transform);
 			arr.Clear ();
-			arr.Add ("Dot2BulletSprite");
+			arr.Add (Sprite_Type);
 			arr.Add (transform.position);
 			// Scale is divided by the target's scale, presumably because the planted sprite is
 			// attached under the target, so it keeps its world size. Each entry is read by
@@ -89,7 +93,7 @@ public class Dot2_Bullet_Cntr : MonoBehaviour {
 
 			DOTween.Pause (transform);
 			arr.Clear ();
-			arr.Add ("Dot2BulletSprite");
+			arr.Add (Sprite_Type);
 			arr.Add (transform.position);
 			arr.Add (new Vector3(transform.localScale.x / coll.transform.localScale.x, transform.localScale.x / coll.transform.localScale.x, 0));
 			arr.Add (transform.eulerAngles);

@@ -413,7 +413,7 @@ public class GunSworder_Cntr : Slime_Class
         // 무기 그레이드 정보 가져옴
         int SlimeWeaponGrade = ObscuredPrefs.GetInt(SlimeName + "_Item_1");
         First_Damage = Common.WeaponDamageCheck(SlimeName, SlimeWeaponGrade,
-                   ObscuredPrefs.GetInt(SlimeName + "_Item_1_" + SlimeWeaponGrade.ToString() + "_Enhance")) + 1f;
+                   ObscuredPrefs.GetInt(SlimeName + "_Item_1_" + SlimeWeaponGrade.ToString() + "_Enhance")) + 1;
         // This sets Damage outright rather than adding to it, so any earlier damage bonus is lost
         // if this runs after it.
         GUNSWORDC.Damage = First_Damage * Number;

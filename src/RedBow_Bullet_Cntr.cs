@@ -20,6 +20,9 @@ public class RedBow_Bullet_Cntr : MonoBehaviour
 	private SpriteRenderer SpriteRen;
 
 	[HideInInspector] public float MissileDamage;
+	// The red bow's names; Bow_Bullet_Cntr (the archer's arrow) overrides them.
+	protected virtual string Player_Name { get { return "SlimeMissile_RedBow"; } }
+	protected virtual void AddStageDamage (float Damage) { Data_Manager_Cntr.StageDamage_RedArcher += Damage; }
 
 	void Awake()
 	{
@@ -57,9 +60,9 @@ public class RedBow_Bullet_Cntr : MonoBehaviour
 			Sound_Manager.SendMessage ("CallClip", arr);
 			// Only the plain red bow arrow adds to stage damage; the strike variant hurts without
 			// logging. Any other name hurts without combo.
-			if (name.Equals ("SlimeMissile_RedBow") || name.Equals ("SlimeMissile_RedBow_Strike")) {
-				if (name.Equals ("SlimeMissile_RedBow")) {
-					Data_Manager_Cntr.StageDamage_RedArcher += MissileDamage;
+			if (name.Equals (Player_Name) || name.Equals (Player_Name + "_Strike")) {
+				if (name.Equals (Player_Name)) {
+					AddStageDamage (MissileDamage);
 				}
 				coll.gameObject.SendMessage ("Hurt", MissileDamage);
 			} else {

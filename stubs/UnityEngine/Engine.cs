@@ -303,16 +303,20 @@ namespace UnityEngine
         }
 
         // ---------- scenes ----------
-        internal static AsyncOperation RequestScene(string name)
+        // A synchronous load switches at the end of this frame; an asynchronous one takes LoadFrames.
+        internal const int LoadFrames = 15;
+        internal static AsyncOperation RequestScene(string name, bool async = false)
         {
             pendingScene = name;
-            pendingOp = new AsyncOperation();
+            pendingOp = new AsyncOperation { framesLeft = async ? LoadFrames : 0 };
             return pendingOp;
         }
 
         static void SwitchScene()
         {
-            if (pendingScene == null || !pendingOp.allowSceneActivation) return;
+            if (pendingScene == null) return;
+            if (pendingOp.framesLeft > 0) pendingOp.framesLeft--;
+            if (pendingOp.framesLeft > 0 || !pendingOp.allowSceneActivation) return;
             string name = pendingScene;
             AsyncOperation op = pendingOp;
             pendingScene = null;

@@ -40,9 +40,10 @@ namespace UnityEngine
     public class AsyncOperation : YieldInstruction
     {
         internal bool done;
+        internal int framesLeft;
         public bool allowSceneActivation = true;
         public bool isDone { get { return done; } }
-        public float progress { get { return done ? 1f : (allowSceneActivation ? 0.5f : 0.9f); } }
+        public float progress { get { return done ? 1f : 0.9f * (Engine.LoadFrames - framesLeft) / Engine.LoadFrames; } }
         public int priority;
     }
 

@@ -79,7 +79,7 @@ namespace UnityEngine
 
         public static string loadedLevelName { get { return Engine.ActiveScene; } }
         public static void LoadLevel(string name) { Engine.RequestScene(name); }
-        public static AsyncOperation LoadLevelAsync(string name) { return Engine.RequestScene(name); }
+        public static AsyncOperation LoadLevelAsync(string name) { return Engine.RequestScene(name, true); }
         public static RuntimePlatform platform { get { return RuntimePlatform.Android; } }
         public static bool isMobilePlatform { get { return true; } }
         public static bool isEditor { get { return false; } }

@@ -1,0 +1,83 @@
+// The start: Unity's part and no more. Opens Title_1 (or `scene NAME`), places each scene's scripted
+// objects on sceneLoaded, runs frames and delivers the player's taps and keys. Each argument is one
+// command; more commands come from standard input, one a line.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using CodeStage.AntiCheat.ObscuredTypes;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+
+public static class Host
+{
+    public static void Main(string[] args)
+    {
+        var commands = new List<string>(args);
+        string first = commands.Count > 0 && commands[0].StartsWith("scene ") ? commands[0].Substring(6).Trim() : "Title_1";
+        if (commands.Count > 0 && commands[0].StartsWith("scene ")) commands.RemoveAt(0);
+        Start(first);
+        foreach (string c in commands) if (!Run(c)) return;
+        if (!Console.IsInputRedirected) return;
+        for (string line; (line = Console.ReadLine()) != null;) if (!Run(line)) return;
+    }
+
+    /// <summary>Listens for scene loads, opens the first scene and runs its first frame.</summary>
+    public static void Start(string scene)
+    {
+        SceneManager.sceneLoaded += (s, mode) => Scenes.Place(s.name);
+        Engine.OpenScene(scene);
+        Engine.RunFrames(1);
+    }
+
+    /// <summary>Runs one command; false once the game has quit.</summary>
+    public static bool Run(string line)
+    {
+        string[] w = line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
+        if (w.Length == 0) return true;
+        switch (w[0])
+        {
+            case "scene": SceneManager.LoadScene(w[1]); Engine.RunFrames(1); break;
+            case "frames": Engine.RunFrames(int.Parse(w[1])); break;
+            case "tap": Tap(w[1], w[2], w.Length > 3 ? string.Join(" ", w.Skip(3)) : null); break;
+            case "key": Input.PressKey((KeyCode)Enum.Parse(typeof(KeyCode), w[1], true)); Engine.RunFrames(1); break;
+            case "show": Console.Write(Show()); break;
+            case "pref": Console.WriteLine(w[1] + " = " + Pref(w[1])); break;
+            default: Console.WriteLine("unknown command: " + line); break;
+        }
+        return !Engine.QuitRequested;
+    }
+
+    /// <summary>What a button wired in the scene does: SendMessage on that object.</summary>
+    public static void Tap(string path, string method, string arg)
+    {
+        GameObject target = GameObject.Find(path);
+        if (target == null) { Console.WriteLine("tap: no active object " + path); return; }
+        if (arg == null) target.SendMessage(method);
+        else if (int.TryParse(arg, NumberStyles.Integer, CultureInfo.InvariantCulture, out int i)) target.SendMessage(method, i);
+        else if (float.TryParse(arg, NumberStyles.Float, CultureInfo.InvariantCulture, out float f)) target.SendMessage(method, f);
+        else target.SendMessage(method, arg);
+    }
+
+    /// <summary>The active scene and every active Text, as "path: text" lines.</summary>
+    public static string Show()
+    {
+        var lines = new List<string> { "scene: " + Application.loadedLevelName };
+        foreach (Text t in UnityEngine.Object.FindObjectsOfType<Text>()) lines.Add(PathOf(t.transform) + ": " + t.text);
+        return string.Join("\n", lines) + "\n";
+    }
+
+    public static string PathOf(Transform t) { return t.parent == null ? t.name : PathOf(t.parent) + "/" + t.name; }
+
+    /// <summary>A saved value, whatever its type.</summary>
+    public static string Pref(string key)
+    {
+        if (!ObscuredPrefs.HasKey(key)) return "(none)";
+        string s = ObscuredPrefs.GetString(key);
+        if (s != "") return s;
+        int i = ObscuredPrefs.GetInt(key);
+        float f = ObscuredPrefs.GetFloat(key);
+        return i != 0 || f == 0f ? i.ToString() : f.ToString(CultureInfo.InvariantCulture);
+    }
+}

@@ -1,0 +1,60 @@
+// What the absent scene files would hold: for each scene, the scripted objects that nothing reaches by
+// GetComponent (managers that only receive messages or run by themselves), placed in this order.
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+public static class Scenes
+{
+    static readonly Dictionary<string, string[]> placed = new Dictionary<string, string[]>
+    {
+        ["Title_1"] = new[]
+        {
+            "Data_Manager: Data_Manager_Cntr", "Lang_Manager: Lang_Manager", "GPGS: GPGS",
+            "Device_Manager: Device_Manager", "Front_Canvas/Saving_Window/Text_Title: Twinkle_Cntr",
+            "Title_Manager: Title_Cntr",
+        },
+        ["Loading_1"] = new[]
+        {
+            "Lang_Manager: Lang_Manager", "Device_Manager: Device_Manager", "Stage_Load_Manager: Stage_Load_Manager",
+        },
+        ["Position_1"] = new[]
+        {
+            "Manager/Lang_Manager: Lang_Manager", "GPGS: GPGS", "Device_Manager: Device_Manager",
+            "Manager/Sound_Manager: Sound_Manager_Cntr", "Chat_Princess: Chat_Cntr",
+            "Front_Canvas/Popup_Descript: Popup_Manager_Cntr",
+            "Manager/God_Manager: God_Manager_Cntr", "Manager/Shop_Manager: Shop_Manager_Cntr",
+            "Manager/Common_Manager: Common_Manager_Cntr", "Manager/Enhance_Manager: Enhance_Manager_Cntr",
+            "Manager/Defence_Position_Manager: Defence_Position_Manager_Cntr",
+        },
+        ["Stage_1"] = new[]
+        {
+            "Manager/Lang_Manager: Lang_Manager", "Device_Manager: Device_Manager", "Manager/GPGS: GPGS",
+            "Manager/Sound_Manager: Sound_Manager_Cntr", "Manager/Ani_Manager: Ani_Manager_Cntr",
+            "Manager/Blood_Manager: Blood_Cntr", "Manager/Item_Manager: Item_Manager_Cntr",
+            "Manager/Medal_Manager: Medal_Manager_Cntr", "Manager/Exp_Manager: Exp_Manager_Cntr",
+            "Manager/Missile_Manager: Missile_Manager_Cntr", "Manager/Bullet_Manager: Bullet_Manager_Cntr",
+            "Manager/Enemy_Bullet_Manager: Enemy_Bullet_Manager_Cntr", "Manager/BulletLine_Manager: BulletLineManager_Cntr",
+            "Manager/Damage_Value_Manager: Damge_Value_Manager_Cntr", "Manager/Vibrate_Manager: Vibrate_Manager_Cntr",
+            "Manager/Clip_Manager: Clip_Manager_Cntr", "Manager/Enemy_Manager: Enemy_Manager_Cntr",
+            "Manager/Wave_Manager: Wave_Manager_Cntr", "Manager/Boss_Manager: Boss_Manager_Cntr",
+            "Manager/NPC_Manager: NPC_Manager_Cntr", "Party_Manager: Party_Manager_Cntr",
+            "AdMob_Manager: AdMob_Manager_Cntr", "Crystal_Group: Crystar_Manager_Cntr",
+            "Manager/Stage_Manager: Stage_Cntr", "Manager/Tuto_Manager: Tuto_Manager_Cntr",
+        },
+    };
+
+    /// <summary>Places the scripted objects of SCENE, as loading the scene file would.</summary>
+    public static void Place(string scene)
+    {
+        if (!placed.TryGetValue(scene, out string[] entries)) return;
+        foreach (string entry in entries)
+        {
+            string[] parts = entry.Split(':');
+            GameObject g = GameObject.Find(parts[0].Trim());
+            Type type = Type.GetType(parts[1].Trim() + ", Game");
+            if (g != null && type != null) g.GetComponent(type);
+            else Debug.LogWarning("host: cannot place " + entry);
+        }
+    }
+}

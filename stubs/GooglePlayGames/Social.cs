@@ -1,0 +1,28 @@
+// Stand-in for Unity's Social API, routed to the Google Play Games stand-in (one signed-in state).
+// Not Unity; see README.
+using System;
+using GooglePlayGames;
+using UnityEngine.SocialPlatforms;
+
+namespace UnityEngine
+{
+    public static class Social
+    {
+        public static ILocalUser localUser { get { return PlayGamesPlatform.Instance.localUser; } }
+        public static void ReportScore(long score, string board, Action<bool> callback) { PlayGamesPlatform.Instance.ReportScore(score, board, callback); }
+        public static void ReportProgress(string achievementID, double progress, Action<bool> callback) { PlayGamesPlatform.Instance.ReportProgress(achievementID, progress, callback); }
+        public static void ShowLeaderboardUI() { PlayGamesPlatform.Instance.ShowLeaderboardUI(); }
+        public static void ShowAchievementsUI() { PlayGamesPlatform.Instance.ShowAchievementsUI(); }
+    }
+}
+
+namespace UnityEngine.SocialPlatforms
+{
+    public interface ILocalUser
+    {
+        bool authenticated { get; }
+        string userName { get; }
+        string id { get; }
+        void Authenticate(Action<bool> callback);
+    }
+}

@@ -1,0 +1,26 @@
+// Test helper: a fresh game as the host starts it, with saved data in a temporary folder.
+using System;
+using System.IO;
+using CodeStage.AntiCheat.ObscuredTypes;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+public static class Play
+{
+    /// <summary>Resets the engine, points saved data at a new temporary folder and opens SCENE.</summary>
+    public static void Open(string scene = "Title_1")
+    {
+        Engine.Reset();
+        string dir = Path.Combine(Path.GetTempPath(), "slime-tests", Guid.NewGuid().ToString("N"));
+        Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", dir);
+        Engine.Reset();
+        Host.Start(scene);
+    }
+
+    public static void Frames(int n) { Engine.RunFrames(n); }
+    public static void Tap(string path, string method, string arg = null) { Host.Tap(path, method, arg); }
+    public static string Pref(string key) { return Host.Pref(key); }
+    public static T Find<T>(string path) where T : Component { return GameObject.Find(path).GetComponent<T>(); }
+}
