@@ -1,5 +1,6 @@
 // What the absent scene files would hold: for each scene, the scripted objects that nothing reaches by
 // GetComponent (managers that only receive messages or run by themselves), placed in this order.
+// An entry is "path[#tag]: Type".
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -48,13 +49,19 @@ public static class Scenes
     public static void Place(string scene)
     {
         if (!placed.TryGetValue(scene, out string[] entries)) return;
-        foreach (string entry in entries)
+        // The scene's objects all exist before any of their scripts wakes, as in Unity.
+        var objects = new GameObject[entries.Length];
+        for (int i = 0; i < entries.Length; i++)
         {
-            string[] parts = entry.Split(':');
-            GameObject g = GameObject.Find(parts[0].Trim());
-            Type type = Type.GetType(parts[1].Trim() + ", Game");
-            if (g != null && type != null) g.GetComponent(type);
-            else Debug.LogWarning("host: cannot place " + entry);
+            string[] pathAndTag = entries[i].Split(':')[0].Trim().Split('#');
+            objects[i] = GameObject.Find(pathAndTag[0]);
+            if (objects[i] != null && pathAndTag.Length > 1) objects[i].tag = pathAndTag[1];
+        }
+        for (int i = 0; i < entries.Length; i++)
+        {
+            Type type = Type.GetType(entries[i].Split(':')[1].Trim() + ", Game");
+            if (objects[i] != null && type != null) objects[i].GetComponent(type);
+            else Debug.LogWarning("host: cannot place " + entries[i]);
         }
     }
 }

@@ -61,7 +61,12 @@ namespace UnityEngine
         public Transform root { get { Transform t = this; while (t.parentT != null) t = t.parentT; return t; } }
         public int childCount { get { return children.Count; } }
         public int GetChildCount() { return children.Count; }
-        public Transform GetChild(int index) { return children[index]; }
+        // A child past the last one is made blank, standing in for the prefab's own children.
+        public Transform GetChild(int index)
+        {
+            while (children.Count <= index) Find("Child_" + children.Count);
+            return children[index];
+        }
         public IEnumerator GetEnumerator() { return children.ToArray().GetEnumerator(); }
         public int GetSiblingIndex() { return parentT == null ? 0 : parentT.children.IndexOf(this); }
         public void SetSiblingIndex(int i)

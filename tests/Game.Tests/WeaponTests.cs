@@ -16,6 +16,7 @@ public class WeaponTests
     static GameObject Stage(string Class)
     {
         Play.Open("Title_1");
+        Application.logMessageReceived += (t, tr, ty) => { if (ty != LogType.Log) System.IO.File.AppendAllText("/tmp/weap-debug.log", ty + ": " + t + "\n"); };
         ObscuredPrefs.SetString("PlayType", "Control");
         foreach (string slot in Slots) ObscuredPrefs.SetString(slot, "");
         ObscuredPrefs.SetString("Slot_First_Top", Class);
