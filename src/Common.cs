@@ -3175,12 +3175,12 @@ public class Common : MonoBehaviour {
     public static int getGodItemBuff(int Type)
     {
         int GodItemBuff = 0;
-        // Each slot key is built as "God_Item_<letter>_" plus Type. An unset key reads as 0 from
-        // the prefs, so an unset slot adds nothing to the sum.
-        GodItemBuff = ObscuredTypes.ObscuredPrefs.GetInt("God_Item_a_" + Type) + ObscuredTypes.ObscuredPrefs.GetInt("God_Item_b_" + Type) + ObscuredTypes.ObscuredPrefs.GetInt("God_Item_c_" + Type) + ObscuredTypes.ObscuredPrefs.GetInt("God_Item_d_" + Type) + ObscuredTypes.ObscuredPrefs.GetInt("God_Item_e_" + Type);
+        // Each slot key is built as "God_Item_<letter>_" plus Type + 1, as the item writers number
+        // the gods. An unset key reads as 0 from the prefs, so an unset slot adds nothing to the sum.
+        GodItemBuff = ObscuredTypes.ObscuredPrefs.GetInt("God_Item_a_" + (Type + 1)) + ObscuredTypes.ObscuredPrefs.GetInt("God_Item_b_" + (Type + 1)) + ObscuredTypes.ObscuredPrefs.GetInt("God_Item_c_" + (Type + 1)) + ObscuredTypes.ObscuredPrefs.GetInt("God_Item_d_" + (Type + 1)) + ObscuredTypes.ObscuredPrefs.GetInt("God_Item_e_" + (Type + 1));
         // The extra 5 points are added only when all five slots a to e are non-zero for this Type.
         // A zero in any one slot means no set bonus, even if the others are large.
-        if (ObscuredTypes.ObscuredPrefs.GetInt("God_Item_a_" + Type) != 0 && ObscuredTypes.ObscuredPrefs.GetInt("God_Item_b_" + Type) != 0 && ObscuredTypes.ObscuredPrefs.GetInt("God_Item_c_" + Type) != 0 && ObscuredTypes.ObscuredPrefs.GetInt("God_Item_d_" + Type) != 0 && ObscuredTypes.ObscuredPrefs.GetInt("God_Item_e_" + Type) != 0)
+        if (ObscuredTypes.ObscuredPrefs.GetInt("God_Item_a_" + (Type + 1)) != 0 && ObscuredTypes.ObscuredPrefs.GetInt("God_Item_b_" + (Type + 1)) != 0 && ObscuredTypes.ObscuredPrefs.GetInt("God_Item_c_" + (Type + 1)) != 0 && ObscuredTypes.ObscuredPrefs.GetInt("God_Item_d_" + (Type + 1)) != 0 && ObscuredTypes.ObscuredPrefs.GetInt("God_Item_e_" + (Type + 1)) != 0)
         {
             GodItemBuff = GodItemBuff + 5;
         }

@@ -425,9 +425,9 @@ public class Hunter_Cntr : Slime_Class
         Hunter_HP_Level = ObscuredPrefs.GetInt("Hunter_HP_Level");
         Hunter_MOVE_SPEED_Level = ObscuredPrefs.GetInt("Hunter_MOVE_SPEED_Level");
         Hunter_JUMP_HEIGHT_Level = ObscuredPrefs.GetInt("Hunter_JUMP_HEIGHT_Level");
-        Hunter_ARROW_COUNT_Level = ObscuredPrefs.GetInt("Hunter_ARROW_COUNT_Level");
+        MP_Max = MP_Max + (ObscuredPrefs.GetInt("Hunter_MP_Level") * (10f * percent));
         Hunter_POWER_Level = ObscuredPrefs.GetInt("Hunter_POWER_Level");
-        Hunter_SHOT_SPEED_Level = ObscuredPrefs.GetInt("Hunter_SHOT_SPEED_Level");
+        MP_RegenPerSecond = MP_RegenPerSecond + (ObscuredPrefs.GetInt("Hunter_MANA_REGEN_SPEED_Level") * (0.1f * percent));
 
 
         // Current HP rises by the same amount as the maximum, so any damage already taken stays

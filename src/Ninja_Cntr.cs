@@ -409,9 +409,9 @@ public class Ninja_Cntr : Slime_Class {
 		Ninja_HP_Level = ObscuredPrefs.GetInt ("Ninja_HP_Level");
 		Ninja_MOVE_SPEED_Level = ObscuredPrefs.GetInt ("Ninja_MOVE_SPEED_Level");
 		Ninja_JUMP_HEIGHT_Level = ObscuredPrefs.GetInt ("Ninja_JUMP_HEIGHT_Level");
-		Ninja_ARROW_COUNT_Level = ObscuredPrefs.GetInt ("Ninja_ARROW_COUNT_Level");
+		MP_Max += ( ObscuredPrefs.GetInt ("Ninja_MP_Level") * (10f*percent) );
 		Ninja_POWER_Level = ObscuredPrefs.GetInt ("Ninja_POWER_Level");
-		Ninja_SHOT_SPEED_Level = ObscuredPrefs.GetInt ("Ninja_SHOT_SPEED_Level");
+		MP_RegenPerSecond += ( ObscuredPrefs.GetInt ("Ninja_MANA_REGEN_SPEED_Level") * (0.1f*percent) );
 		
 		// HP is raised by the same amount as HP_Max, so the current health ratio is not reset.
 		HP_Max += ( Ninja_HP_Level * (10f*percent) );

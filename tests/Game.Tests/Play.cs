@@ -19,6 +19,23 @@ public static class Play
         Host.Start(scene);
     }
 
+    /// <summary>Title_1, past the tutorial, through Loading_1 into the lobby (Position_1).</summary>
+    public static void Lobby()
+    {
+        Open("Title_1");
+        ObscuredPrefs.SetString("Tuto_Doing_YN", "N");
+        Tap("Title_Manager", "PositionScreenLoad");
+        Until("Position_1");
+    }
+
+    /// <summary>Runs frames until SCENE is open and has run a second of frames (at most 20 s).</summary>
+    public static void Until(string scene)
+    {
+        for (int i = 0; i < 600 && Application.loadedLevelName != scene; i++) Engine.RunFrames(1);
+        Assert.Equal(scene, Application.loadedLevelName);
+        Engine.RunFrames(30);
+    }
+
     public static void Frames(int n) { Engine.RunFrames(n); }
     public static void Tap(string path, string method, string arg = null) { Host.Tap(path, method, arg); }
     public static string Pref(string key) { return Host.Pref(key); }

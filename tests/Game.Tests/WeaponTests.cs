@@ -1,44 +1,190 @@
 using System;
 using System.Collections;
+using System.Linq;
 using CodeStage.AntiCheat.ObscuredTypes;
 using UnityEngine;
 using Xunit;
 
+/// <summary>
+/// The slimes' weapons and projectiles (issue 6), through the slime classes as Stage_Cntr.SetParty
+/// places them in Stage_1 and the managers the scene holds.
+/// </summary>
 public class WeaponTests
 {
     static readonly string[] Slots = { "Slot_Supporter", "Slot_First_Top", "Slot_First_Bottom", "Slot_Second_Top", "Slot_Second_Bottom", "Slot_Last_Top", "Slot_Last_Bottom" };
 
     /// <summary>
     /// Starts the game, puts CLASS alone in First_Top and opens Stage_1 as the host does, so that
-    /// Stage_Cntr.SetParty places it. The prefab template carries what the real prefab would: the
-    /// class's controller and the "Party" tag.
+    /// SetParty places it. Its prefab carries the class's controller and, for a party member, the
+    /// "Party" tag; PREFAB sets what else the prefab would.
     /// </summary>
-    static GameObject Stage(string Class)
+    static GameObject Stage(string Class, bool party = true, Action<Component> prefab = null)
     {
         Play.Open("Title_1");
         Application.logMessageReceived += (t, tr, ty) => { if (ty != LogType.Log) System.IO.File.AppendAllText("/tmp/weap-debug.log", ty + ": " + t + "\n"); };
         ObscuredPrefs.SetString("PlayType", "Control");
         foreach (string slot in Slots) ObscuredPrefs.SetString(slot, "");
         ObscuredPrefs.SetString("Slot_First_Top", Class);
-        GameObject prefab = (GameObject)Resources.Load("Prefab/Slimes/" + Class);
-        prefab.tag = "Party";
-        prefab.AddComponent(Type.GetType(Class + "_Cntr, Game"));
+        GameObject template = (GameObject)Resources.Load("Prefab/Slimes/" + Class);
+        if (party) template.tag = "Party";
+        Component cntr = template.AddComponent(Type.GetType(Class + "_Cntr, Game"));
+        prefab?.Invoke(cntr);
+        // The projectiles' prefabs carry trigger colliders; the dot's planted sprite is a "Dot_Bomb".
+        foreach (string p in new[] { "Prefab/Slimes/Bow_Bullet", "Prefab/Slimes/RedBow_Bullet", "Prefab/Slimes/Dot_Bullet", "Prefab/Slimes/Dot2_Bullet", "Prefab/Slimes/Bullet" })
+            ((GameObject)Resources.Load(p)).AddComponent<BoxCollider2D>().isTrigger = true;
+        ((GameObject)Resources.Load("Prefab/Particle/Dot_Bullet_Sprite")).tag = "Dot_Bomb";
         Host.Run("scene Stage_1");
         Play.Frames(2);
         return GameObject.Find("Party_Manager/Slime_" + Class);
     }
 
-    [Theory]
-    [InlineData("Archer", "SlimeMissile_Bow", typeof(Bow_Bullet_Cntr))]
-    public void A_slimes_shot_reaches_the_missile_manager(string Class, string Missile, Type Bullet)
+    /// <summary>An enemy called as the waves call it, its body moved to POSITION.</summary>
+    static Enemy_Class Enemy(Vector3 position)
     {
-        GameObject slime = Stage(Class);
+        Hashtable HT = new Hashtable { { "Type", 1 }, { "StartPoint", "1" }, { "Level", 100 }, { "Scale", 1f } };
+        GameObject.Find("Enemy_Manager").SendMessage("CallEnemy", HT);
+        GameObject body = GameObject.Find("Enemy_1/Enemy");
+        body.transform.position = position;
+        return body.GetComponent<Enemy_Class>();
+    }
+
+    /// <summary>Holds fire for one frame once the weapon's shot delay has passed.</summary>
+    static GameObject Shoot(GameObject slime, string missile)
+    {
+        Play.Frames(10);
         slime.SendMessage("FireAndStop", "Y");
         Play.Frames(1);
         slime.SendMessage("FireAndStop", "N");
+        return GameObject.Find(missile);
+    }
 
-        GameObject shot = GameObject.Find(Missile);
-        Assert.NotNull(shot);
-        Assert.NotNull(shot.GetComponents<Component>());
+    [Theory]
+    [InlineData("Archer", "SlimeMissile_Bow", typeof(Bow_Bullet_Cntr))]
+    [InlineData("RedArcher", "SlimeMissile_RedBow", typeof(RedBow_Bullet_Cntr))]
+    [InlineData("Ninja", "SlimeMissile_Dot", typeof(Dot_Bullet_Cntr))]
+    [InlineData("Hunter", "SlimeMissile_Dot2", typeof(Dot2_Bullet_Cntr))]
+    public void A_slimes_shot_reaches_the_missile_manager(string Class, string Missile, Type Bullet)
+    {
+        GameObject shot = Shoot(Stage(Class), Missile);
+
+        Assert.True(shot.activeSelf);
+        Assert.Contains(shot.GetComponents<Component>(), c => c.GetType() == Bullet);
+    }
+
+    [Fact]
+    public void An_arrow_that_hits_an_enemy_hurts_it()
+    {
+        GameObject archer = Stage("Archer");
+        Bow_Cntr bow = archer.GetComponent<Archer_Cntr>().BWC;
+        float tally = Data_Manager_Cntr.StageDamage_Archer;
+        GameObject arrow = Shoot(archer, "SlimeMissile_Bow");
+        Enemy_Class enemy = Enemy(arrow.transform.position);
+
+        Play.Frames(1);
+
+        Assert.True(bow.Damge > 0);
+        Assert.Equal(enemy.HP_Max - bow.Damge, enemy.HP);
+        Assert.Equal(tally + bow.Damge, Data_Manager_Cntr.StageDamage_Archer);
+    }
+
+    [Fact]
+    public void An_npc_archers_arrow_hurts_without_adding_to_the_stage_damage()
+    {
+        GameObject archer = Stage("Archer", party: false);
+        float tally = Data_Manager_Cntr.StageDamage_Archer;
+        GameObject arrow = Shoot(archer, "SlimeMissile_Bow_NPC");
+        Enemy_Class enemy = Enemy(arrow.transform.position);
+
+        Play.Frames(1);
+
+        Assert.True(enemy.HP < enemy.HP_Max);
+        Assert.Equal(tally, Data_Manager_Cntr.StageDamage_Archer);
+    }
+
+    [Fact]
+    public void The_last_arrow_starts_a_reload_that_refills_the_quiver()
+    {
+        Bow_Cntr bow = Stage("Archer").GetComponent<Archer_Cntr>().BWC;
+        bow.Bullet_Count = 1;
+
+        bow.SendMessage("Fire");
+        Assert.Equal("Y", bow.Reloading_YN);
+        bow.SendMessage("Fire");
+        Assert.Equal(0f, bow.Bullet_Count);
+
+        Play.Frames((int)(bow.ReloadDelay * 30) + 10);
+        Assert.Equal("N", bow.Reloading_YN);
+        Assert.Equal(bow.Bullet_Count_Max, bow.Bullet_Count);
+    }
+
+    /// <summary>A ninja whose thrown dot has hit an enemy and stuck to it.</summary>
+    static (GameObject ninja, Enemy_Class enemy, float damage) NinjaDotOnEnemy()
+    {
+        GameObject ninja = Stage("Ninja", prefab: c => ((Ninja_Cntr)c).MP_Max = 10);
+        GameObject dot = Shoot(ninja, "SlimeMissile_Dot");
+        Enemy_Class enemy = Enemy(dot.transform.position);
+        Play.Frames(1);
+        return (ninja, enemy, ninja.GetComponent<Ninja_Cntr>().DOTC.Damage);
+    }
+
+    [Fact]
+    public void A_dot_that_hits_an_enemy_hurts_it_and_sticks_to_it_as_a_bomb()
+    {
+        float tally = Data_Manager_Cntr.StageDamage_Ninja;
+        var (ninja, enemy, damage) = NinjaDotOnEnemy();
+
+        Assert.Equal(enemy.HP_Max - damage, enemy.HP);
+        Assert.Equal(tally + damage, Data_Manager_Cntr.StageDamage_Ninja);
+        Dot_Bomb_Cntr bomb = enemy.GetComponentsInChildren<Dot_Bomb_Cntr>().Single();
+        Assert.Equal(damage, bomb.Damage);
+    }
+
+    [Fact]
+    public void A_dot_bomb_explodes_on_the_ninjas_DotBomb()
+    {
+        var (ninja, enemy, damage) = NinjaDotOnEnemy();
+        float hp = enemy.HP, tally = Data_Manager_Cntr.StageDamage_Ninja;
+        GameObject bomb = GameObject.FindGameObjectsWithTag("Dot_Bomb").Single();
+
+        ninja.SendMessage("DotBomb");
+
+        Assert.False(bomb.activeSelf);
+        Assert.Equal(hp - damage * 2, enemy.HP);
+        Assert.Equal(tally + damage * 2, Data_Manager_Cntr.StageDamage_Ninja);
+        Assert.NotNull(GameObject.Find("Ani_Dot_Explo"));
+    }
+
+    [Fact]
+    public void A_gunners_gun_turns_toward_an_enemy_inside_its_check_range_and_lets_go_outside_it()
+    {
+        GameObject gunner = Stage("Gunner");
+        Transform gun = gunner.transform.Find("Gun");
+        CircleCollider2D range = gunner.transform.Find("Slime_Default/Enemy_Check").GetComponent<CircleCollider2D>();
+        range.isTrigger = true;
+        range.radius = 8;
+        Enemy_Class enemy = Enemy(gun.position + new Vector3(4, 4, 0));
+
+        Play.Frames(2);
+        Enemy_Check_Cntr check = range.GetComponent<Enemy_Check_Cntr>();
+        Assert.Equal(enemy.gameObject, check.TargetEnemy);
+        Vector3 look = enemy.transform.position - gun.position;
+        Assert.InRange(gun.eulerAngles.z, Mathf.Atan2(look.y, look.x) * Mathf.Rad2Deg - 2, Mathf.Atan2(look.y, look.x) * Mathf.Rad2Deg + 2);
+
+        enemy.transform.position = range.transform.position + new Vector3(20, 0, 0);
+        Play.Frames(1);
+        Assert.Null(check.TargetEnemy);
+    }
+
+    [Fact]
+    public void A_slime_bullet_hurts_the_enemy_it_hits()
+    {
+        Stage("Gunner");
+        Enemy_Class enemy = Enemy(new Vector3(30, 0, 0));
+        ArrayList arr = new ArrayList { "SlimeBullet_Gun", new Vector3(30, 0, 0), 5f, 0f, 0f };
+
+        GameObject.Find("Bullet_Manager").SendMessage("CallBullet", arr);
+        Play.Frames(1);
+
+        Assert.Equal(enemy.HP_Max - 5f, enemy.HP);
     }
 }
