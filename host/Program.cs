@@ -23,10 +23,11 @@ public static class Host
         for (string line; (line = Console.ReadLine()) != null;) if (!Run(line)) return;
     }
 
-    /// <summary>Listens for scene loads, opens the first scene and runs its first frame.</summary>
+    /// <summary>Listens for scene and prefab loads, opens the first scene and runs its first frame.</summary>
     public static void Start(string scene)
     {
         SceneManager.sceneLoaded += (s, mode) => Scenes.Place(s.name);
+        Engine.PrefabLoaded += Prefabs.Fill;
         Engine.OpenScene(scene);
         Engine.RunFrames(1);
     }

@@ -1,8 +1,10 @@
 // What the absent scene files would hold: for each scene, the scripted objects that nothing reaches by
 // GetComponent (managers that only receive messages or run by themselves), placed in this order.
-// An entry is "path[#tag]: Type".
+// An entry is "path[#tag]: Type [Field=Value ...]" (string fields set as in the scene file), or
+// "path#tag" for an object that only carries a tag.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 
 public static class Scenes
@@ -59,9 +61,18 @@ public static class Scenes
         }
         for (int i = 0; i < entries.Length; i++)
         {
-            Type type = Type.GetType(entries[i].Split(':')[1].Trim() + ", Game");
-            if (objects[i] != null && type != null) objects[i].GetComponent(type);
-            else Debug.LogWarning("host: cannot place " + entries[i]);
+            string[] parts = entries[i].Split(':');
+            if (parts.Length < 2) continue; // an object that only carries a tag
+            // "Type Field=Value ...": the values the scene file gives the component before it wakes.
+            string[] words = parts[1].Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
+            Type type = Type.GetType(words[0] + ", Game");
+            if (objects[i] == null || type == null) { Debug.LogWarning("host: cannot place " + entries[i]); continue; }
+            if (words.Length == 1) { objects[i].GetComponent(type); continue; }
+            bool active = objects[i].activeSelf;
+            objects[i].SetActive(false);
+            Component c = objects[i].AddComponent(type);
+            foreach (string w in words.Skip(1)) type.GetField(w.Split('=')[0]).SetValue(c, w.Split('=')[1]);
+            objects[i].SetActive(active);
         }
     }
 }

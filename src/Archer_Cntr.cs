@@ -242,7 +242,7 @@ public class Archer_Cntr : Slime_Class
 
 		if (!ObscuredPrefs.GetInt ("Selected_God_No").Equals (29)
 			&& ObscuredPrefs.GetString ("God_29_Badge_1").Equals ("Y")
-			&& ObscuredPrefs.GetString ("God_29_Badge_1").Equals ("Y")) 
+			&& ObscuredPrefs.GetString ("God_29_Badge_2").Equals ("Y")) 
 		{
 			SetGodBuff_Type (29, "HP", 2);
 		}

@@ -461,13 +461,13 @@ public class BigSworder_Cntr : Slime_Class {
 		
 		BIGSWORDC.Damage = BIGSWORDC.Damage + BigSworder_POWER_Level * (2*percent);
 
-		// The level is divided as an int before the float cast, so below MaxLevelUp the sword size
-		// bonus is zero; it only applies at max level.
-		Sword.transform.localScale = Sword.transform.localScale + Sword.transform.localScale*(0.5f*(float)(BigSworder_SWORD_SIZE_Level/Data_Manager_Cntr.MaxLevelUp)*percent);
-		BIGSWORDC.Sword_Range = BIGSWORDC.Sword_Range + BIGSWORDC.Sword_Range*(0.5f*(float)(BigSworder_SWORD_SIZE_Level/Data_Manager_Cntr.MaxLevelUp)*percent);
-		Ani_Charge.GetComponent<ParticleSystem>().startSize += Ani_Charge.GetComponent<ParticleSystem>().startSize*(0.5f*(float)(BigSworder_SWORD_SIZE_Level/Data_Manager_Cntr.MaxLevelUp)*percent);
-		Ani_Release.GetComponent<ParticleSystem>().startSize += Ani_Release.GetComponent<ParticleSystem>().startSize*(0.5f*(float)(BigSworder_SWORD_SIZE_Level/Data_Manager_Cntr.MaxLevelUp)*percent);
-		Ani_Smash_Size += Ani_Smash_Size*(1f*(float)(BigSworder_SWORD_SIZE_Level/Data_Manager_Cntr.MaxLevelUp)*percent);
+		// The level is cast to float before the division, so the sword size bonus grows with each
+		// level up to MaxLevelUp.
+		Sword.transform.localScale = Sword.transform.localScale + Sword.transform.localScale*(0.5f*((float)BigSworder_SWORD_SIZE_Level/Data_Manager_Cntr.MaxLevelUp)*percent);
+		BIGSWORDC.Sword_Range = BIGSWORDC.Sword_Range + BIGSWORDC.Sword_Range*(0.5f*((float)BigSworder_SWORD_SIZE_Level/Data_Manager_Cntr.MaxLevelUp)*percent);
+		Ani_Charge.GetComponent<ParticleSystem>().startSize += Ani_Charge.GetComponent<ParticleSystem>().startSize*(0.5f*((float)BigSworder_SWORD_SIZE_Level/Data_Manager_Cntr.MaxLevelUp)*percent);
+		Ani_Release.GetComponent<ParticleSystem>().startSize += Ani_Release.GetComponent<ParticleSystem>().startSize*(0.5f*((float)BigSworder_SWORD_SIZE_Level/Data_Manager_Cntr.MaxLevelUp)*percent);
+		Ani_Smash_Size += Ani_Smash_Size*(1f*((float)BigSworder_SWORD_SIZE_Level/Data_Manager_Cntr.MaxLevelUp)*percent);
 		
 	}
 

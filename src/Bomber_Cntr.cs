@@ -262,7 +262,7 @@ public class Bomber_Cntr : Slime_Class {
 		God_No = ObscuredPrefs.GetInt("Selected_God_No");
 
 		if (!God_No.Equals (5)) {
-			if (ObscuredPrefs.GetString ("God_5_Badge_1").Equals ("Y") && ObscuredPrefs.GetString ("God_5_Badge_2").Equals ("Y") && ObscuredPrefs.GetString ("God_5_Badge_3").Equals ("Y") && ObscuredPrefs.GetString ("God_5_Badge_4").Equals ("Y")) {
+			if (ObscuredPrefs.GetString ("God_5_Badge_1").Equals ("Y") && ObscuredPrefs.GetString ("God_5_Badge_2").Equals ("Y") && ObscuredPrefs.GetString ("God_5_Badge_3").Equals ("Y")) {
 				SetGodBuff_Type (5, "Damage", 3);
 				SetGodBuff_Type (5, "Reload", 3);
 			}
@@ -277,9 +277,8 @@ public class Bomber_Cntr : Slime_Class {
 				SetGodBuff_Type (10, "Damage", 3);
 			}
 		}
-		// God 11 needs three badges while the other multi-badge gods need four.
 		if (!God_No.Equals (11)) {
-			if (ObscuredPrefs.GetString ("God_11_Badge_1").Equals ("Y") && ObscuredPrefs.GetString ("God_11_Badge_2").Equals ("Y") && ObscuredPrefs.GetString ("God_11_Badge_3").Equals ("Y")) {
+			if (ObscuredPrefs.GetString ("God_11_Badge_1").Equals ("Y") && ObscuredPrefs.GetString ("God_11_Badge_2").Equals ("Y") && ObscuredPrefs.GetString ("God_11_Badge_3").Equals ("Y") && ObscuredPrefs.GetString ("God_11_Badge_4").Equals ("Y")) {
 				SetGodBuff_Type (11, "HP", 3);
 				SetGodBuff_Type (11, "HP_Regen", 3);
 			}

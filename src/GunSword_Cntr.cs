@@ -195,7 +195,7 @@ public class GunSword_Cntr : MonoBehaviour
 
 					arr.Clear();
 					arr.Add("Ani_Blood_001");
-					arr.Add (hit.point);
+					arr.Add ((Vector3)hit.point);
 					Ani_Manager.SendMessage("CallAni" , arr);
 				}
 
@@ -206,7 +206,7 @@ public class GunSword_Cntr : MonoBehaviour
 
 					arr.Clear();
 					arr.Add("Ani_DefenceByShield");
-					arr.Add (hit.point);
+					arr.Add ((Vector3)hit.point);
 					arr.Add (new Vector3(1.5f , 1.5f , 0f));
 					Ani_Manager.SendMessage ("CallAni" , arr);
 				}
@@ -215,7 +215,7 @@ public class GunSword_Cntr : MonoBehaviour
 				{
 					arr.Clear();
 					arr.Add("Ani_ricochet");
-					arr.Add (hit.point);
+					arr.Add ((Vector3)hit.point);
 					Ani_Manager.SendMessage ("CallAni" , arr);
 				}
 

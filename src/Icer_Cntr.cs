@@ -301,8 +301,7 @@ public class
 		
 		if(
 			!ObscuredPrefs.GetInt("Selected_God_No").Equals(22) &&
-			ObscuredPrefs.GetString("God_22_Badge_1").Equals("Y") &&
-			ObscuredPrefs.GetString("God_22_Badge_2").Equals("Y")
+			ObscuredPrefs.GetString("God_22_Badge_1").Equals("Y")
 			)
 		{
 			SetGodBuff_Type(22, "Damage", 2);

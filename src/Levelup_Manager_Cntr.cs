@@ -420,7 +420,6 @@ public partial class Levelup_Manager_Cntr : MonoBehaviour {//게임 레벨 변�
                             + Gunner_HP_Level
                             + Gunner_MOVE_SPEED_Level
                             + Gunner_JUMP_HEIGHT_Level
-                            + Gunner_JUMP_HEIGHT_Level
                             + Gunner_BULLET_COUNT_Level
                             + Gunner_POWER_Level
                     //Sniper

@@ -252,7 +252,7 @@ public class Ninja_Cntr : Slime_Class {
 			
 			
 			if( ObscuredPrefs.GetString ("God_29_Badge_1").Equals ("Y") 
-			   && ObscuredPrefs.GetString ("God_29_Badge_1").Equals ("Y") 
+			   && ObscuredPrefs.GetString ("God_29_Badge_2").Equals ("Y") 
 			      
 			){
 				SetGodBuff_Type(29, "HP", 2);

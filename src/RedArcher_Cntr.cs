@@ -183,8 +183,7 @@ public class RedArcher_Cntr : Slime_Class
 			SetGodBuff_Type (27, "HP", 1);
 		}
 
-		// The same badge key is tested twice, so god 29 needs only its first badge.
-		if (!ObscuredPrefs.GetInt ("Selected_God_No").Equals (29) && ObscuredPrefs.GetString("God_29_Badge_1").Equals("Y") && ObscuredPrefs.GetString("God_29_Badge_1").Equals("Y")) {
+		if (!ObscuredPrefs.GetInt ("Selected_God_No").Equals (29) && ObscuredPrefs.GetString("God_29_Badge_1").Equals("Y") && ObscuredPrefs.GetString("God_29_Badge_2").Equals("Y")) {
 			SetGodBuff_Type (29, "HP", 2);
 		}
 

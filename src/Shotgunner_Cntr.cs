@@ -164,7 +164,7 @@ public class Shotgunner_Cntr : Slime_Class {
 			SetGodBuff_Type(1, "Damage", 3);
 			SetGodBuff_Type(1, "Reload", 3);
 		} 
-		if (!ObscuredPrefs.GetInt("Selected_God_No").Equals(6) && ObscuredPrefs.GetString("God_6_Badge_1").Equals("Y") && ObscuredPrefs.GetString("God_6_Badge_2").Equals("Y") && ObscuredPrefs.GetString("God_6_Badge_3").Equals("Y") && ObscuredPrefs.GetString("God_6_Badge_4").Equals("Y")) {
+		if (!ObscuredPrefs.GetInt("Selected_God_No").Equals(6) && ObscuredPrefs.GetString("God_6_Badge_1").Equals("Y") && ObscuredPrefs.GetString("God_6_Badge_2").Equals("Y") && ObscuredPrefs.GetString("God_6_Badge_3").Equals("Y")) {
 			SetGodBuff_Type(6, "Damage", 3);
 			SetGodBuff_Type(6, "Reload", 3);
 		} 
@@ -407,9 +407,7 @@ public class Shotgunner_Cntr : Slime_Class {
 		
 		if (this.gameObject.tag.Equals("Party")) {
 			Stage_Manager.SendMessage("SetPortraitsDie", "Shotgunner");
-			// Uses the spelling "Shotguner_Pad" as it stands; if no object has that name,
-			// GameObject.Find returns null and nothing is destroyed.
-			Destroy(GameObject.Find("Shotguner_Pad"));
+			Destroy(GameObject.Find("Shotgunner_Pad"));
 		}
 		
 		Stage_Manager.SendMessage("SetPartySlider");		

@@ -444,7 +444,7 @@ public class Sniper_Cntr : Slime_Class {
 	}
 	
 	public void Aiming() {
-		Snipergun.SendMessage ("Aiming");
+		Snipergun.SendMessage ("AimingStart", "Start");
 	}
 
 	public void Fire() {

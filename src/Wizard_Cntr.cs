@@ -194,7 +194,7 @@ public class Wizard_Cntr : Slime_Class
       SetGodBuff_Type(10, "Damage", 3);
     }
 
-    if (ObscuredPrefs.GetInt("Selected_God_No").Equals(22) == false && ObscuredPrefs.GetString("God_22_Badge_1").Equals("Y") == true && ObscuredPrefs.GetString("God_22_Badge_2").Equals("Y") == true)
+    if (ObscuredPrefs.GetInt("Selected_God_No").Equals(22) == false && ObscuredPrefs.GetString("God_22_Badge_1").Equals("Y") == true)
     {
       SetGodBuff_Type(22, "Damage", 2);
     }

@@ -32,6 +32,16 @@ namespace UnityEngine
         public static event Action AfterUpdate;
         /// <summary>Called by Reset, for the other stand-ins' own state.</summary>
         public static event Action Resetting;
+        /// <summary>Called when Resources.Load makes the blank template for a prefab path: the host
+        /// gives it what the absent prefab file would hold.</summary>
+        public static event Action<string, GameObject> PrefabLoaded;
+
+        internal static GameObject MakePrefab(string path, string name)
+        {
+            var template = new GameObject(name, true);
+            PrefabLoaded?.Invoke(path, template);
+            return template;
+        }
 
         internal class PendingInvoke
         {
@@ -342,6 +352,7 @@ namespace UnityEngine
             OpenedUrls.Clear(); QuitRequested = false;
             Time.ResetClock(); Input.EndFrame(); Resources.Clear();
             SceneManager.ClearHandlers();
+            PrefabLoaded = null;
             Resetting?.Invoke();
         }
     }

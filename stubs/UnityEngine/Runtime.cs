@@ -188,8 +188,8 @@ namespace UnityEngine
                     if (Path.GetFileNameWithoutExtension(f) == file) { asset = new TextAsset(File.ReadAllBytes(f)); break; }
             if (asset == null)
             {
-                if (type == typeof(Object) || type == typeof(GameObject)) asset = new GameObject(file, true);
-                else if (typeof(Component).IsAssignableFrom(type)) asset = new GameObject(file, true).GetComponent(type);
+                if (type == typeof(Object) || type == typeof(GameObject)) asset = Engine.MakePrefab(path, file);
+                else if (typeof(Component).IsAssignableFrom(type)) asset = Engine.MakePrefab(path, file).GetComponent(type);
                 else if (!type.IsAbstract) asset = (Object)Activator.CreateInstance(type);
                 else return null;
             }

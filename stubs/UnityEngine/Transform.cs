@@ -90,7 +90,7 @@ namespace UnityEngine
                 foreach (Transform c in t.children) if (c.name == part) { next = c; break; }
                 if (next == null)
                 {
-                    var g = new GameObject(part);
+                    var g = new GameObject(part, t.gameObject.isAsset);
                     g.layer = t.gameObject.layer;
                     g.transform.SetParent(t, false);
                     next = g.transform;

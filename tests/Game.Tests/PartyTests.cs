@@ -21,6 +21,9 @@ public class PartyTests
     public void Changing_to_the_gunner_after_the_sniper_moves_camera_pad_and_selection()
     {
         OpenStage("Control", "Sniper", "Gunner");
+        // The scene tags every class pad, so SetPad can hide them all.
+        GameObject.Find("Right_Pad/Sniper_Pad").tag = "Class_Pad";
+        GameObject.Find("Right_Pad/Gunner_Pad").tag = "Class_Pad";
         Play.Tap("Main_Camera", "Change_Camera_Slime", "Slime_Sniper");
         Slime_Cntr sniperBody = Play.Find<Slime_Cntr>("Party_Manager/Slime_Sniper/Slime_Default");
         sniperBody.MoveChange("right");
@@ -39,7 +42,7 @@ public class PartyTests
     public void Auto_play_puts_the_lineup_on_the_field_and_the_camera_follows_the_first_line_npc()
     {
         OpenStage("Auto", "Gunner", "");
-        Assert.Null(GameObject.Find("Party_Manager/Slime_Gunner"));
+        Assert.Equal(0, Play.Find<Party_Manager_Cntr>("Party_Manager").transform.childCount);
         GameObject npc = GameObject.Find("Manager/NPC_Manager/Slime_Gunner_NPC");
         Assert.Equal("First_Line_NPC", npc.tag);
 

@@ -15,8 +15,9 @@ public class WeaponTests
 
     /// <summary>
     /// Starts the game, puts CLASS alone in First_Top and opens Stage_1 as the host does, so that
-    /// SetParty places it. Its prefab carries the class's controller and, for a party member, the
-    /// "Party" tag; PREFAB sets what else the prefab would.
+    /// SetParty places it; or, not PARTY, in Auto play, where NPC_Manager_Cntr places it. Its prefab
+    /// carries the class's controllers and, for a party member, the "Party" tag; PREFAB sets what
+    /// else the prefab would.
     /// </summary>
     static GameObject Stage(string Class, bool party = true, Action<Component> prefab = null)
     {
@@ -35,7 +36,7 @@ public class WeaponTests
         ((GameObject)Resources.Load("Prefab/Particle/Dot_Bullet_Sprite")).tag = "Dot_Bomb";
         Host.Run("scene Stage_1");
         Play.Frames(2);
-        return GameObject.Find("Party_Manager/Slime_" + Class);
+        return party ? GameObject.Find("Party_Manager/Slime_" + Class) : GameObject.Find("NPC_Manager/Slime_" + Class + "_NPC");
     }
 
     /// <summary>An enemy called as the waves call it, its body moved to POSITION.</summary>
@@ -76,8 +77,8 @@ public class WeaponTests
     {
         GameObject archer = Stage("Archer");
         Bow_Cntr bow = archer.GetComponent<Archer_Cntr>().BWC;
-        float tally = Data_Manager_Cntr.StageDamage_Archer;
         GameObject arrow = Shoot(archer, "SlimeMissile_Bow");
+        float tally = Data_Manager_Cntr.StageDamage_Archer;
         Enemy_Class enemy = Enemy(arrow.transform.position);
 
         Play.Frames(1);
@@ -91,13 +92,14 @@ public class WeaponTests
     public void An_npc_archers_arrow_hurts_without_adding_to_the_stage_damage()
     {
         GameObject archer = Stage("Archer", party: false);
-        float tally = Data_Manager_Cntr.StageDamage_Archer;
+        archer.GetComponent<Archer_Cntr>().BWC.Damge = 5;
         GameObject arrow = Shoot(archer, "SlimeMissile_Bow_NPC");
+        float tally = Data_Manager_Cntr.StageDamage_Archer;
         Enemy_Class enemy = Enemy(arrow.transform.position);
 
         Play.Frames(1);
 
-        Assert.True(enemy.HP < enemy.HP_Max);
+        Assert.Equal(enemy.HP_Max - 5, enemy.HP);
         Assert.Equal(tally, Data_Manager_Cntr.StageDamage_Archer);
     }
 
@@ -106,6 +108,7 @@ public class WeaponTests
     {
         Bow_Cntr bow = Stage("Archer").GetComponent<Archer_Cntr>().BWC;
         bow.Bullet_Count = 1;
+        Play.Frames(10);
 
         bow.SendMessage("Fire");
         Assert.Equal("Y", bow.Reloading_YN);
@@ -118,20 +121,20 @@ public class WeaponTests
     }
 
     /// <summary>A ninja whose thrown dot has hit an enemy and stuck to it.</summary>
-    static (GameObject ninja, Enemy_Class enemy, float damage) NinjaDotOnEnemy()
+    static (GameObject ninja, Enemy_Class enemy, float damage, float tally) NinjaDotOnEnemy()
     {
         GameObject ninja = Stage("Ninja", prefab: c => ((Ninja_Cntr)c).MP_Max = 10);
         GameObject dot = Shoot(ninja, "SlimeMissile_Dot");
+        float tally = Data_Manager_Cntr.StageDamage_Ninja;
         Enemy_Class enemy = Enemy(dot.transform.position);
         Play.Frames(1);
-        return (ninja, enemy, ninja.GetComponent<Ninja_Cntr>().DOTC.Damage);
+        return (ninja, enemy, ninja.GetComponent<Ninja_Cntr>().DOTC.Damage, tally);
     }
 
     [Fact]
     public void A_dot_that_hits_an_enemy_hurts_it_and_sticks_to_it_as_a_bomb()
     {
-        float tally = Data_Manager_Cntr.StageDamage_Ninja;
-        var (ninja, enemy, damage) = NinjaDotOnEnemy();
+        var (ninja, enemy, damage, tally) = NinjaDotOnEnemy();
 
         Assert.Equal(enemy.HP_Max - damage, enemy.HP);
         Assert.Equal(tally + damage, Data_Manager_Cntr.StageDamage_Ninja);
@@ -142,7 +145,7 @@ public class WeaponTests
     [Fact]
     public void A_dot_bomb_explodes_on_the_ninjas_DotBomb()
     {
-        var (ninja, enemy, damage) = NinjaDotOnEnemy();
+        var (ninja, enemy, damage, _) = NinjaDotOnEnemy();
         float hp = enemy.HP, tally = Data_Manager_Cntr.StageDamage_Ninja;
         GameObject bomb = GameObject.FindGameObjectsWithTag("Dot_Bomb").Single();
 
@@ -157,7 +160,13 @@ public class WeaponTests
     [Fact]
     public void A_gunners_gun_turns_toward_an_enemy_inside_its_check_range_and_lets_go_outside_it()
     {
-        GameObject gunner = Stage("Gunner");
+        // The Gunner's prefab carries its "Gun" child with the Gun_Cntr that moves it.
+        GameObject gunner = Stage("Gunner", prefab: c =>
+        {
+            GameObject gunPrefab = (GameObject)Resources.Load("Prefab/Slimes/Gunner/Gun");
+            gunPrefab.transform.SetParent(c.transform, false);
+            gunPrefab.AddComponent<Gun_Cntr>().Gun = gunPrefab;
+        });
         Transform gun = gunner.transform.Find("Gun");
         CircleCollider2D range = gunner.transform.Find("Slime_Default/Enemy_Check").GetComponent<CircleCollider2D>();
         range.isTrigger = true;
@@ -178,7 +187,7 @@ public class WeaponTests
     [Fact]
     public void A_slime_bullet_hurts_the_enemy_it_hits()
     {
-        Stage("Gunner");
+        Stage("Archer");
         Enemy_Class enemy = Enemy(new Vector3(30, 0, 0));
         ArrayList arr = new ArrayList { "SlimeBullet_Gun", new Vector3(30, 0, 0), 5f, 0f, 0f };
 

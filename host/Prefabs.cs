@@ -1,0 +1,34 @@
+// What the absent prefab files would hold: for each Resources path, the children, tags, layers and
+// scripts of its template. An entry is "childPath[#tag][@layer]: Type, Type…" ("" is the root).
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+public static class Prefabs
+{
+    static readonly Dictionary<string, string[]> held = new Dictionary<string, string[]>
+    {
+    };
+
+    /// <summary>Gives the blank template of PATH what its prefab would hold.</summary>
+    public static void Fill(string path, GameObject template)
+    {
+        if (!held.TryGetValue(path, out string[] entries)) return;
+        foreach (string entry in entries)
+        {
+            string[] parts = entry.Split(':');
+            string[] placeAndLayer = parts[0].Trim().Split('@');
+            string[] pathAndTag = placeAndLayer[0].Split('#');
+            GameObject g = pathAndTag[0] == "" ? template : template.transform.Find(pathAndTag[0]).gameObject;
+            if (pathAndTag.Length > 1) g.tag = pathAndTag[1];
+            if (placeAndLayer.Length > 1) g.layer = LayerMask.NameToLayer(placeAndLayer[1]);
+            if (parts.Length < 2) continue;
+            foreach (string typeName in parts[1].Split(',', StringSplitOptions.RemoveEmptyEntries))
+            {
+                Type type = Type.GetType(typeName.Trim() + ", Game") ?? Type.GetType("UnityEngine." + typeName.Trim() + ", Stubs");
+                if (type != null) g.GetComponent(type);
+                else Debug.LogWarning("host: unknown type in prefab " + path + ": " + typeName);
+            }
+        }
+    }
+}
