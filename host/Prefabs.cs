@@ -1,5 +1,6 @@
 // What the absent prefab files would hold: for each Resources path, the children, tags, layers and
-// scripts of its template. An entry is "childPath[#tag][@layer]: Type, Type…" ("" is the root).
+// scripts of its template. An entry is "[!]childPath[#tag][@layer]: Type, Type…" ("" is the root; "!"
+// says the object's children are only those listed, so Transform.Find gives null for any other).
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -14,12 +15,15 @@ public static class Prefabs
     public static void Fill(string path, GameObject template)
     {
         if (!held.TryGetValue(path, out string[] entries)) return;
+        var listedObjects = new List<GameObject>();
         foreach (string entry in entries)
         {
             string[] parts = entry.Split(':');
             string[] placeAndLayer = parts[0].Trim().Split('@');
-            string[] pathAndTag = placeAndLayer[0].Split('#');
+            bool listed = placeAndLayer[0].StartsWith("!");
+            string[] pathAndTag = placeAndLayer[0].TrimStart('!').Split('#');
             GameObject g = pathAndTag[0] == "" ? template : template.transform.Find(pathAndTag[0]).gameObject;
+            if (listed) listedObjects.Add(g);
             if (pathAndTag.Length > 1) g.tag = pathAndTag[1];
             if (placeAndLayer.Length > 1) g.layer = LayerMask.NameToLayer(placeAndLayer[1]);
             if (parts.Length < 2) continue;
@@ -30,5 +34,6 @@ public static class Prefabs
                 else Debug.LogWarning("host: unknown type in prefab " + path + ": " + typeName);
             }
         }
+        foreach (GameObject g in listedObjects) g.ListChildren();
     }
 }

@@ -42,6 +42,7 @@ public static class Host
             case "scene": SceneManager.LoadScene(w[1]); Engine.RunFrames(1); break;
             case "frames": Engine.RunFrames(int.Parse(w[1])); break;
             case "tap": Tap(w[1], w[2], w.Length > 3 ? string.Join(" ", w.Skip(3)) : null); break;
+            case "type": GameObject.Find(w[1]).GetComponent<Text>().text = string.Join(" ", w.Skip(2)); break; // typing into an input field's text
             case "key": Input.PressKey((KeyCode)Enum.Parse(typeof(KeyCode), w[1], true)); Engine.RunFrames(1); break;
             case "show": Console.Write(Show()); break;
             case "pref": Console.WriteLine(w[1] + " = " + Pref(w[1])); break;

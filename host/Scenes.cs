@@ -25,10 +25,30 @@ public static class Scenes
         {
             "Manager/Lang_Manager: Lang_Manager", "GPGS: GPGS", "Device_Manager: Device_Manager",
             "Manager/Sound_Manager: Sound_Manager_Cntr", "Chat_Princess: Chat_Cntr",
-            "Front_Canvas/Popup_Descript: Popup_Manager_Cntr",
+            "Manager/Popup_Manager: Popup_Manager_Cntr", "Main Camera#MainCamera: UnityEngine.Camera",
+            "Manager/Levelup_Manager: Levelup_Manager_Cntr",
             "Manager/God_Manager: God_Manager_Cntr", "Manager/Shop_Manager: Shop_Manager_Cntr",
             "Manager/Common_Manager: Common_Manager_Cntr", "Manager/Enhance_Manager: Enhance_Manager_Cntr",
             "Manager/Defence_Position_Manager: Defence_Position_Manager_Cntr",
+            "Canvas/Enhance/Enhance_Detail_Gunner/Weapon/1: Item_Cntr Slime=Gunner Weapon_No=1",
+            "Canvas/Enhance/Enhance_Detail_Gunner/Weapon/2: Item_Cntr Slime=Gunner Weapon_No=2",
+            "Canvas/Enhance/Enhance_Detail_Gunner/Weapon/3: Item_Cntr Slime=Gunner Weapon_No=3",
+            "Canvas/Shop/Viewport/Content/Scroll_View_Shop_Buff/Viewport/Content/Buff_Medal/Text_Buff_Level: UnityEngine.UI.Text",
+            "Canvas/Position/Slot_First_Top#Slot: Slot_Cntr Slot_Name=First_Top",
+            "Canvas/Position/Slot_First_Bottom#Slot: Slot_Cntr Slot_Name=First_Bottom",
+            "Canvas/Position/Slot_Second_Top#Slot: Slot_Cntr Slot_Name=Second_Top LockType=Second_Top",
+            "Canvas/Position/Slot_Second_Bottom#Slot: Slot_Cntr Slot_Name=Second_Bottom LockType=Second_Bottom",
+            "Canvas/Position/Slot_Last_Top#Slot: Slot_Cntr Slot_Name=Last_Top LockType=Last_Top",
+            "Canvas/Position/Slot_Last_Bottom#Slot: Slot_Cntr Slot_Name=Last_Bottom LockType=Last_Bottom",
+            "Canvas/Position/Slot_First_Top_Delete#Slot_Delete", "Canvas/Position/Slot_First_Bottom_Delete#Slot_Delete",
+            "Canvas/Position/Slot_Second_Top_Delete#Slot_Delete", "Canvas/Position/Slot_Second_Bottom_Delete#Slot_Delete",
+            "Canvas/Position/Slot_Last_Top_Delete#Slot_Delete", "Canvas/Position/Slot_Last_Bottom_Delete#Slot_Delete",
+            "Canvas/Position/Lock_Last_Top#Lock: Lock_Cntr LockType=Last_Top",
+            "Canvas/Position/Lock_Last_Bottom#Lock: Lock_Cntr LockType=Last_Bottom",
+            "Canvas/Position/Lock_Icer#Lock: Lock_Cntr LockType=Icer", "Canvas/Position/Lock_Ninja#Lock: Lock_Cntr LockType=Ninja",
+            "Canvas/Position/Lock_Hunter#Lock: Lock_Cntr LockType=Hunter",
+            "Canvas/Baby/Lock_Baby_2#Lock: Lock_Cntr LockType=Baby_2", "Canvas/Baby/Lock_Baby_3#Lock: Lock_Cntr LockType=Baby_3",
+            "Canvas/Stage", "Canvas/Boss",
         },
         ["Stage_1"] = new[]
         {
@@ -65,7 +85,7 @@ public static class Scenes
             if (parts.Length < 2) continue; // an object that only carries a tag
             // "Type Field=Value ...": the values the scene file gives the component before it wakes.
             string[] words = parts[1].Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
-            Type type = Type.GetType(words[0] + ", Game");
+            Type type = Type.GetType(words[0] + ", Game") ?? typeof(GameObject).Assembly.GetType(words[0]);
             if (objects[i] == null || type == null) { Debug.LogWarning("host: cannot place " + entries[i]); continue; }
             if (words.Length == 1) { objects[i].GetComponent(type); continue; }
             bool active = objects[i].activeSelf;

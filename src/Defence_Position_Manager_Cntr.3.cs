@@ -217,10 +217,9 @@ public partial class Defence_Position_Manager_Cntr : MonoBehaviour
 	public void checkSlimeSlot()
 	{
 		//선택된 슬라임의 슬롯을 확인해본다.
+		SelectedSlotCoun = 0;
 		if(ObscuredPrefs.GetString("Slot_First_Top")!=string.Empty)
 		{
-			// SelectedSlotCoun is only ever added to here and never reset, so repeated calls keep
-			// growing it; it reflects all calls since load, not a fresh count.
 			SelectedSlotCoun+=1;
 		}
 		if(ObscuredPrefs.GetString("Slot_Second_Top")!=string.Empty)
@@ -254,10 +253,6 @@ public partial class Defence_Position_Manager_Cntr : MonoBehaviour
         // Stops the portrait highlight coroutine by name so it does not keep running over the
         // screen that replaces it; only a coroutine started by that string name is stopped.
         StopCoroutine("IE_ShowSelectedPortrait");
-
-        // Set before the lock checks, so Current_Screen holds the requested name even when a
-        // locked feature keeps the old screen showing.
-        Current_Screen = Type;
 
 		switch(Type)
 		{
@@ -398,6 +393,7 @@ public partial class Defence_Position_Manager_Cntr : MonoBehaviour
 				Shop_Manager.SendMessage("UpdateMedalAmount");
 				break;								
 		}
+		Current_Screen = Type;
 	}
 
 	/**

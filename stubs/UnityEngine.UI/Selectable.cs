@@ -18,7 +18,7 @@ namespace UnityEngine.UI
     public class Toggle : Selectable
     {
         public class ToggleEvent : UnityEvent<bool> { }
-        bool on = true;
+        bool on;
         public ToggleEvent onValueChanged = new ToggleEvent();
         public bool isOn
         {

@@ -15,6 +15,10 @@ namespace UnityEngine
         string tagName = "Untagged";
         internal bool keepOnLoad;
         internal bool isAsset;   // a Resources.Load template: never in the scene, no life cycle
+        internal bool childrenListed;   // Transform.Find gives null for a child that is not there
+
+        /// <summary>Stand-in only: this object's children are exactly those it has (a prefab's).</summary>
+        public void ListChildren() { childrenListed = true; }
         public int layer;
 
         public GameObject() : this("New Game Object") { }
@@ -197,6 +201,7 @@ namespace UnityEngine
             copy.activeSelfFlag = false;   // activated after the whole hierarchy is copied
             copy.tagName = tagName;
             copy.layer = layer;
+            copy.childrenListed = childrenListed;
             map[this] = copy;
             if (!(trans.GetType() == typeof(Transform))) copy.ReplaceTransform((Transform)Activator.CreateInstance(trans.GetType()));
             copy.trans.CopyLocal(trans);

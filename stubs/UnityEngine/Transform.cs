@@ -80,7 +80,8 @@ namespace UnityEngine
         public bool IsChildOf(Transform p) { for (Transform t = this; t != null; t = t.parentT) if (t == p) return true; return false; }
         public void DetachChildren() { foreach (Transform c in children.ToArray()) c.SetParent(null); }
 
-        // A child (or path of children) by name; a missing one is made, standing in for the prefab.
+        // A child (or path of children) by name; a missing one is made, standing in for the prefab,
+        // unless the host listed the object's children (GameObject.ListChildren).
         public Transform Find(string n)
         {
             Transform t = this;
@@ -90,6 +91,7 @@ namespace UnityEngine
                 foreach (Transform c in t.children) if (c.name == part) { next = c; break; }
                 if (next == null)
                 {
+                    if (t.gameObject.childrenListed) return null;
                     var g = new GameObject(part, t.gameObject.isAsset);
                     g.layer = t.gameObject.layer;
                     g.transform.SetParent(t, false);

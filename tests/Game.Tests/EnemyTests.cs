@@ -18,6 +18,7 @@ public class EnemyTests
         ObscuredPrefs.SetString("PlayType", "Control");
         ObscuredPrefs.SetInt("Selected_Stage", 1);
         Host.Run("scene Loading_1");
+        RunUntil(() => Application.loadedLevelName == "Stage_1", 300);
         Wave_Manager_Cntr wmc = Play.Find<Wave_Manager_Cntr>("Manager/Wave_Manager");
         RunUntil(() => wmc.Current_Wave_No == 1 && wmc.Current_Enemy_No == wmc.arr_Current_Wave.Count, 900);
         return Play.Find<Stage_Cntr>("Manager/Stage_Manager");

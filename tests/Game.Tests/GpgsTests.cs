@@ -47,6 +47,8 @@ public class GpgsTests
     public void A_shop_tab_needing_sign_in_refuses_and_starts_sign_in_then_opens()
     {
         Play.Open("Position_1");
+        Play.Tap("Manager/Defence_Position_Manager", "ScreenChange", "Shop");
+        Play.Frames(30);
         Assert.False(PlayGamesPlatform.Instance.IsAuthenticated());
 
         Play.Tap("Manager/Shop_Manager", "ShopTab", "Medal");

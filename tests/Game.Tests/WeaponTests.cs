@@ -22,21 +22,23 @@ public class WeaponTests
     static GameObject Stage(string Class, bool party = true, Action<Component> prefab = null)
     {
         Play.Open("Title_1");
-        Application.logMessageReceived += (t, tr, ty) => { if (ty != LogType.Log) System.IO.File.AppendAllText("/tmp/weap-debug.log", ty + ": " + t + "\n"); };
-        ObscuredPrefs.SetString("PlayType", "Control");
+        ObscuredPrefs.SetString("PlayType", party ? "Control" : "Auto");
         foreach (string slot in Slots) ObscuredPrefs.SetString(slot, "");
         ObscuredPrefs.SetString("Slot_First_Top", Class);
-        GameObject template = (GameObject)Resources.Load("Prefab/Slimes/" + Class);
+        GameObject template = (GameObject)Resources.Load("Prefab/Slimes/" + Class + (party ? "" : "_NPC"));
         if (party) template.tag = "Party";
-        Component cntr = template.AddComponent(Type.GetType(Class + "_Cntr, Game"));
+        else template.GetComponent(Type.GetType("NPC_" + Class + ", Game"));
+        Component cntr = template.GetComponent(Type.GetType(Class + "_Cntr, Game"));
         prefab?.Invoke(cntr);
         // The projectiles' prefabs carry trigger colliders; the dot's planted sprite is a "Dot_Bomb".
         foreach (string p in new[] { "Prefab/Slimes/Bow_Bullet", "Prefab/Slimes/RedBow_Bullet", "Prefab/Slimes/Dot_Bullet", "Prefab/Slimes/Dot2_Bullet", "Prefab/Slimes/Bullet" })
-            ((GameObject)Resources.Load(p)).AddComponent<BoxCollider2D>().isTrigger = true;
+            ((GameObject)Resources.Load(p)).GetComponent<BoxCollider2D>().isTrigger = true;
         ((GameObject)Resources.Load("Prefab/Particle/Dot_Bullet_Sprite")).tag = "Dot_Bomb";
         Host.Run("scene Stage_1");
         Play.Frames(2);
-        return party ? GameObject.Find("Party_Manager/Slime_" + Class) : GameObject.Find("NPC_Manager/Slime_" + Class + "_NPC");
+        GameObject slime = party ? GameObject.Find("Party_Manager/Slime_" + Class) : GameObject.Find("NPC_Manager/Slime_" + Class + "_NPC");
+        Assert.Single(slime.GetComponents<Slime_Class>());
+        return slime;
     }
 
     /// <summary>An enemy called as the waves call it, its body moved to POSITION.</summary>
@@ -56,7 +58,7 @@ public class WeaponTests
         slime.SendMessage("FireAndStop", "Y");
         Play.Frames(1);
         slime.SendMessage("FireAndStop", "N");
-        return GameObject.Find(missile);
+        return Engine.Roots().Single(g => g.name == missile);
     }
 
     [Theory]
@@ -92,6 +94,7 @@ public class WeaponTests
     public void An_npc_archers_arrow_hurts_without_adding_to_the_stage_damage()
     {
         GameObject archer = Stage("Archer", party: false);
+        // An NPC gets no player bonuses, so its bow's damage is the prefab's.
         archer.GetComponent<Archer_Cntr>().BWC.Damge = 5;
         GameObject arrow = Shoot(archer, "SlimeMissile_Bow_NPC");
         float tally = Data_Manager_Cntr.StageDamage_Archer;
@@ -107,8 +110,8 @@ public class WeaponTests
     public void The_last_arrow_starts_a_reload_that_refills_the_quiver()
     {
         Bow_Cntr bow = Stage("Archer").GetComponent<Archer_Cntr>().BWC;
-        bow.Bullet_Count = 1;
         Play.Frames(10);
+        bow.Bullet_Count = 1;
 
         bow.SendMessage("Fire");
         Assert.Equal("Y", bow.Reloading_YN);
@@ -134,7 +137,7 @@ public class WeaponTests
     [Fact]
     public void A_dot_that_hits_an_enemy_hurts_it_and_sticks_to_it_as_a_bomb()
     {
-        var (ninja, enemy, damage, tally) = NinjaDotOnEnemy();
+        var (_, enemy, damage, tally) = NinjaDotOnEnemy();
 
         Assert.Equal(enemy.HP_Max - damage, enemy.HP);
         Assert.Equal(tally + damage, Data_Manager_Cntr.StageDamage_Ninja);
@@ -154,7 +157,7 @@ public class WeaponTests
         Assert.False(bomb.activeSelf);
         Assert.Equal(hp - damage * 2, enemy.HP);
         Assert.Equal(tally + damage * 2, Data_Manager_Cntr.StageDamage_Ninja);
-        Assert.NotNull(GameObject.Find("Ani_Dot_Explo"));
+        Assert.Contains(Engine.Roots(), g => g.name == "Ani_Dot_Explo" && g.activeSelf);
     }
 
     [Fact]
@@ -163,9 +166,8 @@ public class WeaponTests
         // The Gunner's prefab carries its "Gun" child with the Gun_Cntr that moves it.
         GameObject gunner = Stage("Gunner", prefab: c =>
         {
-            GameObject gunPrefab = (GameObject)Resources.Load("Prefab/Slimes/Gunner/Gun");
-            gunPrefab.transform.SetParent(c.transform, false);
-            gunPrefab.AddComponent<Gun_Cntr>().Gun = gunPrefab;
+            GameObject gunPrefab = c.transform.Find("Gun").gameObject;
+            gunPrefab.GetComponent<Gun_Cntr>().Gun = gunPrefab;
         });
         Transform gun = gunner.transform.Find("Gun");
         CircleCollider2D range = gunner.transform.Find("Slime_Default/Enemy_Check").GetComponent<CircleCollider2D>();
