@@ -1,5 +1,5 @@
 // What the absent prefab files would hold: for each Resources path, the children, tags, layers and
-// scripts of its template. An entry is "[!]childPath[#tag][@layer]: Type, Type…" ("" is the root; "!"
+// scripts of its template. An entry is "[!]childPath[#tag][@layer]: Type [Field=Value…], …" ("" is the root; "!"
 // says the object's children are only those listed, so Transform.Find gives null for any other).
 using System;
 using System.Collections.Generic;
@@ -27,12 +27,8 @@ public static class Prefabs
             if (pathAndTag.Length > 1) g.tag = pathAndTag[1];
             if (placeAndLayer.Length > 1) g.layer = LayerMask.NameToLayer(placeAndLayer[1]);
             if (parts.Length < 2) continue;
-            foreach (string typeName in parts[1].Split(',', StringSplitOptions.RemoveEmptyEntries))
-            {
-                Type type = Type.GetType(typeName.Trim() + ", Game") ?? Type.GetType("UnityEngine." + typeName.Trim() + ", Stubs");
-                if (type != null) g.GetComponent(type);
-                else Debug.LogWarning("host: unknown type in prefab " + path + ": " + typeName);
-            }
+            foreach (string spec in parts[1].Split(',', StringSplitOptions.RemoveEmptyEntries))
+                if (Scenes.Give(g, spec) == null) Debug.LogWarning("host: unknown type in prefab " + path + ": " + spec);
         }
         foreach (GameObject g in listedObjects) g.ListChildren();
     }

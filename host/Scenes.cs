@@ -1,9 +1,12 @@
 // What the absent scene files would hold: for each scene, the scripted objects that nothing reaches by
 // GetComponent (managers that only receive messages or run by themselves), placed in this order.
-// An entry is "path[#tag]: Type [Field=Value ...]" (string fields set as in the scene file), or
+// An entry is "path[#tag]: Type [Field=Value ...]" (values as in the scene file; "@" is the object
+// itself and "@path" an object under its root), or
 // "path#tag" for an object that only carries a tag.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
+using System.Reflection;
 using System.Linq;
 using UnityEngine;
 
@@ -83,16 +86,39 @@ public static class Scenes
         {
             string[] parts = entries[i].Split(':');
             if (parts.Length < 2) continue; // an object that only carries a tag
-            // "Type Field=Value ...": the values the scene file gives the component before it wakes.
-            string[] words = parts[1].Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
-            Type type = Type.GetType(words[0] + ", Game") ?? typeof(GameObject).Assembly.GetType(words[0]);
-            if (objects[i] == null || type == null) { Debug.LogWarning("host: cannot place " + entries[i]); continue; }
-            if (words.Length == 1) { objects[i].GetComponent(type); continue; }
-            bool active = objects[i].activeSelf;
-            objects[i].SetActive(false);
-            Component c = objects[i].AddComponent(type);
-            foreach (string w in words.Skip(1)) type.GetField(w.Split('=')[0]).SetValue(c, w.Split('=')[1]);
-            objects[i].SetActive(active);
+            if (objects[i] == null || Give(objects[i], parts[1]) == null) Debug.LogWarning("host: cannot place " + entries[i]);
         }
+    }
+
+    /// <summary>Gives G the script of SPEC, "Type Field=Value …": the values the scene or prefab file
+    /// gives the component before it wakes. Returns null for an unknown type.</summary>
+    public static Component Give(GameObject g, string spec)
+    {
+        string[] words = spec.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
+        Type type = Type.GetType(words[0] + ", Game") ?? typeof(GameObject).Assembly.GetType(words[0]);
+        if (type == null) return null;
+        if (words.Length == 1) return g.GetComponent(type);
+        bool active = g.activeSelf;
+        g.SetActive(false);
+        Component c = g.GetComponent(type);
+        foreach (string w in words.Skip(1))
+        {
+            string name = w.Split('=')[0], text = w.Split('=')[1];
+            FieldInfo f = type.GetField(name);
+            PropertyInfo p = f == null ? type.GetProperty(name) : null;
+            Type valueType = f != null ? f.FieldType : p.PropertyType;
+            object value = text.StartsWith("@") ? Reference(g, text.Substring(1), valueType)
+                : Convert.ChangeType(text, valueType, CultureInfo.InvariantCulture);
+            if (f != null) f.SetValue(c, value); else p.SetValue(c, value);
+        }
+        g.SetActive(active);
+        return c;
+    }
+
+    // "@" is the object itself, "@path" an object under its root: an inspector reference.
+    static object Reference(GameObject g, string path, Type type)
+    {
+        GameObject target = path == "" ? g : g.transform.root.Find(path).gameObject;
+        return type == typeof(GameObject) ? target : (object)target.GetComponent(type);
     }
 }

@@ -139,7 +139,8 @@ public class Enemy_Manager_Cntr : MonoBehaviour {
 			Shield.tag = "Enemy_Shield";
 			Shield.layer = LayerMask.NameToLayer("Enemy Shield");
 			Shield.AddComponent<SpriteRenderer>();
-			Shield.AddComponent<BoxCollider2D>();
+			// A zone that takes hits; it does not shove the enemies and slimes it touches.
+			Shield.AddComponent<BoxCollider2D>().isTrigger = true;
 			Shield.AddComponent<Enemy_Shield_Cntr>();
 		}
 

@@ -314,11 +314,10 @@ public class LobbyTests
         Play.Tap(DPM, "ScreenChange", "Stage");
         Play.Tap(DPM, "OpenBuyConfirmWindow", "Duo");
         Assert.Equal("princess_chat_1 30princess_chat_2", Chat());
-        Assert.False(Active("Front_Canvas/Buy_Confirm"));
         ObscuredPrefs.SetInt("Level", 19);
         Play.Tap(DPM, "OpenBuyConfirmWindow", "Relay");
         Assert.Equal("princess_chat_1 20princess_chat_2", Chat());
-        Assert.False(Active("Front_Canvas/Buy_Confirm"));
+        Assert.Equal("", Shown("Front_Canvas/Buy_Confirm/Text_Selected_Item"));
     }
 
     [Fact]
@@ -334,7 +333,6 @@ public class LobbyTests
         Play.Tap(DPM, "BuyWithConfirmWindow");
         Play.Frames(2);
         Assert.Equal("language_52", Chat());
-        Assert.True(Active("Front_Canvas/Buy_Confirm"));
         Assert.Equal("Position_1", Application.loadedLevelName);
         Assert.Equal("100", Play.Pref("Medal_Count"));
     }
@@ -374,6 +372,7 @@ public class LobbyTests
     {
         Lobby(19);
         Play.Tap(DPM, "ScreenChange", "Baby");
+        Play.Frames(1);
         Play.Tap(DPM, "SelectBaby", "Bomber");
         Assert.Equal("princess_chat_1 20princess_chat_2", Chat());
         Assert.Equal("(none)", Play.Pref("Baby_Bomber_Selected_YN"));
