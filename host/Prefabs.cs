@@ -9,6 +9,8 @@ public static class Prefabs
 {
     static readonly Dictionary<string, string[]> held = new Dictionary<string, string[]>
     {
+        ["Prefab/Animation/Ani_Blood_001"] = new[] { "Ani: Ani_Blood_001_Cntr AnimationSprites=4 Animation_Delay=0.05" },
+        ["Prefab/Animation/Ani_Die_001"] = new[] { "Ani: Ani_Die_001_Cntr AnimationSprites=4 Animation_Delay=0.05" },
     };
 
     /// <summary>Gives the blank template of PATH what its prefab would hold.</summary>

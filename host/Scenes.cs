@@ -1,7 +1,7 @@
 // What the absent scene files would hold: for each scene, the scripted objects that nothing reaches by
 // GetComponent (managers that only receive messages or run by themselves), placed in this order.
 // An entry is "path[#tag]: Type [Field=Value ...]" (values as in the scene file; "@" is the object
-// itself and "@path" an object under its root), or
+// itself and "@path" an object under its root; a number for an array is that many blank assets), or
 // "path#tag" for an object that only carries a tag.
 using System;
 using System.Collections.Generic;
@@ -108,11 +108,20 @@ public static class Scenes
             PropertyInfo p = f == null ? type.GetProperty(name) : null;
             Type valueType = f != null ? f.FieldType : p.PropertyType;
             object value = text.StartsWith("@") ? Reference(g, text.Substring(1), valueType)
+                : valueType.IsArray ? Blanks(valueType.GetElementType(), int.Parse(text))
                 : Convert.ChangeType(text, valueType, CultureInfo.InvariantCulture);
             if (f != null) f.SetValue(c, value); else p.SetValue(c, value);
         }
         g.SetActive(active);
         return c;
+    }
+
+    // An array given as a count is that many blank assets: the art that is not in the repository.
+    static Array Blanks(Type element, int count)
+    {
+        Array a = Array.CreateInstance(element, count);
+        for (int i = 0; i < count; i++) a.SetValue(Activator.CreateInstance(element), i);
+        return a;
     }
 
     // "@" is the object itself, "@path" an object under its root: an inspector reference.
