@@ -1,8 +1,10 @@
 // What the absent scene files would hold: for each scene, the scripted objects that nothing reaches by
 // GetComponent (managers that only receive messages or run by themselves), placed in this order.
 // An entry is "path[#tag]: Type [Field=Value ...]" (values as in the scene file; "@" is the object
-// itself and "@path" an object under its root; a number for an array is that many blank assets), or
-// "path#tag" for an object that only carries a tag.
+// itself and "@path" an object under its root; a number for an array is that many blank assets;
+// "x;y[;z]" a vector, e.g. "UnityEngine.Transform position=-12;0"), or
+// "path#tag" for an object that only carries a tag. A path that starts with "~" is an object the
+// scene holds inactive (its scripts wake when it is first activated).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -78,10 +80,12 @@ public static class Scenes
         var objects = new GameObject[entries.Length];
         for (int i = 0; i < entries.Length; i++)
         {
-            string[] pathAndTag = entries[i].Split(':')[0].Trim().Split('#');
+            string[] pathAndTag = entries[i].Split(':')[0].Trim().TrimStart('~').Split('#');
             objects[i] = GameObject.Find(pathAndTag[0]);
             if (objects[i] != null && pathAndTag.Length > 1) objects[i].tag = pathAndTag[1];
         }
+        for (int i = 0; i < entries.Length; i++)
+            if (entries[i].TrimStart().StartsWith("~") && objects[i] != null) objects[i].SetActive(false);
         for (int i = 0; i < entries.Length; i++)
         {
             string[] parts = entries[i].Split(':');
@@ -109,11 +113,20 @@ public static class Scenes
             Type valueType = f != null ? f.FieldType : p.PropertyType;
             object value = text.StartsWith("@") ? Reference(g, text.Substring(1), valueType)
                 : valueType.IsArray ? Blanks(valueType.GetElementType(), int.Parse(text))
+                : valueType == typeof(Vector3) || valueType == typeof(Vector2) ? Vector(text, valueType)
                 : Convert.ChangeType(text, valueType, CultureInfo.InvariantCulture);
             if (f != null) f.SetValue(c, value); else p.SetValue(c, value);
         }
         g.SetActive(active);
         return c;
+    }
+
+    // "x;y[;z]" is a vector, e.g. a position.
+    static object Vector(string text, Type type)
+    {
+        float[] v = text.Split(';').Select(x => float.Parse(x, CultureInfo.InvariantCulture)).ToArray();
+        var v3 = new Vector3(v[0], v[1], v.Length > 2 ? v[2] : 0f);
+        return type == typeof(Vector2) ? (object)(Vector2)v3 : v3;
     }
 
     // An array given as a count is that many blank assets: the art that is not in the repository.

@@ -104,6 +104,25 @@ namespace UnityEngine
             if (b.enabled && !c.enableCalled && c.gameObject.activeInHierarchy) { c.enableCalled = true; Message(c, "OnEnable"); }
         }
 
+        // The art a scene or prefab would have given a script (its Sprite, AudioClip, Texture fields)
+        // is not in the repository: each such field gets a blank placeholder named after it.
+        internal static void BlankArt(Component c)
+        {
+            for (Type t = c.GetType(); t != null && t != typeof(MonoBehaviour); t = t.BaseType)
+                foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                {
+                    Type ft = f.FieldType;
+                    bool art = ft == typeof(Sprite) || ft == typeof(AudioClip) || typeof(Texture).IsAssignableFrom(ft);
+                    bool inspector = (f.IsPublic || f.IsDefined(typeof(SerializeField), false)) && !f.IsDefined(typeof(HideInInspector), false);
+                    if (art && inspector && f.GetValue(c) == null)
+                    {
+                        var blank = (Object)Activator.CreateInstance(ft);
+                        blank.name = f.Name;
+                        f.SetValue(c, blank);
+                    }
+                }
+        }
+
         internal static void ResetLifeCycle(Component c)
         {
             c.awoken = c.started = c.enableCalled = false;

@@ -15,9 +15,9 @@ namespace UnityEngine
         string tagName = "Untagged";
         internal bool keepOnLoad;
         internal bool isAsset;   // a Resources.Load template: never in the scene, no life cycle
-        internal bool childrenListed;   // Transform.Find gives null for a child that is not there
+        internal bool childrenListed;   // Transform.Find and GetComponent give null for what is not there
 
-        /// <summary>Stand-in only: this object's children are exactly those it has (a prefab's).</summary>
+        /// <summary>Stand-in only: this object's children and components are exactly those it has (a prefab's).</summary>
         public void ListChildren() { childrenListed = true; }
         public int layer;
 
@@ -80,6 +80,7 @@ namespace UnityEngine
                 return trans;
             }
             var c = (Component)Activator.CreateInstance(type);
+            Engine.BlankArt(c);
             c.owner = this;
             components.Add(c);
             c.OnAttached();
@@ -87,12 +88,13 @@ namespace UnityEngine
             return c;
         }
 
-        // Stands in for the scene or prefab: a missing concrete component is added on first request.
+        // Stands in for the scene or prefab: a missing concrete component is added on first request,
+        // unless the host listed the object (ListChildren).
         public T GetComponent<T>() { return (T)(object)GetComponent(typeof(T)); }
         public Component GetComponent(Type type)
         {
             foreach (Component c in components) if (type.IsInstanceOfType(c)) return c;
-            if (destroyed || type.IsAbstract || type.IsInterface || !typeof(Component).IsAssignableFrom(type)) return null;
+            if (destroyed || childrenListed || type.IsAbstract || type.IsInterface || !typeof(Component).IsAssignableFrom(type)) return null;
             return AddComponent(type);
         }
         public Component GetComponent(string type)

@@ -13,10 +13,10 @@ public class SlipTests
 {
     /// <summary>
     /// Starts the game, runs PREFS on the fresh save, puts CLASS alone in First_Top as a party
-    /// member and opens Stage_1, where Stage_Cntr.SetParty places it. PREFAB sets what the class's
-    /// prefab would carry.
+    /// member (its prefab carries the class's controller) and opens Stage_1, where
+    /// Stage_Cntr.SetParty places it.
     /// </summary>
-    static GameObject Stage(string Class, Action prefs = null, Action<Component> prefab = null)
+    static GameObject Stage(string Class, Action prefs = null)
     {
         Play.Open("Title_1");
         ObscuredPrefs.SetString("PlayType", "Control");
@@ -26,7 +26,7 @@ public class SlipTests
         prefs?.Invoke();
         GameObject template = (GameObject)Resources.Load("Prefab/Slimes/" + Class);
         template.tag = "Party";
-        prefab?.Invoke(template.AddComponent(Type.GetType(Class + "_Cntr, Game")));
+        template.GetComponent(Type.GetType(Class + "_Cntr, Game"));
         Host.Run("scene Stage_1");
         Play.Frames(2);
         return GameObject.Find("Party_Manager/Slime_" + Class);
@@ -60,17 +60,23 @@ public class SlipTests
         Assert.Equal(0, Common.getGodItemBuff(1));
     }
 
-    [Fact]
-    public void Hunter_and_ninja_mana_upgrades_raise_their_mana()
+    /// <summary>A staged Hunter's or Ninja's mana maximum and regeneration after MP and MANA_REGEN_SPEED upgrades.</summary>
+    static (float max, float regen) Mana(string Class, int mp, int regen)
     {
-        Action prefs(string c) => () => { ObscuredPrefs.SetInt(c + "_MP_Level", 3); ObscuredPrefs.SetInt(c + "_MANA_REGEN_SPEED_Level", 2); };
-        Hunter_Cntr hunter = Stage("Hunter", prefs("Hunter"), c => { ((Hunter_Cntr)c).MP_Max = 10; ((Hunter_Cntr)c).MP_RegenPerSecond = 1; }).GetComponent<Hunter_Cntr>();
-        Assert.Equal(40f, hunter.MP_Max, 3);
-        Assert.Equal(1.2f, hunter.MP_RegenPerSecond, 3);
+        Slime_Class unit = Unit(Stage(Class, () => { ObscuredPrefs.SetInt(Class + "_MP_Level", mp); ObscuredPrefs.SetInt(Class + "_MANA_REGEN_SPEED_Level", regen); }), Class);
+        return unit is Hunter_Cntr h ? (h.MP_Max, h.MP_RegenPerSecond) : (((Ninja_Cntr)unit).MP_Max, ((Ninja_Cntr)unit).MP_RegenPerSecond);
+    }
 
-        Ninja_Cntr ninja = Stage("Ninja", prefs("Ninja"), c => { ((Ninja_Cntr)c).MP_Max = 10; ((Ninja_Cntr)c).MP_RegenPerSecond = 1; }).GetComponent<Ninja_Cntr>();
-        Assert.Equal(40f, ninja.MP_Max, 3);
-        Assert.Equal(1.2f, ninja.MP_RegenPerSecond, 3);
+    [Theory]
+    [InlineData("Hunter")]
+    [InlineData("Ninja")]
+    public void Hunter_and_ninja_mana_upgrades_raise_their_mana(string Class)
+    {
+        var plain = Mana(Class, 0, 0);
+        var upgraded = Mana(Class, 3, 2);
+
+        Assert.Equal(plain.max + 3 * 10f, upgraded.max, 3);
+        Assert.Equal(plain.regen + 2 * 0.1f, upgraded.regen, 3);
     }
 
     [Fact]
@@ -88,18 +94,20 @@ public class SlipTests
     [Fact]
     public void A_gunsworders_shot_that_hits_an_enemy_shows_blood_where_it_hit()
     {
-        GameObject gunsworder = Stage("GunSworder");
-        GunSword_Cntr gun = gunsworder.transform.Find("Sword").GetComponent<GunSword_Cntr>();
-        Vector3 muzzle = gun.transform.Find("Bullet_Point").position;
-        System.Collections.Hashtable HT = new System.Collections.Hashtable { { "Type", 1 }, { "StartPoint", "1" }, { "Level", 100 }, { "Scale", 1f } };
-        GameObject.Find("Enemy_Manager").SendMessage("CallEnemy", HT);
-        GameObject.Find("Enemy_1/Enemy").transform.position = muzzle;
+        GunSword_Cntr gun = Stage("GunSworder").transform.Find("Sword").GetComponent<GunSword_Cntr>();
+        gun.Bullet_Count = 1;
+        GameObject.Find("Enemy_Manager").SendMessage("CallEnemy", new System.Collections.Hashtable { { "Type", 1 }, { "StartPoint", "1" }, { "Level", 100 }, { "Scale", 1f } });
         Play.Frames(30);
+        // The gun aims along +x, at an enemy 5 units ahead of the muzzle.
+        Vector3 muzzle = gun.transform.Find("Bullet_Point").position;
+        gun.transform.Find("Target_Point").position = muzzle + new Vector3(10, 0, 0);
+        Transform enemy = GameObject.Find("Enemy_1/Enemy").transform;
+        enemy.position = muzzle + new Vector3(5, 0, 0);
 
         gun.Fire();
         Play.Frames(1);
 
-        Assert.Contains(UnityEngine.Object.FindObjectsOfType<Transform>(), t => t.name.StartsWith("Ani_Blood_001") && t.gameObject.activeSelf && t.position == muzzle);
+        Assert.Contains(UnityEngine.Object.FindObjectsOfType<Transform>(), t => t.name.StartsWith("Ani_Blood_001") && t.gameObject.activeSelf && Vector3.Distance(t.position, enemy.position) < 1);
     }
 
     [Fact]
