@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using CodeStage.AntiCheat.ObscuredTypes;
 using UnityEngine;
 using UnityEngine.UI;
@@ -162,7 +161,7 @@ public class SlipTests
     {
         GameObject slime = Stage(Class);
         Slime_Class unit = Unit(slime, Class);
-        // Each god's buff raises HP, damage or the reload; the sum moves when any of them does.
+        // These gods' buffs raise HP or damage; the sum moves when any of them does.
         Func<float> stats = () => unit.HP_Max + (unit is Bomber_Cntr b ? b.Bomb_Damage : 0) + (unit is Shotgunner_Cntr s ? s.SGC.Damge : 0)
             + (unit is Wizard_Cntr || unit is Icer_Cntr ? slime.transform.Find("Scroll").GetComponent<Scroll_Cntr>().Damage : 0);
 

@@ -166,7 +166,7 @@ public class WeaponTests
         // The Gunner's prefab carries its "Gun" child with the Gun_Cntr that moves it.
         GameObject gunner = Stage("Gunner", prefab: c =>
         {
-            GameObject gunPrefab = c.transform.Find("Gun").gameObject;
+            GameObject gunPrefab = c.transform.Find("Gun_1").gameObject;
             gunPrefab.GetComponent<Gun_Cntr>().Gun = gunPrefab;
         });
         Transform gun = gunner.transform.Find("Gun");
