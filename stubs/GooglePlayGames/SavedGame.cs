@@ -2,6 +2,7 @@
 // persistentDataPath/SavedGames (its played time and description beside it in <name>.meta).
 // Callbacks run at once. Not the plugin; see README.
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Text.RegularExpressions;
 using UnityEngine;
@@ -95,28 +96,39 @@ namespace GooglePlayGames.BasicApi.SavedGame
             return m;
         }
 
+        // The service answers later: each callback runs after the frame's Update, not inside the call.
+        static readonly List<Action> answers = new List<Action>();
+        static FileSavedGameClient() { Engine.AfterUpdate += Answer; Engine.Resetting += answers.Clear; }
+        static void Later(Action answer) { answers.Add(answer); }
+        static void Answer()
+        {
+            Action[] now = answers.ToArray();
+            answers.Clear();
+            foreach (Action a in now) a();
+        }
+
         public void OpenWithAutomaticConflictResolution(string filename, DataSource source, ConflictResolutionStrategy resolutionStrategy,
             Action<SavedGameRequestStatus, ISavedGameMetadata> completedCallback)
         {
-            if (!PlayGamesPlatform.signedIn) { completedCallback(SavedGameRequestStatus.AuthenticationError, null); return; }
-            if (filename == null || !ValidName.IsMatch(filename)) { completedCallback(SavedGameRequestStatus.BadInputError, null); return; }
-            completedCallback(SavedGameRequestStatus.Success, Load(filename));
+            if (!PlayGamesPlatform.signedIn) { Later(() => completedCallback(SavedGameRequestStatus.AuthenticationError, null)); return; }
+            if (filename == null || !ValidName.IsMatch(filename)) { Later(() => completedCallback(SavedGameRequestStatus.BadInputError, null)); return; }
+            Later(() => completedCallback(SavedGameRequestStatus.Success, Load(filename)));
         }
 
         public void ReadBinaryData(ISavedGameMetadata metadata, Action<SavedGameRequestStatus, byte[]> completedCallback)
         {
-            if (!PlayGamesPlatform.signedIn) { completedCallback(SavedGameRequestStatus.AuthenticationError, null); return; }
-            if (metadata == null || !metadata.IsOpen) { completedCallback(SavedGameRequestStatus.BadInputError, null); return; }
+            if (!PlayGamesPlatform.signedIn) { Later(() => completedCallback(SavedGameRequestStatus.AuthenticationError, null)); return; }
+            if (metadata == null || !metadata.IsOpen) { Later(() => completedCallback(SavedGameRequestStatus.BadInputError, null)); return; }
             string file = PathOf(metadata.Filename);
-            completedCallback(SavedGameRequestStatus.Success, File.Exists(file) ? File.ReadAllBytes(file) : new byte[0]);
+            Later(() => completedCallback(SavedGameRequestStatus.Success, File.Exists(file) ? File.ReadAllBytes(file) : new byte[0]));
         }
 
         public void CommitUpdate(ISavedGameMetadata metadata, SavedGameMetadataUpdate updateForMetadata, byte[] updatedBinaryData,
             Action<SavedGameRequestStatus, ISavedGameMetadata> completedCallback)
         {
-            if (!PlayGamesPlatform.signedIn) { completedCallback(SavedGameRequestStatus.AuthenticationError, null); return; }
+            if (!PlayGamesPlatform.signedIn) { Later(() => completedCallback(SavedGameRequestStatus.AuthenticationError, null)); return; }
             var open = metadata as SlotMetadata;
-            if (open == null || !open.IsOpen || updatedBinaryData == null) { completedCallback(SavedGameRequestStatus.BadInputError, null); return; }
+            if (open == null || !open.IsOpen || updatedBinaryData == null) { Later(() => completedCallback(SavedGameRequestStatus.BadInputError, null)); return; }
             open.IsOpen = false;
             string file = PathOf(open.Filename);
             File.WriteAllBytes(file, updatedBinaryData);
@@ -129,7 +141,7 @@ namespace GooglePlayGames.BasicApi.SavedGame
             };
             File.WriteAllLines(file + ".meta", new[] { saved.TotalTimePlayed.Ticks.ToString(), saved.Description.Replace('\n', ' ') });
             Console.WriteLine("[GPGS] saved game " + open.Filename + " written (" + updatedBinaryData.Length + " bytes)");
-            completedCallback(SavedGameRequestStatus.Success, saved);
+            Later(() => completedCallback(SavedGameRequestStatus.Success, saved));
         }
     }
 }

@@ -17,11 +17,14 @@ public class GpgsTests
         ObscuredPrefs.SetString("Slot_First_Top", "Gunner");
 
         Play.Tap("GPGS", "SaveToCloud");
+        Play.Frames(2);
         Assert.Equal("Y", Play.Pref("Data_Save_YN"));
 
         ObscuredPrefs.SetInt("Medal_Count", 1);
         ObscuredPrefs.SetString("Slot_First_Top", "Sniper");
         Play.Tap("GPGS", "LoadFromCloud");
+        Assert.Equal("system_text_1", SavingText().text);
+        Play.Frames(2);
 
         Assert.Equal("system_text_2", SavingText().text);
         Assert.Equal("500", Play.Pref("Medal_Count"));
@@ -38,6 +41,7 @@ public class GpgsTests
         ObscuredPrefs.SetInt("Medal_Count", 7);
 
         Play.Tap("GPGS", "LoadFromCloud");
+        Play.Frames(2);
 
         Assert.Equal("system_text_3", SavingText().text);
         Assert.Equal("7", Play.Pref("Medal_Count"));

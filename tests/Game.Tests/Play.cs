@@ -36,6 +36,24 @@ public static class Play
         Engine.RunFrames(30);
     }
 
+    /// <summary>
+    /// Title_1 past the tutorial, then Loading_1 into Stage_1 with the saved values the lobby's
+    /// Battle writes (PlayType, Selected_Stage, the slots; GotoPosition_YN "N"), until the stage has
+    /// run a second. SLOTS fill First_Top, First_Bottom, Second_Top… in that order.
+    /// </summary>
+    public static void Stage(string playType, int stage, params string[] slots)
+    {
+        Open("Title_1");
+        ObscuredPrefs.SetString("Tuto_Doing_YN", "N");
+        ObscuredPrefs.SetString("GotoPosition_YN", "N");
+        ObscuredPrefs.SetString("PlayType", playType);
+        ObscuredPrefs.SetInt("Selected_Stage", stage);
+        string[] names = { "First_Top", "First_Bottom", "Second_Top", "Second_Bottom", "Last_Top", "Last_Bottom" };
+        for (int i = 0; i < names.Length; i++) ObscuredPrefs.SetString("Slot_" + names[i], i < slots.Length ? slots[i] : "");
+        UnityEngine.SceneManagement.SceneManager.LoadScene("Loading_1");
+        Until("Stage_1");
+    }
+
     public static void Frames(int n) { Engine.RunFrames(n); }
     public static void Tap(string path, string method, string arg = null) { Host.Tap(path, method, arg); }
     public static string Pref(string key) { return Host.Pref(key); }

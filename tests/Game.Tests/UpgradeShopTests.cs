@@ -160,6 +160,7 @@ public class UpgradeShopTests
         Assert.Equal("2", Play.Pref("Gem_Count"));
         Assert.Equal("500000", Play.Pref("Medal_Count"));
         Assert.Null(GameObject.Find("Front_Canvas/Item_Reset_Confirm"));
+        Play.Frames(2);
         Assert.Equal("Y", Play.Pref("Data_Save_YN"));
         Assert.Equal("new_62", Said());
     }
