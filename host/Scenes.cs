@@ -19,7 +19,7 @@ public static class Scenes
         ["Title_1"] = new[]
         {
             "Data_Manager: Data_Manager_Cntr", "Lang_Manager: Lang_Manager", "GPGS: GPGS",
-            "Device_Manager: Device_Manager", "Front_Canvas/Saving_Window/Text_Title: Twinkle_Cntr",
+            "Device_Manager: Device_Manager", "~Front_Canvas/Saving_Window", "Front_Canvas/Saving_Window/Text_Title: Twinkle_Cntr",
             "Title_Manager: Title_Cntr",
         },
         ["Loading_1"] = new[]
