@@ -1,9 +1,9 @@
 // What the absent prefab files would hold: for each Resources path, the children, tags, layers and
-// scripts of its template. An entry is "[!][-]childPath[#tag][@layer]: Type [Field=Value…], Type…"
-// ("" is the root; "!" says the object is only what is listed, so Transform.Find gives null for any
-// other child and GetComponent null for any other component, as in Unity; "-" says it is inactive in
-// the prefab). A value is a number or word, "." for the object itself, "/path" for an object of the
-// prefab, or for an array of sprites the count of blank ones.
+// scripts of its template. An entry is "[!][-]childPath[#tag][@layer]: Type [Field=Value…], …" ("" is
+// the root; "!" says the object is only what is listed, so Transform.Find gives null for any other
+// child and GetComponent null for any other component, as in Unity; "-" says it is inactive in the
+// prefab; scripts and values as in Scenes.Give, and a UnityEngine type may be named without its
+// namespace).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -15,6 +15,17 @@ public static class Prefabs
 {
     static readonly Dictionary<string, string[]> held = new Dictionary<string, string[]>
     {
+        ["Prefab/Animation/Ani_Blood_001"] = new[] { "Ani: Ani_Blood_001_Cntr AnimationSprites=4 Animation_Delay=0.05" },
+        ["Prefab/Animation/Ani_Die_001"] = new[] { "Ani: Ani_Die_001_Cntr AnimationSprites=4 Animation_Delay=0.05" },
+        // The slimes' projectiles hit by trigger, each tweened to its Target_Position far ahead
+        // (Missile_Manager_Cntr); a dot's planted sprite is a "Dot_Bomb".
+        ["Prefab/Slimes/Bullet"] = new[] { ": BoxCollider2D isTrigger=true" },
+        ["Prefab/Slimes/Missile"] = new[] { ": BoxCollider2D isTrigger=true size=0.6;0.3, Rigidbody2D isKinematic=true", "Target_Position: Transform localPosition=30;0" },
+        ["Prefab/Slimes/Bow_Bullet"] = new[] { ": BoxCollider2D isTrigger=true", "Target_Position: Transform localPosition=30;0" },
+        ["Prefab/Slimes/RedBow_Bullet"] = new[] { ": BoxCollider2D isTrigger=true", "Target_Position: Transform localPosition=30;0" },
+        ["Prefab/Slimes/Dot_Bullet"] = new[] { ": BoxCollider2D isTrigger=true", "Target_Position: Transform localPosition=30;0" },
+        ["Prefab/Slimes/Dot2_Bullet"] = new[] { ": BoxCollider2D isTrigger=true", "Target_Position: Transform localPosition=30;0" },
+        ["Prefab/Particle/Dot_Bullet_Sprite"] = new[] { "#Dot_Bomb" },
     };
 
     // The slimes (Prefab/Slimes/<Class>, and <Class>_NPC for NPC_Manager_Cntr): the root carries the
@@ -24,8 +35,8 @@ public static class Prefabs
     // the saved <Class>_Item_1 picks.
     static readonly (string Class, string Weapon, string Script, int Count)[] Slimes =
     {
-        ("Defender", "Shield", "Shield_Cntr", 12), ("Gunner", "Gun", "Gun_Cntr Gun=. Animation_Fire=3", 12),
-        ("Sniper", "Snipergun", "Snipergun_Cntr Snipergun=. Animation_Fire=3", 6), ("Turreter", "Turret", "Turret_Cntr Animation_Fire=3", 12),
+        ("Defender", "Shield", "Shield_Cntr", 12), ("Gunner", "Gun", "Gun_Cntr Gun=@ Animation_Fire=3", 12),
+        ("Sniper", "Snipergun", "Snipergun_Cntr Snipergun=@ Animation_Fire=3", 6), ("Turreter", "Turret", "Turret_Cntr Animation_Fire=3", 12),
         ("Bomber", null, null, 0), ("Sworder", "Sword", "Sword_Cntr, AudioSource, SpriteRenderer", 12), ("Shotgunner", "Gun", "Shotgun_Cntr", 12),
         ("AirStriker", "Gun", "Bazooka_Cntr", 12), ("Archer", "Gun", "Bow_Cntr", 12), ("RedArcher", "Gun", "Bow_Cntr", 12),
         ("BigSworder", "Sword", "BigSword_Cntr", 12), ("GunSworder", "Sword", "GunSword_Cntr", 12),
@@ -34,16 +45,48 @@ public static class Prefabs
         ("Ninja", "Gun", "Dot_Cntr", 12), ("Hunter", "Gun", "Dot2_Cntr", 12),
     };
 
+    // The inspector values the slime controls use: the body's walk, the ability's cooldown and
+    // length in seconds, each weapon's magazine, damage,
+    // reload and sound ("clip=1.5" is a blank clip that long), the muzzle and aim points ahead of
+    // the gun ("localPosition=x;y"), and the class's own limits. "#" stands for every "<Weapon>_n".
+    const string Walk = "Move_Speed=5 Jump_Height=5", Skill = "AblityDelay=10 AblityDuration=3";
+    static readonly Dictionary<string, string[]> Values = new Dictionary<string, string[]>
+    {
+        ["Gunner"] = new[] { "#: Gun_Cntr Bullet_Count_Max=10 Bullet_Count=10 Damge=10 ReloadDelay=2, AudioSource clip=1.5", "#/Target_Point: Transform localPosition=20;0" },
+        ["Sniper"] = new[] { "#: Snipergun_Cntr Bullet_Count_Max=6 Bullet_Count=6 Gun_Damage=30 Gun_Range_Max=30 ReloadDelay=3 Shot_Clip=1.5 Reload_Clip=1.5, AudioSource clip=1.5",
+            "#/Target_Point: Transform localPosition=20;0", "#/Aiming: SpriteRenderer", "#/Animation_Fire_Start_Point: SpriteRenderer" },
+        ["Turreter"] = new[] { "#: Turret_Cntr Bullet_Count_Max=30 Bullet_Count=30 Damage=5 ReloadDelay=3, AudioSource clip=1.5", "#/Target_Point: Transform localPosition=20;0", "#/Animation_Fire_Start_Point: SpriteRenderer" },
+        ["Shotgunner"] = new[] { "#: Shotgun_Cntr Bullet_Count_Max=6 Bullet_Count=6 Damge=5 ReloadDelay=3, AudioSource clip=1.5", "#/Target_Point: Transform localPosition=20;0", "#/Animation_Fire_Start_Point: SpriteRenderer" },
+        ["AirStriker"] = new[] { "#: Bazooka_Cntr Gun_Distance=0.5;0.5 Bullet_Count_Max=4 Bullet_Count=4 Bullet_Speed=20 Bullet_Scale=1;1;1 Damge=20 ReloadDelay=3, AudioSource clip=1.5" },
+        ["Bomber"] = new[] { ": Bomber_Cntr BomberLimitAngleUp=90 Bullet_Count_Max=5 Bullet_Count=5 Bomber_Throw_Power_Max=500 Bomb_Damage=10 Bomb_Range=3 Bomb_Size=1 ReloadDelay=3", "Slime_Default: AudioSource clip=1.5" },
+        ["Defender"] = new[] { ": Defender_Cntr ShieldLimitAngleUp=90" },
+        ["Sworder"] = new[] { ": Sworder_Cntr DamageDelay=0.2 DashSwordDelay=5" },
+        ["GunSworder"] = new[] { ": GunSworder_Cntr DamageDelay=0.2 Airbon_Power=4", "#: GunSword_Cntr Bullet_Count_Max=10 Bullet_Count=10 ShotDelay=0.2 ReloadDelay=2, AudioSource clip=1.5",
+            "#/Target_Point: Transform localPosition=20;0", "#/Sword_Center: BoxCollider2D isTrigger=true size=6;4" },
+        ["BigSworder"] = new[] { ": BigSworder_Cntr DamageDelay=0.2", "#: BigSword_Cntr Sword_Range=6;4" },
+        ["Sickler"] = new[] { ": Sickler_Cntr DamageDelay=0.2 Throwing_DIstance=10", "#: Sickle_Cntr Sword_Distance=1;0, CircleCollider2D isTrigger=true radius=1.5" },
+        ["Axer"] = new[] { ": Axer_Cntr DamageDelay=0.5", "#/Damage_Point: Transform localPosition=1.5;0, BoxCollider2D isTrigger=true size=3;3" },
+        ["Wizard"] = new[] { ": Wizard_Cntr MP_Max=100 MP_RegenPerSecond=5 ElecBallMana=20 ThunderMana=10 Thunder_Delay=0.5 DamageDelay=0.5 Damage_Point=5;0", "#: Scroll_Cntr Scroll_Range=3" },
+        ["Icer"] = new[] { ": Icer_Cntr MP_Max=100 MP_RegenPerSecond=5 IceWallMana=30", "#: Scroll_Cntr Scroll_Range=3" },
+        ["Ninja"] = new[] { ": Ninja_Cntr MP_Max=100 MP_RegenPerSecond=5" },
+        ["Hunter"] = new[] { ": Hunter_Cntr MP_Max=100 MP_RegenPerSecond=5" },
+    };
+
     static Prefabs()
     {
+        // The bombs the Bomber throws (Bullet_Manager_Cntr: "Bomb", "Bomb_1".."Bomb_6").
+        foreach (string bomb in new[] { "Bomb", "Bomb_1", "Bomb_2", "Bomb_3", "Bomb_4", "Bomb_5", "Bomb_6" })
+            held["Prefab/Slimes/" + bomb] = new[] { ": Bomb_Cntr Animation_Fire=3 Bomb_Wait_Seconds=1, Rigidbody2D, CircleCollider2D, AudioSource clip=1", "Animation_Fire_Start_Point: SpriteRenderer" };
         foreach (var s in Slimes)
         {
             var entries = new List<string>
             {
-                "Slime_Default@Slime: Slime_Cntr, Rigidbody2D, CircleCollider2D, SpriteRenderer, Animator",
-                "Slime_Default/Jump_Check: Jump_Check_Cntr, BoxCollider2D isTrigger=true",
-                "Slime_Default/Enemy_Check: Enemy_Check_Cntr, CircleCollider2D isTrigger=true radius=8",
-                "-Slime_Bot@Slime: Rigidbody2D, CircleCollider2D, SpriteRenderer",
+                "Slime_Default@Slime: Slime_Cntr, Rigidbody2D, BoxCollider2D, SpriteRenderer, Animator",
+                // The ground and range checks see the land and enemies; on Default a slime's own missile
+                // would burst on them (Missile_Cntr).
+                "Slime_Default/Jump_Check@Ignore Raycast: Jump_Check_Cntr, BoxCollider2D isTrigger=true",
+                "Slime_Default/Enemy_Check@Ignore Raycast: Enemy_Check_Cntr, CircleCollider2D isTrigger=true radius=8",
+                "-Slime_Bot@Slime: Rigidbody2D, BoxCollider2D, SpriteRenderer",
             };
             for (int n = 1; n <= s.Count; n++)
                 // Sworder's Sword_Shield looks for a Sworder_Cntr on its parent, the sword, which has none.
@@ -54,6 +97,12 @@ public static class Prefabs
                     entries.Add("Sword_" + n + "/Sword_Shield@Party's Shield: Sword_Shield_Cntr, CircleCollider2D isTrigger=true radius=1");
                     entries.Add("Sword_" + n + "/Animation_Fire_Start_Point: SpriteRenderer");
                 }
+            entries.Add("Slime_Default: Slime_Cntr " + Walk);
+            entries.Add(": " + s.Class + "_Cntr " + Skill);
+            if (Values.TryGetValue(s.Class, out string[] values))
+                foreach (string v in values)
+                    if (!v.StartsWith("#")) entries.Add(v);
+                    else for (int n = 1; n <= s.Count; n++) entries.Add(s.Weapon + "_" + n + v.Substring(1));
             held["Prefab/Slimes/" + s.Class] = new[] { "!#Party: " + s.Class + "_Cntr HP_Max=100" }.Concat(entries).ToArray();
             held["Prefab/Slimes/" + s.Class + "_NPC"] = new[] { "!: " + s.Class + "_Cntr HP_Max=100, NPC_" + s.Class }.Concat(entries).ToArray();
         }
@@ -79,37 +128,13 @@ public static class Prefabs
             if (pathAndTag.Length > 1) g.tag = pathAndTag[1];
             if (placeAndLayer.Length > 1) g.layer = LayerMask.NameToLayer(placeAndLayer[1]);
             if (colon < 0) continue;
-            foreach (string script in entry.Substring(colon + 1).Split(',', StringSplitOptions.RemoveEmptyEntries))
+            foreach (string spec in entry.Substring(colon + 1).Split(',', StringSplitOptions.RemoveEmptyEntries))
             {
-                string[] words = script.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
-                Type type = Type.GetType(words[0] + ", Game") ?? Type.GetType("UnityEngine." + words[0] + ", Stubs");
-                if (type == null) { Debug.LogWarning("host: unknown type in prefab " + path + ": " + words[0]); continue; }
-                Component c = g.GetComponent(type);
-                foreach (string w in words.Skip(1)) Set(c, w.Split('=')[0], w.Split('=')[1], template);
+                string type = spec.Trim().Split(' ')[0];
+                string named = Type.GetType(type + ", Game") == null && !type.Contains('.') ? "UnityEngine." + spec.Trim() : spec;
+                if (Scenes.Give(g, named) == null) Debug.LogWarning("host: unknown type in prefab " + path + ": " + spec);
             }
         }
         foreach (GameObject g in listedObjects) g.ListChildren();
-    }
-
-    /// <summary>Sets the field or property NAME of C to VALUE, as the prefab file would.</summary>
-    static void Set(Component c, string name, string value, GameObject root)
-    {
-        const BindingFlags all = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
-        FieldInfo f = c.GetType().GetField(name, all);
-        PropertyInfo p = f == null ? c.GetType().GetProperty(name, all) : null;
-        Type t = f?.FieldType ?? p.PropertyType;
-        object v;
-        if (t == typeof(GameObject)) v = value == "." ? c.gameObject : root.transform.Find(value.TrimStart('/')).gameObject;
-        else if (t.IsArray) v = Enumerable.Range(0, int.Parse(value)).Select(i => Activator.CreateInstance(t.GetElementType())).ToArray().ToTypedArray(t.GetElementType());
-        else if (t == typeof(string)) v = value;
-        else v = Convert.ChangeType(value, t, CultureInfo.InvariantCulture);
-        if (f != null) f.SetValue(c, v); else p.SetValue(c, v);
-    }
-
-    static Array ToTypedArray(this object[] items, Type element)
-    {
-        Array a = Array.CreateInstance(element, items.Length);
-        for (int i = 0; i < items.Length; i++) a.SetValue(items[i], i);
-        return a;
     }
 }

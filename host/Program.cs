@@ -59,6 +59,7 @@ public static class Host
         if (arg == null) target.SendMessage(method);
         else if (int.TryParse(arg, NumberStyles.Integer, CultureInfo.InvariantCulture, out int i)) target.SendMessage(method, i);
         else if (float.TryParse(arg, NumberStyles.Float, CultureInfo.InvariantCulture, out float f)) target.SendMessage(method, f);
+        else if (bool.TryParse(arg, out bool b)) target.SendMessage(method, b);   // a toggle's event
         else target.SendMessage(method, arg);
     }
 

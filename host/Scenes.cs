@@ -1,10 +1,12 @@
 // What the absent scene files would hold: for each scene, the scripted objects that nothing reaches by
 // GetComponent (managers that only receive messages or run by themselves), placed in this order.
-// An entry is "path[#tag]: Type [Field=Value ...]" (values as in the scene file; "@" is the object
+// An entry is "path[#tag][@layer]: Type [Field=Value ...]" (values as in the scene file; "@" is the object
 // itself and "@path" an object under its root; a number for an array is that many blank assets;
 // "x;y[;z]" a vector, e.g. "UnityEngine.Transform position=-12;0"), or
 // "path#tag" for an object that only carries a tag. A path that starts with "~" is an object the
-// scene holds inactive (its scripts wake when it is first activated).
+// scene holds inactive (its scripts wake when it is first activated); one that starts with "!" holds
+// only what is listed for it, as Prefabs.cs's "!" (Transform.Find and GetComponent give null for the rest);
+// "-name" is an object the scene does not hold, which a script makes later (GameObject.Find gives null).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -59,7 +61,8 @@ public static class Scenes
         {
             "Manager/Lang_Manager: Lang_Manager", "Device_Manager: Device_Manager", "Manager/GPGS: GPGS",
             "Manager/Sound_Manager: Sound_Manager_Cntr", "Manager/Ani_Manager: Ani_Manager_Cntr",
-            "Manager/Blood_Manager: Blood_Cntr", "Manager/Item_Manager: Item_Manager_Cntr",
+            // The camera falls back on Blood_Manager when no slime is left: it has no Slime_Default, no Slime_Class.
+            "!Manager/Blood_Manager: Blood_Cntr", "Manager/Item_Manager: Item_Manager_Cntr",
             "Manager/Medal_Manager: Medal_Manager_Cntr", "Manager/Exp_Manager: Exp_Manager_Cntr",
             "Manager/Missile_Manager: Missile_Manager_Cntr", "Manager/Bullet_Manager: Bullet_Manager_Cntr",
             "Manager/Enemy_Bullet_Manager: Enemy_Bullet_Manager_Cntr", "Manager/BulletLine_Manager: BulletLineManager_Cntr",
@@ -68,6 +71,40 @@ public static class Scenes
             "Manager/Wave_Manager: Wave_Manager_Cntr", "Manager/Boss_Manager: Boss_Manager_Cntr",
             "Manager/NPC_Manager: NPC_Manager_Cntr", "Party_Manager: Party_Manager_Cntr",
             "AdMob_Manager: AdMob_Manager_Cntr", "Crystal_Group: Crystar_Manager_Cntr",
+            // The walls a slime walks between: the line it holds behind it, the enemy line ahead.
+            "Wall_Game/Wall_Enemy_Line: UnityEngine.Transform position=30;0", "Wall_Game/Wall_First_Line: UnityEngine.Transform position=-10;0",
+            "Wall_Game/Wall_Second_Line: UnityEngine.Transform position=-30;0", "Wall_Game/Wall_Last_Line: UnityEngine.Transform position=-50;0",
+            // The skill flash, hidden until a slime's ability shows it (Stage_Cntr.SkillEffect).
+            "~Status_Canvas/UI/Power_Slime",
+            // The ground under the slimes (the body's gravity would drop them for ever), the goal the
+            // enemies must not reach, and the first wall, where an enemy breaks the first line.
+            "Map/Land@Land: UnityEngine.BoxCollider2D size=400;1 offset=0;-1.1",
+            "Wall_Goal: UnityEngine.BoxCollider2D isTrigger=true size=1;40", "Wall_Goal: UnityEngine.Transform position=-60;0",
+            "Wall_Game/Wall_First_Line: UnityEngine.BoxCollider2D isTrigger=true size=1;40",
+            // Where each line's slimes stand, between its wall and the one ahead; Relay's waiting point.
+            "Slime_Start_Point/First/Top: UnityEngine.Transform position=0;0", "Slime_Start_Point/First/Bottom: UnityEngine.Transform position=-3;0",
+            "Slime_Start_Point/Second/Top: UnityEngine.Transform position=-20;0", "Slime_Start_Point/Second/Bottom: UnityEngine.Transform position=-23;0",
+            "Slime_Start_Point/Last/Top: UnityEngine.Transform position=-40;0", "Slime_Start_Point/Last/Bottom: UnityEngine.Transform position=-43;0",
+            "Slime_Start_Point/Relay/Point: UnityEngine.Transform position=-5;0",
+            // The menus the scripts reach both by name and by path, so that both reach the same object.
+            "Menu_Canvas/Screen_Puase_Menu/Button_Master_Audio", "Menu_Canvas/Mission_Completed", "Menu_Canvas/Mission_Failed",
+            // The result's buttons and rows, hidden until its count-ups show them.
+            "~Menu_Canvas/Mission_Completed/Restart", "~Menu_Canvas/Mission_Completed/Next", "~Menu_Canvas/Mission_Completed/Button_Position",
+            "~Menu_Canvas/Mission_Completed/Text_Rank_1", "~Menu_Canvas/Mission_Completed/Text_Rank_2",
+            "~Menu_Canvas/Mission_Completed/Result_Slime/Buff_Slime_1", "~Menu_Canvas/Mission_Completed/Result_Slime/Buff_Slime_2",
+            "~Menu_Canvas/Mission_Completed/Result_Slime/Buff_Slime_3", "~Menu_Canvas/Mission_Completed/Result_Slime/Buff_Slime_4",
+            "~Menu_Canvas/Mission_Completed/Result_Slime/Buff_Slime_5", "~Menu_Canvas/Mission_Completed/Result_Slime/Buff_Slime_6",
+            "~Menu_Canvas/Mission_Completed/Result_Slime/Text_Slime_Exp_Desc", "~Menu_Canvas/Mission_Completed/Result_Slime/Text_Slime_Exp",
+            "Menu_Canvas/Chat_Princess: Chat_Cntr", "Menu_Canvas/Pause_Chat: Chat_Cntr", "Menu_Canvas/Chat_Princess_Center: Chat_Cntr",
+            // The pads SetPad hides by their tag before it shows the selected class's.
+            "Move_Pad#Class_Pad", "Right_Pad/Jump_Pad#Class_Pad", "Right_Pad/Defender_Pad#Class_Pad", "Right_Pad/Gunner_Pad#Class_Pad",
+            "Right_Pad/Sniper_Pad#Class_Pad", "Right_Pad/Turreter_Pad#Class_Pad", "Right_Pad/Bomber_Pad#Class_Pad",
+            "Right_Pad/Sworder_Pad#Class_Pad", "Right_Pad/Shotgunner_Pad#Class_Pad", "Right_Pad/AirStriker_Pad#Class_Pad",
+            "Right_Pad/Archer_Pad#Class_Pad", "Right_Pad/RedArcher_Pad#Class_Pad", "Right_Pad/BigSworder_Pad#Class_Pad",
+            "Right_Pad/GunSworder_Pad#Class_Pad", "Right_Pad/Sickler_Pad#Class_Pad", "Right_Pad/Axer_Pad#Class_Pad",
+            "Right_Pad/Wizard_Pad#Class_Pad", "Right_Pad/Icer_Pad#Class_Pad", "Right_Pad/Ninja_Pad#Class_Pad", "Right_Pad/Hunter_Pad#Class_Pad",
+            // The tutorial's enemy, which Tuto_Manager_Cntr calls in chapter 5 unless it is already there.
+            "-Tuto_Enemy",
             "Manager/Stage_Manager: Stage_Cntr", "Manager/Tuto_Manager: Tuto_Manager_Cntr",
         },
     };
@@ -80,18 +117,23 @@ public static class Scenes
         var objects = new GameObject[entries.Length];
         for (int i = 0; i < entries.Length; i++)
         {
-            string[] pathAndTag = entries[i].Split(':')[0].Trim().TrimStart('~').Split('#');
+            if (entries[i].StartsWith("-")) { Engine.Absent(entries[i].Substring(1)); continue; }
+            string[] placeAndLayer = entries[i].Split(':')[0].Trim().TrimStart('!', '~').Split('@');
+            string[] pathAndTag = placeAndLayer[0].Split('#');
             objects[i] = GameObject.Find(pathAndTag[0]);
             if (objects[i] != null && pathAndTag.Length > 1) objects[i].tag = pathAndTag[1];
+            if (objects[i] != null && placeAndLayer.Length > 1) objects[i].layer = LayerMask.NameToLayer(placeAndLayer[1]);
         }
         for (int i = 0; i < entries.Length; i++)
-            if (entries[i].TrimStart().StartsWith("~") && objects[i] != null) objects[i].SetActive(false);
+            if (entries[i].TrimStart().TrimStart('!').StartsWith("~") && objects[i] != null) objects[i].SetActive(false);
         for (int i = 0; i < entries.Length; i++)
         {
             string[] parts = entries[i].Split(':');
             if (parts.Length < 2) continue; // an object that only carries a tag
             if (objects[i] == null || Give(objects[i], parts[1]) == null) Debug.LogWarning("host: cannot place " + entries[i]);
         }
+        for (int i = 0; i < entries.Length; i++)
+            if (entries[i].TrimStart().StartsWith("!") && objects[i] != null) objects[i].ListChildren();
     }
 
     /// <summary>Gives G the script of SPEC, "Type Field=Value …": the values the scene or prefab file
@@ -114,6 +156,7 @@ public static class Scenes
             object value = text.StartsWith("@") ? Reference(g, text.Substring(1), valueType)
                 : valueType.IsArray ? Blanks(valueType.GetElementType(), int.Parse(text))
                 : valueType == typeof(Vector3) || valueType == typeof(Vector2) ? Vector(text, valueType)
+                : valueType == typeof(AudioClip) ? new AudioClip { length = float.Parse(text, CultureInfo.InvariantCulture) } // a blank clip that long
                 : Convert.ChangeType(text, valueType, CultureInfo.InvariantCulture);
             if (f != null) f.SetValue(c, value); else p.SetValue(c, value);
         }

@@ -81,7 +81,9 @@ public class Enemy_Class : MonoBehaviour {
 
 	protected void Update () {
 		if (Die_YN.Equals("N") && Airbon_YN.Equals("N")) {
-			if (STC.StageStatus.Equals("Doing") || STC.StageStatus.Equals("Boss")) {
+			// The tutorial never starts the stage (its status stays empty), and chapter 12 sets its
+			// enemy walking.
+			if (STC.StageStatus.Equals("Doing") || STC.StageStatus.Equals("Boss") || STC.StageStatus.Equals(string.Empty)) {
 				transform.position = transform.position + new Vector3(-1 * MoveSpeed * Time.deltaTime, 0, 0);
 			}
 		}
@@ -184,6 +186,8 @@ public class Enemy_Class : MonoBehaviour {
 		Medal_Manager.SendMessage("MedalDrop", HT_Enemy);
 
 		Exp_Manager.SendMessage("getExp", Reward);
+		// Every kill charges one of the four air strikes, picked at random (getCharge).
+		GameObject.Find("AirStrike_Manager").SendMessage("getCharge", 1);
 
 		if (Boss_YN.Equals("Y")) {
 			Item_Manager.SendMessage("ItemDrop", transform.position);

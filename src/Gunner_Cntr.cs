@@ -446,7 +446,6 @@ public class Gunner_Cntr : Slime_Class {
 			AblityDurationTime = AblityDuration;
 
 			AblityStatus = ("Y");
-			AbilityReadyStatus = ("N");
 
 			// Sound
 			arr.Clear ();
@@ -488,6 +487,7 @@ public class Gunner_Cntr : Slime_Class {
 				SLMC.Jump_Height += 1f;
 				break;
 			}
+			AbilityReadyStatus = ("N");
 
 			// A huge count stands in for unlimited ammo during the ability. The restore sets the
 			// count back to the saved maximum, so the gun ends full.

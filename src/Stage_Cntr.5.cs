@@ -631,17 +631,18 @@ public partial class Stage_Cntr : MonoBehaviour
 		}
 	}
 	
+	// What the guide hid when it opened, for the closing call to show again.
+	private string Text_Yn = "N", BG_Yn = "N", Boss_Yn = "N";
+
 	public void ButtonGuidePause()
 	{
 		if (resume_ing_YN.Equals ("N")) {
 			BG_Word_Canvas.SetActive (true);
 			BG_Word_Canvas.transform.SetAsLastSibling ();
-			string Text_Yn = "N";
-			string BG_Yn = "N";
-			string Boss_Yn = "N";
 			// The time scale tells the two states apart. Above 0.1 the game is running and the
 			// guide opens. Otherwise the guide is already open and this call closes it.
 			if (Time.timeScale > 0.1f) {
+				Text_Yn = "N"; BG_Yn = "N"; Boss_Yn = "N";
 				Guide_Doing_YN = "Y";
 				Button_Guide_Window.SetActive (true);
 				Button_pause.SetActive (false);

@@ -170,16 +170,28 @@ namespace UnityEngine
         // ---------- destruction ----------
         internal static void ScheduleDestroy(Object obj, float t) { doomed.Add((obj, Time.time + t)); }
 
+        // Names of the scene's objects destroyed since it opened, and of those the scene does not
+        // hold (Absent): GameObject.Find gives null for them, as Unity does, instead of making them
+        // as if the scene held them.
+        internal static readonly HashSet<string> gone = new HashSet<string>();
+        static int destroying;
+
+        /// <summary>Stand-in only: the open scene holds no object named NAME until a script makes one.</summary>
+        public static void Absent(string name) { gone.Add(name); }
+
         internal static void DestroyNow(Object obj)
         {
             if (obj.destroyed) return;
             if (obj is GameObject g)
             {
+                destroying++;
                 foreach (Transform child in g.transform.children.ToArray()) DestroyNow(child.gameObject);
+                destroying--;
                 foreach (Component c in g.components.ToArray()) DestroyComponent(c);
                 if (g.transform.parent != null) g.transform.parent.children.Remove(g.transform);
                 g.OnDestroyedByEngine();
                 objects.Remove(g);
+                if (destroying == 0) gone.Add(g.name);   // the object destroyed, not its children
             }
             else if (obj is Component c)
             {
@@ -224,7 +236,7 @@ namespace UnityEngine
 
         static void Advance(Coroutine co)
         {
-            co.waitUntil = -1f; co.waitEndOfFrame = false; co.waitFor = null; co.waitOp = null;
+            co.waitUntil = -1; co.waitEndOfFrame = false; co.waitFor = null; co.waitOp = null;
             while (!co.finished)
             {
                 IEnumerator top = co.stack.Peek();
@@ -239,7 +251,7 @@ namespace UnityEngine
                     continue;
                 }
                 object cur = top.Current;
-                if (cur is WaitForSeconds w) { co.waitUntil = Time.time + w.seconds; return; }
+                if (cur is WaitForSeconds w) { co.waitUntil = Time.clock + w.seconds; return; }
                 if (cur is WaitForEndOfFrame) { co.waitEndOfFrame = true; return; }
                 if (cur is Coroutine other) { if (other.finished) continue; co.waitFor = other; return; }
                 if (cur is AsyncOperation op) { if (op.isDone) continue; co.waitOp = op; return; }
@@ -253,7 +265,7 @@ namespace UnityEngine
             if (co.finished || co.stepFrame == Time.frameCount && !endOfFrame) return false;
             if (co.owner.destroyed || !co.owner.gameObject.activeInHierarchy) { Stop(co); return false; }
             if (co.waitEndOfFrame != endOfFrame) return false;
-            if (co.waitUntil >= 0 && Time.time + 1e-4f < co.waitUntil) return false;
+            if (co.waitUntil >= 0 && Time.clock + Time.deltaTime * 1e-3 < co.waitUntil) return false;
             if (co.waitFor != null && !co.waitFor.finished) return false;
             if (co.waitOp != null && !co.waitOp.isDone) return false;
             return true;
@@ -359,6 +371,7 @@ namespace UnityEngine
         public static void OpenScene(string name)
         {
             ActiveScene = name;
+            gone.Clear();
             SceneManager.RaiseLoaded(name);
         }
 
@@ -366,7 +379,7 @@ namespace UnityEngine
         public static void Reset()
         {
             foreach (GameObject g in objects.ToArray()) { g.OnDestroyedByEngine(); }
-            objects.Clear(); running.Clear(); invokers.Clear(); doomed.Clear();
+            objects.Clear(); running.Clear(); invokers.Clear(); doomed.Clear(); gone.Clear();
             pendingScene = null; pendingOp = null; ActiveScene = "";
             OpenedUrls.Clear(); QuitRequested = false;
             Time.ResetClock(); Input.EndFrame(); Resources.Clear();

@@ -160,7 +160,8 @@ namespace UnityEngine
 
         // ---------- searches ----------
         // Finds an active object by name or path. An object that exists but is inactive gives null, as
-        // in Unity; a name that exists nowhere is made, standing in for the scene's object.
+        // in Unity; a name that exists nowhere (and was not destroyed) is made, standing in for the
+        // scene's object.
         public static GameObject Find(string name)
         {
             string[] parts = name.Trim('/').Split('/');
@@ -172,7 +173,7 @@ namespace UnityEngine
                 exists = true;
                 if (g.activeInHierarchy) { found = g; break; }
             }
-            if (found != null || exists) return found;
+            if (found != null || exists || Engine.gone.Contains(parts[parts.Length - 1])) return found;
             GameObject root = Engine.AllObjects().FirstOrDefault(g => g.name == parts[0] && g.trans.parent == null)
                 ?? Engine.AllObjects().FirstOrDefault(g => g.name == parts[0])
                 ?? new GameObject(parts[0]);

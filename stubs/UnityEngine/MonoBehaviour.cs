@@ -53,7 +53,7 @@ namespace UnityEngine
         internal MonoBehaviour owner;
         internal string methodName;
         internal bool finished;
-        internal float waitUntil = -1f;
+        internal double waitUntil = -1;
         internal bool waitEndOfFrame;
         internal Coroutine waitFor;
         internal AsyncOperation waitOp;

@@ -12,11 +12,12 @@ namespace UnityEngine
         // Unity's built-in layers and the layers the scripts name. The scripts also use numbers: 20 is
         // the enemy bullet layer the pool resets to, 28 and 31 are the walls (Tile, Land); the others
         // are placed so that Stage_Cntr's layer-collision matrix keeps enemies on the land, lets the
-        // "Ignore Tile" layers pass through tiles and lets enemy bullets reach slimes and shields.
+        // "Ignore Tile" layers pass through tiles and lets enemy bullets reach slimes and shields;
+        // slimes (14) stand on the land and tiles but let enemies and one another pass.
         static readonly Dictionary<string, int> layers = new Dictionary<string, int>
         {
             { "Default", 0 }, { "TransparentFX", 1 }, { "Ignore Raycast", 2 }, { "Water", 4 }, { "UI", 5 },
-            { "Slime", 8 }, { "Enemy", 11 }, { "Enemy Shield", 12 }, { "Enemy Ignore Tile", 13 },
+            { "Slime", 14 }, { "Enemy", 11 }, { "Enemy Shield", 12 }, { "Enemy Ignore Tile", 13 },
             { "Party's Shield", 15 }, { "Enemy Bullet", 20 }, { "Enemy Bullet Ignore Tile", 23 },
             { "Tile", 28 }, { "Land", 31 }
         };

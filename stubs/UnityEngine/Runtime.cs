@@ -13,6 +13,7 @@ namespace UnityEngine
         public static float unscaledDeltaTime { get { return Engine.FrameTime; } }
         public static float fixedDeltaTime = Engine.FrameTime;
         public static float time { get; private set; }
+        internal static double clock;   // the scaled time without float rounding, for waits at tiny time scales
         public static float unscaledTime { get; private set; }
         public static float realtimeSinceStartup { get { return unscaledTime; } }
         public static float timeSinceLevelLoad { get { return time; } }
@@ -21,10 +22,11 @@ namespace UnityEngine
         {
             frameCount++;
             deltaTime = Engine.FrameTime * timeScale;
-            time += deltaTime;
+            clock += deltaTime;
+            time = (float)clock;
             unscaledTime += Engine.FrameTime;
         }
-        internal static void ResetClock() { timeScale = 1f; deltaTime = 0; time = 0; unscaledTime = 0; frameCount = 0; }
+        internal static void ResetClock() { timeScale = 1f; deltaTime = 0; time = 0; clock = 0; unscaledTime = 0; frameCount = 0; }
     }
 
     public enum KeyCode { None = 0, Backspace = 8, Return = 13, Escape = 27, Space = 32, A = 97, D = 100, S = 115, W = 119, UpArrow = 273, DownArrow = 274, RightArrow = 275, LeftArrow = 276, Mouse0 = 323 }

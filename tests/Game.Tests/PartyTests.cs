@@ -21,9 +21,6 @@ public class PartyTests
     public void Changing_to_the_gunner_after_the_sniper_moves_camera_pad_and_selection()
     {
         OpenStage("Control", "Sniper", "Gunner");
-        // The scene tags every class pad, so SetPad can hide them all.
-        GameObject.Find("Right_Pad/Sniper_Pad").tag = "Class_Pad";
-        GameObject.Find("Right_Pad/Gunner_Pad").tag = "Class_Pad";
         Play.Tap("Main_Camera", "Change_Camera_Slime", "Slime_Sniper");
         Slime_Cntr sniperBody = Play.Find<Slime_Cntr>("Party_Manager/Slime_Sniper/Slime_Default");
         sniperBody.MoveChange("right");
@@ -51,9 +48,10 @@ public class PartyTests
 
         Camera_Cntr camera = Play.Find<Camera_Cntr>("Main_Camera");
         Assert.Same(npc, camera.Camera_Slime);
-        // In Auto play the camera leads the NPC by 10 units.
+        // In Auto play the camera leads the NPC by 10 units; it eases 30% a frame toward that spot,
+        // so it trails a walking NPC a little.
         float npcX = npc.transform.Find("Slime_Default").position.x;
-        Assert.InRange(camera.transform.position.x, npcX + 9.9f, npcX + 10.1f);
+        Assert.InRange(camera.transform.position.x, npcX + 9.5f, npcX + 10.5f);
     }
 
     [Fact]

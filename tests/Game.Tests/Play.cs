@@ -41,9 +41,13 @@ public static class Play
     /// Battle writes (PlayType, Selected_Stage, the slots; GotoPosition_YN "N"), until the stage has
     /// run a second. SLOTS fill First_Top, First_Bottom, Second_Top… in that order.
     /// </summary>
-    public static void Stage(string playType, int stage, params string[] slots)
+    public static void Stage(string playType, int stage, params string[] slots) { Stage(playType, stage, null, slots); }
+
+    /// <summary>The same, with PREFS setting saved values the player has before the stage.</summary>
+    public static void Stage(string playType, int stage, Action prefs, params string[] slots)
     {
         Open("Title_1");
+        prefs?.Invoke();
         ObscuredPrefs.SetString("Tuto_Doing_YN", "N");
         ObscuredPrefs.SetString("GotoPosition_YN", "N");
         ObscuredPrefs.SetString("PlayType", playType);

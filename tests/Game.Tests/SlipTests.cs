@@ -115,6 +115,8 @@ public class SlipTests
         GameObject shotgunner = Stage("Shotgunner");
         GameObject pad = shotgunner.GetComponent<Shotgunner_Cntr>().Shotgunner_Pad;
         Assert.NotNull(pad);
+        // Its pad shows while it is the selected slime.
+        Play.Tap("Main_Camera", "Change_Camera_Slime", "Slime_Shotgunner");
 
         shotgunner.SendMessage("Die");
         Play.Frames(1);

@@ -15,25 +15,15 @@ public class WeaponTests
 
     /// <summary>
     /// Starts the game, puts CLASS alone in First_Top and opens Stage_1 as the host does, so that
-    /// SetParty places it; or, not PARTY, in Auto play, where NPC_Manager_Cntr places it. Its prefab
-    /// carries the class's controllers and, for a party member, the "Party" tag; PREFAB sets what
-    /// else the prefab would.
+    /// SetParty places it; or, not PARTY, in Auto play, where NPC_Manager_Cntr places it. The
+    /// host's prefabs (host/Prefabs.cs) carry the class's controllers, weapons and projectiles.
     /// </summary>
-    static GameObject Stage(string Class, bool party = true, Action<Component> prefab = null)
+    static GameObject Stage(string Class, bool party = true)
     {
         Play.Open("Title_1");
         ObscuredPrefs.SetString("PlayType", party ? "Control" : "Auto");
         foreach (string slot in Slots) ObscuredPrefs.SetString(slot, "");
         ObscuredPrefs.SetString("Slot_First_Top", Class);
-        GameObject template = (GameObject)Resources.Load("Prefab/Slimes/" + Class + (party ? "" : "_NPC"));
-        if (party) template.tag = "Party";
-        else template.GetComponent(Type.GetType("NPC_" + Class + ", Game"));
-        Component cntr = template.GetComponent(Type.GetType(Class + "_Cntr, Game"));
-        prefab?.Invoke(cntr);
-        // The projectiles' prefabs carry trigger colliders; the dot's planted sprite is a "Dot_Bomb".
-        foreach (string p in new[] { "Prefab/Slimes/Bow_Bullet", "Prefab/Slimes/RedBow_Bullet", "Prefab/Slimes/Dot_Bullet", "Prefab/Slimes/Dot2_Bullet", "Prefab/Slimes/Bullet" })
-            ((GameObject)Resources.Load(p)).GetComponent<BoxCollider2D>().isTrigger = true;
-        ((GameObject)Resources.Load("Prefab/Particle/Dot_Bullet_Sprite")).tag = "Dot_Bomb";
         Host.Run("scene Stage_1");
         Play.Frames(2);
         GameObject slime = party ? GameObject.Find("Party_Manager/Slime_" + Class) : GameObject.Find("NPC_Manager/Slime_" + Class + "_NPC");
@@ -126,7 +116,7 @@ public class WeaponTests
     /// <summary>A ninja whose thrown dot has hit an enemy and stuck to it.</summary>
     static (GameObject ninja, Enemy_Class enemy, float damage, float tally) NinjaDotOnEnemy()
     {
-        GameObject ninja = Stage("Ninja", prefab: c => ((Ninja_Cntr)c).MP_Max = 10);
+        GameObject ninja = Stage("Ninja");
         GameObject dot = Shoot(ninja, "SlimeMissile_Dot");
         float tally = Data_Manager_Cntr.StageDamage_Ninja;
         Enemy_Class enemy = Enemy(dot.transform.position);
@@ -163,16 +153,9 @@ public class WeaponTests
     [Fact]
     public void A_gunners_gun_turns_toward_an_enemy_inside_its_check_range_and_lets_go_outside_it()
     {
-        // The Gunner's prefab carries its "Gun" child with the Gun_Cntr that moves it.
-        GameObject gunner = Stage("Gunner", prefab: c =>
-        {
-            GameObject gunPrefab = c.transform.Find("Gun_1").gameObject;
-            gunPrefab.GetComponent<Gun_Cntr>().Gun = gunPrefab;
-        });
+        GameObject gunner = Stage("Gunner");
         Transform gun = gunner.transform.Find("Gun");
         CircleCollider2D range = gunner.transform.Find("Slime_Default/Enemy_Check").GetComponent<CircleCollider2D>();
-        range.isTrigger = true;
-        range.radius = 8;
         Enemy_Class enemy = Enemy(gun.position + new Vector3(4, 4, 0));
 
         Play.Frames(2);
