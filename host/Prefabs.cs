@@ -20,7 +20,8 @@ public static class Prefabs
         // The slimes' projectiles hit by trigger, each tweened to its Target_Position far ahead
         // (Missile_Manager_Cntr); a dot's planted sprite is a "Dot_Bomb".
         ["Prefab/Slimes/Bullet"] = new[] { ": BoxCollider2D isTrigger=true" },
-        ["Prefab/Slimes/Missile"] = new[] { ": BoxCollider2D isTrigger=true size=0.6;0.3, Rigidbody2D isKinematic=true", "Target_Position: Transform localPosition=30;0" },
+        // (Missile_Cntr bursts on anything on Default, so a missile is kept off it.)
+        ["Prefab/Slimes/Missile"] = new[] { "@Ignore Raycast: BoxCollider2D isTrigger=true size=0.6;0.3, Rigidbody2D isKinematic=true", "Target_Position: Transform localPosition=30;0" },
         ["Prefab/Slimes/Bow_Bullet"] = new[] { ": BoxCollider2D isTrigger=true", "Target_Position: Transform localPosition=30;0" },
         ["Prefab/Slimes/RedBow_Bullet"] = new[] { ": BoxCollider2D isTrigger=true", "Target_Position: Transform localPosition=30;0" },
         ["Prefab/Slimes/Dot_Bullet"] = new[] { ": BoxCollider2D isTrigger=true", "Target_Position: Transform localPosition=30;0" },
