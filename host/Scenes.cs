@@ -86,6 +86,7 @@ public static class Scenes
             "Slime_Start_Point/Second/Top: UnityEngine.Transform position=-20;0", "Slime_Start_Point/Second/Bottom: UnityEngine.Transform position=-23;0",
             "Slime_Start_Point/Last/Top: UnityEngine.Transform position=-40;0", "Slime_Start_Point/Last/Bottom: UnityEngine.Transform position=-43;0",
             "Slime_Start_Point/Relay/Point: UnityEngine.Transform position=-5;0",
+            "Enemy_Start_Point: UnityEngine.Transform position=35;0",
             // The menus the scripts reach both by name and by path, so that both reach the same object.
             "Menu_Canvas/Screen_Puase_Menu/Button_Master_Audio", "Menu_Canvas/Mission_Completed", "Menu_Canvas/Mission_Failed",
             // The result's buttons and rows, hidden until its count-ups show them.

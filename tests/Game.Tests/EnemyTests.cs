@@ -84,9 +84,9 @@ public class EnemyTests
     public void An_enemy_reaching_the_goal_is_put_away_and_costs_a_life()
     {
         StartStage();
-        // The goal wall of the scene (a trigger), moved just left of the spawn points.
+        // The goal wall of the scene (a trigger), moved just left of the enemies of the wave.
         GameObject goal = GameObject.Find("Wall_Goal");
-        goal.transform.position = new Vector3(-8f, 0, 0);
+        goal.transform.position = new Vector3(25f, 0, 0);
         Wall_Goal_Cntr wgc = goal.GetComponent<Wall_Goal_Cntr>();
         int medals = ObscuredPrefs.GetInt("Medal_Count");
         GameObject first = GameObject.Find("Enemy_1");

@@ -131,19 +131,20 @@ public class StageTests
     [Fact]
     public void The_stage_fails_when_the_wave_timer_runs_out_on_the_last_line()
     {
-        Play.Stage("Control", 1, "Gunner", "Sniper");
+        // A Defender alone kills nothing, so each line holds only for the wave timer: First, then
+        // Second, then Last. (Stage 1 before any clear plays the fixed Gunner and Sniper.)
+        Play.Stage("Control", 2, () => ObscuredPrefs.SetInt("Clear_Max_Stage", 1), "Defender");
         Stage_Cntr stc = Doing();
 
-        // Each line holds for the wave timer: First, then Second, then Last.
-        RunUntil(() => stc.StageStatus == "Failed", (int)(3 * stc.Wave_Time_Max * 30) + 60);
+        RunUntil(() => stc.StageStatus == "Failed", (int)(4 * stc.Wave_Time_Max * 30));
         RunUntil(() => Result.transform.Find("Restart").gameObject.activeSelf, 600);
 
         Assert.Equal("Last", stc.CurrentLine);
         Assert.True(Result.transform.Find("Lose_Mark").gameObject.activeSelf);
         Assert.False(Result.transform.Find("Next").gameObject.activeSelf);
         Assert.Equal("princess_chat_94", Text("Menu_Canvas/Chat_Princess/Text"));
-        Assert.Equal("(none)", Play.Pref("Clear_Max_Stage"));
-        Assert.Null(GameObject.Find("Party_Manager/Slime_Gunner"));
+        Assert.Equal("1", Play.Pref("Clear_Max_Stage"));
+        Assert.Null(GameObject.Find("Party_Manager/Slime_Defender"));
     }
 
     [Fact]
@@ -348,10 +349,10 @@ public class StageTests
     [Fact]
     public void Auto_after_a_loss_steps_back_a_stage_and_plays_it_again()
     {
-        Play.Stage("Auto", 3, "Gunner", "Sniper");
+        Play.Stage("Auto", 3, "Defender");
         Stage_Cntr stc = Doing();
 
-        RunUntil(() => stc.StageStatus == "Failed", (int)(3 * stc.Wave_Time_Max * 30) + 60);
+        RunUntil(() => stc.StageStatus == "Failed", (int)(4 * stc.Wave_Time_Max * 30));
         RunUntil(() => Play.Pref("Selected_Stage") == "2", 600);
         Play.Until("Stage_1");
 
