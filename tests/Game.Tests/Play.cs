@@ -58,6 +58,23 @@ public static class Play
         Until("Stage_1");
     }
 
+    /// <summary>
+    /// CLASS alone in First_Top, Stage_1 opened straight from the title, where Stage_Cntr.SetParty
+    /// places it (Control) or NPC_Manager_Cntr does (Auto); PREFS sets more saved values first.
+    /// </summary>
+    public static GameObject Party(string Class, string playType = "Control", Action prefs = null)
+    {
+        Open("Title_1");
+        ObscuredPrefs.SetString("PlayType", playType);
+        foreach (string slot in new[] { "Supporter", "First_Top", "First_Bottom", "Second_Top", "Second_Bottom", "Last_Top", "Last_Bottom" })
+            ObscuredPrefs.SetString("Slot_" + slot, "");
+        ObscuredPrefs.SetString("Slot_First_Top", Class);
+        prefs?.Invoke();
+        Host.Run("scene Stage_1");
+        Engine.RunFrames(2);
+        return playType == "Auto" ? GameObject.Find("NPC_Manager/Slime_" + Class + "_NPC") : GameObject.Find("Party_Manager/Slime_" + Class);
+    }
+
     public static void Frames(int n) { Engine.RunFrames(n); }
     public static void Tap(string path, string method, string arg = null) { Host.Tap(path, method, arg); }
     public static string Pref(string key) { return Host.Pref(key); }

@@ -10,28 +10,9 @@ using Xunit;
 /// </summary>
 public class SlipTests
 {
-    /// <summary>
-    /// Starts the game, runs PREFS on the fresh save, puts CLASS alone in First_Top as a party
-    /// member (its prefab carries the class's controller) and opens Stage_1, where
-    /// Stage_Cntr.SetParty places it.
-    /// </summary>
-    static GameObject Stage(string Class, Action prefs = null)
-    {
-        Play.Open("Title_1");
-        ObscuredPrefs.SetString("PlayType", "Control");
-        foreach (string slot in new[] { "Slot_Supporter", "Slot_First_Top", "Slot_First_Bottom", "Slot_Second_Top", "Slot_Second_Bottom", "Slot_Last_Top", "Slot_Last_Bottom" })
-            ObscuredPrefs.SetString(slot, "");
-        ObscuredPrefs.SetString("Slot_First_Top", Class);
-        prefs?.Invoke();
-        GameObject template = (GameObject)Resources.Load("Prefab/Slimes/" + Class);
-        template.tag = "Party";
-        template.GetComponent(Type.GetType(Class + "_Cntr, Game"));
-        Host.Run("scene Stage_1");
-        Play.Frames(2);
-        return GameObject.Find("Party_Manager/Slime_" + Class);
-    }
+    static GameObject Stage(string Class, Action prefs = null) { return Play.Party(Class, "Control", prefs); }
 
-    /// <summary>The class's controller (the object may also carry a plain Slime_Class).</summary>
+    /// <summary>The class's controller.</summary>
     static Slime_Class Unit(GameObject slime, string Class) { return (Slime_Class)slime.GetComponent(Type.GetType(Class + "_Cntr, Game")); }
 
     /// <summary>

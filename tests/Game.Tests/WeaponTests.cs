@@ -11,8 +11,6 @@ using Xunit;
 /// </summary>
 public class WeaponTests
 {
-    static readonly string[] Slots = { "Slot_Supporter", "Slot_First_Top", "Slot_First_Bottom", "Slot_Second_Top", "Slot_Second_Bottom", "Slot_Last_Top", "Slot_Last_Bottom" };
-
     /// <summary>
     /// Starts the game, puts CLASS alone in First_Top and opens Stage_1 as the host does, so that
     /// SetParty places it; or, not PARTY, in Auto play, where NPC_Manager_Cntr places it. The
@@ -20,13 +18,7 @@ public class WeaponTests
     /// </summary>
     static GameObject Stage(string Class, bool party = true)
     {
-        Play.Open("Title_1");
-        ObscuredPrefs.SetString("PlayType", party ? "Control" : "Auto");
-        foreach (string slot in Slots) ObscuredPrefs.SetString(slot, "");
-        ObscuredPrefs.SetString("Slot_First_Top", Class);
-        Host.Run("scene Stage_1");
-        Play.Frames(2);
-        GameObject slime = party ? GameObject.Find("Party_Manager/Slime_" + Class) : GameObject.Find("NPC_Manager/Slime_" + Class + "_NPC");
+        GameObject slime = Play.Party(Class, party ? "Control" : "Auto");
         Assert.Single(slime.GetComponents<Slime_Class>());
         return slime;
     }
