@@ -13,12 +13,7 @@ public class EnemyTests
     /// <summary>A title run past the tutorial, then Loading_1 into Stage_1 until the first wave is out.</summary>
     static Stage_Cntr StartStage()
     {
-        Play.Open("Title_1");
-        ObscuredPrefs.SetString("Tuto_Doing_YN", "N");
-        ObscuredPrefs.SetString("PlayType", "Control");
-        ObscuredPrefs.SetInt("Selected_Stage", 1);
-        Host.Run("scene Loading_1");
-        RunUntil(() => Application.loadedLevelName == "Stage_1", 300);
+        Play.Stage("Control", 1);
         Wave_Manager_Cntr wmc = Play.Find<Wave_Manager_Cntr>("Manager/Wave_Manager");
         RunUntil(() => wmc.Current_Wave_No == 1 && wmc.Current_Enemy_No == wmc.arr_Current_Wave.Count, 900);
         return Play.Find<Stage_Cntr>("Manager/Stage_Manager");
