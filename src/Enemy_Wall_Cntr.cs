@@ -17,25 +17,18 @@ public class Enemy_Wall_Cntr : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Breaks Line only while it is the line being held, so repeated calls for a line already
-	/// broken change nothing. First goes to Second, Second to Last; Last is not broken here (the
-	/// stage fails instead).
+	/// Breaks Line unless the party already holds a line behind it, so repeated calls for a line
+	/// already broken change nothing; the party then holds the line behind Line (First goes to
+	/// Second, Second to Last, even from First). Last is not broken here (the stage fails instead).
 	/// </summary>
 	public void LineBreak (string Line) {
-		if (!Line.Equals(STC.CurrentLine)) {
+		string[] Lines = { "First", "Second", "Last" };
+		int Broken = System.Array.IndexOf(Lines, Line);
+		if (Broken < 0 || Broken == Lines.Length - 1 || Broken < System.Array.IndexOf(Lines, STC.CurrentLine)) {
 			return;
 		}
 
-		switch (Line) {
-			case "First":
-				STC.CurrentLine = "Second";
-				break;
-			case "Second":
-				STC.CurrentLine = "Last";
-				break;
-			default:
-				return;
-		}
+		STC.CurrentLine = Lines[Broken + 1];
 
 		// Without a fresh timer the next line would time out on the very next frame.
 		STC.Wave_Time = STC.Wave_Time_Max;

@@ -115,6 +115,17 @@ public class EnemyTests
     }
 
     [Fact]
+    public void A_lead_on_the_last_line_breaks_the_first_two_lines_at_once()
+    {
+        Stage_Cntr stc = StartStage();
+        Enemy_Wall_Cntr wall = GameObject.Find("Wall_First_Line").GetComponent<Enemy_Wall_Cntr>();
+        wall.LineBreak("Second");
+        Assert.Equal("Last", stc.CurrentLine);
+        wall.LineBreak("First");
+        Assert.Equal("Last", stc.CurrentLine);
+    }
+
+    [Fact]
     public void The_boss_dying_completes_the_stage()
     {
         Stage_Cntr stc = StartStage();
