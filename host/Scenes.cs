@@ -61,6 +61,7 @@ public static class Scenes
         {
             "Manager/Lang_Manager: Lang_Manager", "Device_Manager: Device_Manager", "Manager/GPGS: GPGS",
             "Manager/Sound_Manager: Sound_Manager_Cntr", "Manager/Ani_Manager: Ani_Manager_Cntr",
+            "Manager/Music_Manager: Music_Manager_Cntr Music_Track=3",
             // The camera falls back on Blood_Manager when no slime is left: it has no Slime_Default, no Slime_Class.
             "!Manager/Blood_Manager: Blood_Cntr", "Manager/Item_Manager: Item_Manager_Cntr",
             "Manager/Medal_Manager: Medal_Manager_Cntr", "Manager/Exp_Manager: Exp_Manager_Cntr",
@@ -155,7 +156,7 @@ public static class Scenes
             PropertyInfo p = f == null ? type.GetProperty(name) : null;
             Type valueType = f != null ? f.FieldType : p.PropertyType;
             object value = text.StartsWith("@") ? Reference(g, text.Substring(1), valueType)
-                : valueType.IsArray ? Blanks(valueType.GetElementType(), int.Parse(text))
+                : valueType.IsArray ? Blanks(valueType.GetElementType(), int.Parse(text), name)
                 : valueType == typeof(Vector3) || valueType == typeof(Vector2) ? Vector(text, valueType)
                 : valueType == typeof(AudioClip) ? new AudioClip { length = float.Parse(text, CultureInfo.InvariantCulture) } // a blank clip that long
                 : Convert.ChangeType(text, valueType, CultureInfo.InvariantCulture);
@@ -174,10 +175,15 @@ public static class Scenes
     }
 
     // An array given as a count is that many blank assets: the art that is not in the repository.
-    static Array Blanks(Type element, int count)
+    static Array Blanks(Type element, int count, string name)
     {
         Array a = Array.CreateInstance(element, count);
-        for (int i = 0; i < count; i++) a.SetValue(Activator.CreateInstance(element), i);
+        for (int i = 0; i < count; i++)
+        {
+            var blank = (UnityEngine.Object)Activator.CreateInstance(element);
+            blank.name = name + "_" + (i + 1);
+            a.SetValue(blank, i);
+        }
         return a;
     }
 

@@ -61,12 +61,12 @@ public class PartyTests
 
         Play.Tap("Manager/Stage_Manager", "PrevMusic");
         Assert.Equal("2", Play.Pref("Selected_Music_Track_No"));
-        Assert.Equal("Music_3", Play.Find<AudioSource>("Main_Bgm").clip.name);
+        Assert.Equal("Music_Track_3", Play.Find<AudioSource>("Main_Bgm").clip.name);
 
         Play.Tap("Manager/Stage_Manager", "NextMusic");
         Assert.Equal("0", Play.Pref("Selected_Music_Track_No"));
         Play.Tap("Manager/Stage_Manager", "NextMusic");
         Assert.Equal("1", Play.Pref("Selected_Music_Track_No"));
-        Assert.Equal("Music_2", Play.Find<AudioSource>("Main_Bgm").clip.name);
+        Assert.Equal("Music_Track_2", Play.Find<AudioSource>("Main_Bgm").clip.name);
     }
 }
