@@ -75,6 +75,23 @@ public static class Prefabs
 
     static Prefabs()
     {
+        // The enemies (Prefab/Enemys/Enemy_<base type>, Enemy_Manager_Cntr): the body "Enemy" walks
+        // (every third base type a gunner, with its firing points ahead of it, toward -x), and the
+        // "Shield" in front of it is off until a shield type (+2000) is called.
+        for (int type = 1; type <= 23; type++)
+        {
+            var enemy = new List<string> { "Enemy#Enemy@Enemy: SpriteRenderer, Rigidbody2D gravityScale=0, BoxCollider2D" };
+            if (type % 3 == 0)
+                enemy.AddRange(new[]
+                {
+                    "Enemy/Bullet_Point: Transform localPosition=-0.6;0", "Enemy/Target_Point: Transform localPosition=-20;0",
+                    "Enemy/Animation_Fire_Start_Point: Transform localPosition=-0.7;0, SpriteRenderer enabled=false",
+                    "Enemy: Enemy_Ground_Gunner",
+                });
+            else enemy.Add("Enemy: Enemy_Ground");
+            enemy.Add("-Enemy/Shield#Enemy_Shield@Enemy Shield: Transform localPosition=-0.8;0, SpriteRenderer, BoxCollider2D isTrigger=true, Enemy_Shield_Cntr");
+            held["Prefab/Enemys/Enemy_" + type] = enemy.ToArray();
+        }
         // The bombs the Bomber throws (Bullet_Manager_Cntr: "Bomb", "Bomb_1".."Bomb_6").
         foreach (string bomb in new[] { "Bomb", "Bomb_1", "Bomb_2", "Bomb_3", "Bomb_4", "Bomb_5", "Bomb_6" })
             held["Prefab/Slimes/" + bomb] = new[] { ": Bomb_Cntr Animation_Fire=3 Bomb_Wait_Seconds=1, Rigidbody2D, CircleCollider2D, AudioSource clip=1", "Animation_Fire_Start_Point: SpriteRenderer" };

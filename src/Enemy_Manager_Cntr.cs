@@ -45,7 +45,7 @@ public class Enemy_Manager_Cntr : MonoBehaviour {
 		GameObject Enemy_Root;
 		Stack<GameObject> StackEnemy = GetStack(Type);
 		if (StackEnemy.Count < 1) {
-			Enemy_Root = MakeEnemy(Type);
+			Enemy_Root = Instantiate(Resources.Load("Prefab/Enemys/Enemy_" + (Type % 1000).ToString())) as GameObject;
 		} else {
 			Enemy_Root = StackEnemy.Pop();
 		}
@@ -102,55 +102,5 @@ public class Enemy_Manager_Cntr : MonoBehaviour {
 			HT_StackEnemy.Add(Type, new Stack<GameObject>());
 		}
 		return (Stack<GameObject>)HT_StackEnemy[Type];
-	}
-
-	/// <summary>
-	/// Loads "Prefab/Enemys/Enemy_&lt;base type&gt;". The prefabs are not in the project, so the loaded
-	/// template is filled in here with what the prefab carries: the body "Enemy" (tag and layer
-	/// "Enemy", sprite, body, collider, and its enemy class; every third base type is a gunner),
-	/// and for shield types (+2000) the "Shield" in front of it. The root comes back inactive.
-	/// </summary>
-	GameObject MakeEnemy (int Type) {
-		int BaseType = Type % 1000;
-
-		GameObject Enemy_Root = Instantiate(Resources.Load("Prefab/Enemys/Enemy_" + BaseType.ToString())) as GameObject;
-		Enemy_Root.SetActive(false);
-
-		GameObject Enemy = new GameObject("Enemy");
-		Enemy.transform.SetParent(Enemy_Root.transform, false);
-		Enemy.tag = "Enemy";
-		Enemy.layer = LayerMask.NameToLayer("Enemy");
-		Enemy.AddComponent<SpriteRenderer>();
-		Enemy.AddComponent<Rigidbody2D>().gravityScale = 0;
-		Enemy.AddComponent<BoxCollider2D>();
-
-		if (BaseType % 3 == 0) {
-			// The gunner's points: it fires from its front straight ahead, toward -x.
-			AddPoint(Enemy, "Bullet_Point", new Vector3(-0.6f, 0, 0));
-			AddPoint(Enemy, "Target_Point", new Vector3(-20f, 0, 0));
-			AddPoint(Enemy, "Animation_Fire_Start_Point", new Vector3(-0.7f, 0, 0)).AddComponent<SpriteRenderer>().enabled = false;
-			Enemy.AddComponent<Enemy_Ground_Gunner>();
-		} else {
-			Enemy.AddComponent<Enemy_Ground>();
-		}
-
-		if (Type / 1000 == 2) {
-			GameObject Shield = AddPoint(Enemy, "Shield", new Vector3(-0.8f, 0, 0));
-			Shield.tag = "Enemy_Shield";
-			Shield.layer = LayerMask.NameToLayer("Enemy Shield");
-			Shield.AddComponent<SpriteRenderer>();
-			// A zone that takes hits; it does not shove the enemies and slimes it touches.
-			Shield.AddComponent<BoxCollider2D>().isTrigger = true;
-			Shield.AddComponent<Enemy_Shield_Cntr>();
-		}
-
-		return Enemy_Root;
-	}
-
-	GameObject AddPoint (GameObject Parent, string Name, Vector3 LocalPosition) {
-		GameObject Point = new GameObject(Name);
-		Point.transform.SetParent(Parent.transform, false);
-		Point.transform.localPosition = LocalPosition;
-		return Point;
 	}
 }
