@@ -10,8 +10,6 @@ namespace UnityEngine.SceneManagement
     public struct Scene
     {
         public string name { get; internal set; }
-        public bool isLoaded { get { return name == Engine.ActiveScene; } }
-        public int buildIndex { get { return 0; } }
     }
 
     public static class SceneManager

@@ -17,17 +17,13 @@ namespace UnityEngine.UI
     public abstract class Graphic : EventSystems.UIBehaviour
     {
         public Color color { get; set; } = Color.white;
-        public bool raycastTarget = true;
-        public RectTransform rectTransform { get { return GetComponent<RectTransform>(); } }
     }
 
     public abstract class MaskableGraphic : Graphic { }
 
     public class Image : MaskableGraphic
     {
-        float fill = 1f;
         public Sprite sprite;
-        public float fillAmount { get { return fill; } set { fill = Mathf.Clamp01(value); } }
     }
 
     public class Text : MaskableGraphic

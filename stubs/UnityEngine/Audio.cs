@@ -8,23 +8,15 @@ namespace UnityEngine
 
     public class AudioSource : Behaviour
     {
-        bool playing, paused;
         public AudioClip clip;
         public float volume = 1f;
-        public float pitch = 1f;
-        public bool loop, mute;
 
-        public bool isPlaying { get { return playing && !paused; } }
-        public void Play() { playing = true; paused = false; }
-        public void Stop() { playing = false; paused = false; }
-        public void Pause() { if (playing) paused = true; }
-        public void PlayOneShot(AudioClip c, float volumeScale = 1f) { }
+        public void Play() { }
     }
 
     public static class AudioListener
     {
-        static AudioListener() { Engine.Resetting += () => { volume = 1f; pause = false; }; }
+        static AudioListener() { Engine.Resetting += () => { volume = 1f; }; }
         public static float volume = 1f;
-        public static bool pause;
     }
 }

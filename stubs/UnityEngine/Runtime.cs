@@ -11,12 +11,10 @@ namespace UnityEngine
         public static float timeScale = 1f;
         public static float deltaTime { get; private set; }
         public static float unscaledDeltaTime { get { return Engine.FrameTime; } }
-        public static float fixedDeltaTime = Engine.FrameTime;
         public static float time { get; private set; }
         internal static double clock;   // the scaled time without float rounding, for waits at tiny time scales
         public static float unscaledTime { get; private set; }
         public static float realtimeSinceStartup { get { return unscaledTime; } }
-        public static float timeSinceLevelLoad { get { return time; } }
         public static int frameCount { get; private set; }
         internal static void Advance()
         {
@@ -29,65 +27,29 @@ namespace UnityEngine
         internal static void ResetClock() { timeScale = 1f; deltaTime = 0; time = 0; clock = 0; unscaledTime = 0; frameCount = 0; }
     }
 
-    public enum KeyCode { None = 0, Backspace = 8, Return = 13, Escape = 27, Space = 32, A = 97, D = 100, S = 115, W = 119, UpArrow = 273, DownArrow = 274, RightArrow = 275, LeftArrow = 276, Mouse0 = 323 }
-    public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
-    public struct Touch
-    {
-        public int fingerId;
-        public Vector2 position;
-        public TouchPhase phase;
-    }
+    public enum KeyCode { None = 0, Escape = 27 }
 
     public static class Input
     {
         static readonly HashSet<KeyCode> keys = new HashSet<KeyCode>();
-        static readonly HashSet<int> buttons = new HashSet<int>();
-        static readonly List<Touch> touchList = new List<Touch>();
         public static Vector3 mousePosition;
-        public static bool multiTouchEnabled;
 
         /// <summary>Stand-in only: the key is pressed, held and released within the next frame.</summary>
         public static void PressKey(KeyCode key) { keys.Add(key); }
-        /// <summary>Stand-in only: a click (mouse button 0) and a touch at a screen point for the next frame.</summary>
-        public static void Click(Vector3 screenPoint)
-        {
-            mousePosition = screenPoint; buttons.Add(0);
-            touchList.Add(new Touch { fingerId = 0, position = screenPoint, phase = TouchPhase.Began });
-        }
-        internal static void EndFrame() { keys.Clear(); buttons.Clear(); touchList.Clear(); }
+        internal static void EndFrame() { keys.Clear(); }
 
         public static bool GetKey(KeyCode key) { return keys.Contains(key); }
-        public static bool GetKeyDown(KeyCode key) { return keys.Contains(key); }
         public static bool GetKeyUp(KeyCode key) { return keys.Contains(key); }
-        public static bool GetMouseButton(int b) { return buttons.Contains(b); }
-        public static bool GetMouseButtonDown(int b) { return buttons.Contains(b); }
-        public static bool GetMouseButtonUp(int b) { return buttons.Contains(b); }
-        public static int touchCount { get { return touchList.Count; } }
-        public static Touch GetTouch(int i) { return touchList[i]; }
-        public static Touch[] touches { get { return touchList.ToArray(); } }
-        public static float GetAxis(string axis) { return 0f; }
     }
 
     public enum SystemLanguage { Afrikaans, Arabic, Basque, Belarusian, Bulgarian, Catalan, Chinese, Czech, Danish, Dutch, English, Estonian, Faroese, Finnish, French, German, Greek, Hebrew, Hugarian, Icelandic, Indonesian, Italian, Japanese, Korean, Latvian, Lithuanian, Norwegian, Polish, Portuguese, Romanian, Russian, SerboCroatian, Slovak, Slovenian, Spanish, Swedish, Thai, Turkish, Ukrainian, Vietnamese, ChineseSimplified, ChineseTraditional, Unknown, Hungarian = 18 }
-    public enum RuntimePlatform { OSXEditor = 0, OSXPlayer = 1, WindowsPlayer = 2, WindowsEditor = 7, IPhonePlayer = 8, Android = 11, LinuxPlayer = 13 }
     public enum LogType { Error = 0, Assert = 1, Warning = 2, Log = 3, Exception = 4 }
 
     public static class Application
     {
-        public delegate void LogCallback(string condition, string stackTrace, LogType type);
-        /// <summary>Every line the game logs, as in Unity.</summary>
-        public static event LogCallback logMessageReceived;
-        internal static void Logged(string text, string trace, LogType type) { logMessageReceived?.Invoke(text, trace, type); }
-
         public static string loadedLevelName { get { return Engine.ActiveScene; } }
         public static void LoadLevel(string name) { Engine.RequestScene(name); }
         public static AsyncOperation LoadLevelAsync(string name) { return Engine.RequestScene(name, true); }
-        public static RuntimePlatform platform { get { return RuntimePlatform.Android; } }
-        public static bool isMobilePlatform { get { return true; } }
-        public static bool isEditor { get { return false; } }
-        public static int targetFrameRate = 30;
-        public static bool runInBackground;
-        public static string version { get { return "1.0"; } }
 
         // The device language comes from the environment's LANG, as DESIGN.md says.
         public static SystemLanguage systemLanguage
@@ -118,42 +80,28 @@ namespace UnityEngine
     }
 
     public static class SleepTimeout { public const int NeverSleep = -1; public const int SystemSetting = -2; }
-    public enum ScreenOrientation { Portrait = 1, PortraitUpsideDown = 2, LandscapeLeft = 3, LandscapeRight = 4, AutoRotation = 5 }
 
     public static class Screen
     {
         public static int width { get { return 1280; } }
         public static int height { get { return 720; } }
         public static int sleepTimeout = SleepTimeout.SystemSetting;
-        public static ScreenOrientation orientation = ScreenOrientation.LandscapeLeft;
-        public static bool fullScreen = true;
-        public static void SetResolution(int w, int h, bool full) { }
     }
 
     public static class Debug
     {
-        public static bool isDebugBuild { get { return false; } }
         static void Write(LogType type, string text)
         {
             string prefix = type == LogType.Log ? "" : "[" + type + "] ";
             Console.WriteLine(prefix + text);
-            Application.Logged(text, "", type);
         }
         public static void Log(object message) { Write(LogType.Log, message == null ? "Null" : message.ToString()); }
         public static void Log(object message, Object context) { Log(message); }
-        public static void LogFormat(string format, params object[] args) { Log(string.Format(format, args)); }
         public static void LogWarning(object message) { Write(LogType.Warning, "" + message); }
         public static void LogWarning(object message, Object context) { LogWarning(message); }
         public static void LogError(object message) { Write(LogType.Error, "" + message); }
         public static void LogError(object message, Object context) { LogError(message); }
-        public static void LogErrorFormat(string format, params object[] args) { LogError(string.Format(format, args)); }
         public static void LogException(Exception e) { Write(LogType.Exception, e.GetType().Name + ": " + e.Message + "\n" + e.StackTrace); }
-        public static void DrawLine(Vector3 a, Vector3 b) { }
-        public static void DrawLine(Vector3 a, Vector3 b, Color c) { }
-        public static void DrawLine(Vector3 a, Vector3 b, Color c, float d) { }
-        public static void DrawRay(Vector3 a, Vector3 d) { }
-        public static void DrawRay(Vector3 a, Vector3 d, Color c) { }
-        public static void DrawRay(Vector3 a, Vector3 d, Color c, float t) { }
     }
 
     public class TextAsset : Object
@@ -199,7 +147,5 @@ namespace UnityEngine
             loaded[key] = asset;
             return asset;
         }
-        public static T[] LoadAll<T>(string path) where T : Object { return new T[0]; }
-        public static AsyncOperation UnloadUnusedAssets() { return new AsyncOperation { done = true }; }
     }
 }

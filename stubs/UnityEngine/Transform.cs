@@ -27,9 +27,7 @@ namespace UnityEngine
         internal void CopyLocal(Transform other)
         {
             localPos = other.localPos; localRot = other.localRot; localScl = other.localScl;
-            CopyExtra(other);
         }
-        protected virtual void CopyExtra(Transform other) { }
 
         public Transform parent
         {
@@ -68,7 +66,6 @@ namespace UnityEngine
             return children[index];
         }
         public IEnumerator GetEnumerator() { return children.ToArray().GetEnumerator(); }
-        public int GetSiblingIndex() { return parentT == null ? 0 : parentT.children.IndexOf(this); }
         public void SetSiblingIndex(int i)
         {
             if (parentT == null) return;
@@ -76,9 +73,6 @@ namespace UnityEngine
             parentT.children.Insert(Mathf.Clamp(i, 0, parentT.children.Count), this);
         }
         public void SetAsLastSibling() { SetSiblingIndex(int.MaxValue); }
-        public void SetAsFirstSibling() { SetSiblingIndex(0); }
-        public bool IsChildOf(Transform p) { for (Transform t = this; t != null; t = t.parentT) if (t == p) return true; return false; }
-        public void DetachChildren() { foreach (Transform c in children.ToArray()) c.SetParent(null); }
 
         // A child (or path of children) by name; a missing one is made, standing in for the prefab,
         // unless the host listed the object's children (GameObject.ListChildren).
@@ -131,7 +125,6 @@ namespace UnityEngine
             Vector3 s = lossyScale;
             return new Vector3(Div(v.x, s.x), Div(v.y, s.y), Div(v.z, s.z));
         }
-        public Vector3 TransformDirection(Vector3 d) { return rotation * d; }
         public Vector3 right { get { return rotation * Vector3.right; } }
         public Vector3 up { get { return rotation * Vector3.up; } }
         public Vector3 forward { get { return rotation * Vector3.forward; } }
