@@ -16,9 +16,8 @@ namespace GooglePlayGames
 
         /// <summary>Every score reported while signed in, in order.</summary>
         public static readonly List<(string board, long score)> ReportedScores = new List<(string, long)>();
-        /// <summary>The highest progress reported per achievement; an unlock is 100.</summary>
+        /// <summary>The highest progress reported per achievement.</summary>
         public static readonly Dictionary<string, double> AchievementProgress = new Dictionary<string, double>();
-        public static bool DebugLogEnabled;
 
         static PlayGamesPlatform()
         {
@@ -37,15 +36,12 @@ namespace GooglePlayGames
         public bool IsAuthenticated() { return signedIn; }
 
         /// <summary>Signs the local player in at once; there is no service to refuse it.</summary>
-        public void Authenticate(Action<bool> callback) { Authenticate(callback, false); }
-        public void Authenticate(Action<bool> callback, bool silent)
+        public void Authenticate(Action<bool> callback)
         {
             signedIn = true;
             Console.WriteLine("[GPGS] signed in");
             callback?.Invoke(true);
         }
-
-        public void SignOut() { signedIn = false; Console.WriteLine("[GPGS] signed out"); }
 
         public void ReportScore(long score, string board, Action<bool> callback)
         {
@@ -63,19 +59,11 @@ namespace GooglePlayGames
             Console.WriteLine("[GPGS] achievement " + achievementID + " progress " + progress);
             callback?.Invoke(true);
         }
-
-        public void UnlockAchievement(string achievementID, Action<bool> callback = null) { ReportProgress(achievementID, 100.0, callback); }
-
-        public void ShowLeaderboardUI() { Console.WriteLine(signedIn ? "[GPGS] leaderboards shown" : "[GPGS] not signed in"); }
-        public void ShowLeaderboardUI(string leaderboardId) { ShowLeaderboardUI(); }
-        public void ShowAchievementsUI() { Console.WriteLine(signedIn ? "[GPGS] achievements shown" : "[GPGS] not signed in"); }
     }
 
     public class PlayGamesLocalUser : ILocalUser
     {
         public bool authenticated { get { return PlayGamesPlatform.signedIn; } }
-        public string userName { get { return authenticated ? "Player" : ""; } }
-        public string id { get { return authenticated ? "local_player" : ""; } }
         public void Authenticate(Action<bool> callback) { PlayGamesPlatform.Instance.Authenticate(callback); }
     }
 }

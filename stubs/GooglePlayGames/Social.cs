@@ -11,8 +11,6 @@ namespace UnityEngine
         public static ILocalUser localUser { get { return PlayGamesPlatform.Instance.localUser; } }
         public static void ReportScore(long score, string board, Action<bool> callback) { PlayGamesPlatform.Instance.ReportScore(score, board, callback); }
         public static void ReportProgress(string achievementID, double progress, Action<bool> callback) { PlayGamesPlatform.Instance.ReportProgress(achievementID, progress, callback); }
-        public static void ShowLeaderboardUI() { PlayGamesPlatform.Instance.ShowLeaderboardUI(); }
-        public static void ShowAchievementsUI() { PlayGamesPlatform.Instance.ShowAchievementsUI(); }
     }
 }
 
@@ -21,8 +19,6 @@ namespace UnityEngine.SocialPlatforms
     public interface ILocalUser
     {
         bool authenticated { get; }
-        string userName { get; }
-        string id { get; }
         void Authenticate(Action<bool> callback);
     }
 }
