@@ -66,6 +66,7 @@ public class TitleTests
     [Fact]
     public void Changing_the_language_saves_it_and_relabels_the_lobby()
     {
+        System.Environment.SetEnvironmentVariable("LANG", "en_US.UTF-8");
         Play.Lobby();
         Assert.Equal("EN", Play.Pref("Language"));
         Assert.False(GameObject.Find("Canvas").transform.Find("G-CAFE").gameObject.activeSelf);
