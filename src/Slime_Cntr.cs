@@ -163,6 +163,18 @@ public class Slime_Cntr : MonoBehaviour {
 		Move_Direction = Direction;
 	}
 
+	/// <summary>
+	/// Jump_Pad: up to Jump_Count_Max jumps before Jump_Check_Cntr lands the body and clears the count.
+	/// Each sends the body up at Jump_Height, keeping its sideways speed.
+	/// </summary>
+	public void Jump() {
+		if (Jump_Count < Jump_Count_Max) {
+			Jump_Count++;
+			Rigidbody2D Body = GetComponent<Rigidbody2D> ();
+			Body.velocity = new Vector2 (Body.velocity.x, Jump_Height);
+		}
+	}
+
 	public void Die() {
 		// The parent receives Die, so the parent object decides how the character is removed.
 		transform.parent.gameObject.SendMessage ("Die");
