@@ -1,6 +1,6 @@
 // Controlling the selected slime in Stage_1 (issue 9, job 33) and calling air support (job 35):
-// each control is a tap on the slime object, as its pad would send it, on the slime as
-// Stage_Cntr.SetParty places it.
+// each control is a tap on Party_Manager, as its pad sends it, which hands it to the slime the
+// camera gave the player (Stage_Cntr.SetParty places it).
 using System;
 using System.Collections;
 using System.Linq;
@@ -46,7 +46,7 @@ public class ControlTests
         return body.GetComponent<Enemy_Class>();
     }
 
-    static void Tap(GameObject slime, string method, string arg = null) { Play.Tap("Party_Manager/" + slime.name, method, arg); }
+    static void Tap(string method, string arg = null) { Play.Tap("Party_Manager", method, arg); }
 
     [Fact]
     public void The_move_pad_walks_the_body_and_the_line_ahead_stops_it()
@@ -55,22 +55,46 @@ public class ControlTests
         Transform body = slime.transform.Find("Slime_Default");
         float x = body.position.x;
 
-        Play.Tap("Party_Manager/Slime_Gunner/Slime_Default", "MoveChange", "right");
+        Tap("MoveChange", "right");
         Play.Frames(30);
         Assert.InRange(body.position.x, x + 4.9f, x + 5.1f);
 
-        Play.Tap("Party_Manager/Slime_Gunner/Slime_Default", "MoveChange", "left");
+        Tap("MoveChange", "left");
         Play.Frames(6);
         Assert.InRange(body.position.x, x + 3.9f, x + 4.1f);
 
-        Play.Tap("Party_Manager/Slime_Gunner/Slime_Default", "MoveChange", "");
+        Tap("MoveChange", "");
         Play.Frames(6);
         Assert.InRange(body.position.x, x + 3.9f, x + 4.1f);
 
         // The held line is Wall_First_Line: the body stops 2 short of it.
-        Play.Tap("Party_Manager/Slime_Gunner/Slime_Default", "MoveChange", "left");
+        Tap("MoveChange", "left");
         Play.Frames(120);
         Assert.Equal(GameObject.Find("Wall_First_Line").transform.position.x + 2, body.position.x);
+    }
+
+    [Fact]
+    public void A_jump_leaves_the_ground_and_lands_and_the_jumps_in_the_air_stop_at_the_most_allowed()
+    {
+        GameObject slime = Stage("Gunner");
+        Transform body = slime.transform.Find("Slime_Default");
+        Slime_Cntr legs = body.GetComponent<Slime_Cntr>();
+        Rigidbody2D fall = body.GetComponent<Rigidbody2D>();
+        float ground = body.position.y;
+
+        Tap("Jump");
+        Play.Frames(3);
+        Assert.True(body.position.y > ground + 0.2f);
+        Tap("Jump");
+        Play.Frames(3);
+        float rising = fall.velocity.y;
+        Tap("Jump");
+        Assert.Equal(legs.Jump_Count_Max, legs.Jump_Count);
+        Assert.Equal(rising, fall.velocity.y);
+
+        Play.Frames(45);
+        Assert.Equal(ground, body.position.y, 1);
+        Assert.Equal(0f, legs.Jump_Count);
     }
 
     static float StageDamage(string Class) { return (float)typeof(Data_Manager_Cntr).GetField("StageDamage_" + Class).GetValue(null); }
@@ -87,9 +111,9 @@ public class ControlTests
         Enemy_Class enemy = Target(body.position + new Vector3(6, 0, 0));
         float tally = StageDamage(Class);
 
-        Tap(slime, Fire, "Y");
+        Tap(Fire, "Y");
         Play.Frames(20);
-        Tap(slime, Fire, "N");
+        Tap(Fire, "N");
 
         float lost = enemy.HP_Max - enemy.HP;
         Assert.True(lost > 0);
@@ -110,9 +134,9 @@ public class ControlTests
         Enemy_Class enemy = Target(slime.transform.Find("Slime_Default").position + new Vector3(6, 0, 0));
         float tally = StageDamage(Class);
 
-        Tap(slime, "FireAndStop", "Y");
+        Tap("FireAndStop", "Y");
         Play.Frames(3);
-        Tap(slime, "FireAndStop", "N");
+        Tap("FireAndStop", "N");
         Assert.Contains(Engine.Roots(), g => g.name == Missile && g.activeSelf);
 
         Play.Frames(90);
@@ -131,15 +155,15 @@ public class ControlTests
         GameObject slime = Stage(Class);
         Transform gun = slime.transform.Find("Gun");
 
-        Tap(slime, "GunUpDownChange", "up");
+        Tap("GunUpDownChange", "up");
         Play.Frames(15);
-        Tap(slime, "GunUpDownChange", "none");
+        Tap("GunUpDownChange", "none");
         Play.Frames(15);
         Assert.InRange(gun.eulerAngles.z, 49f, 51f);
 
-        Tap(slime, "GunUpDownChange", "down");
+        Tap("GunUpDownChange", "down");
         Play.Frames(30);
-        Tap(slime, "GunUpDownChange", "none");
+        Tap("GunUpDownChange", "none");
         Assert.InRange(gun.eulerAngles.z, 360f - 51f, 360f - 49f);
     }
 
@@ -150,14 +174,14 @@ public class ControlTests
         // Out of the gun's range check, which would turn it at the enemy.
         Enemy_Class enemy = Target(slime.transform.Find("Gun").position + new Vector3(9, 9, 0), 3f);
 
-        Tap(slime, "FireAndStop", "Y");
+        Tap("FireAndStop", "Y");
         Play.Frames(5);
-        Tap(slime, "FireAndStop", "N");
+        Tap("FireAndStop", "N");
         Assert.Equal(enemy.HP_Max, enemy.HP);
 
-        Tap(slime, "DefenceFireAndStop", "Y");
+        Tap("DefenceFireAndStop", "Y");
         Play.Frames(20);
-        Tap(slime, "DefenceFireAndStop", "N");
+        Tap("DefenceFireAndStop", "N");
         Assert.True(enemy.HP < enemy.HP_Max);
     }
 
@@ -167,9 +191,9 @@ public class ControlTests
         GameObject slime = Stage("Turreter");
         Turret_Cntr turret = slime.transform.Find("Turret").GetComponent<Turret_Cntr>();
 
-        Tap(slime, "TurretWideFireAndStop", "Y");
+        Tap("TurretWideFireAndStop", "Y");
         Assert.Equal(turret.Orgin_RandomAmount * 2.5f, turret.RandomAmount);
-        Tap(slime, "TurretFireAndStop", "Y");
+        Tap("TurretFireAndStop", "Y");
         Assert.Equal(turret.Orgin_RandomAmount, turret.RandomAmount);
     }
 
@@ -180,12 +204,12 @@ public class ControlTests
         Snipergun_Cntr rifle = slime.GetComponent<Sniper_Cntr>().SPGC;
         Enemy_Class enemy = Target(slime.transform.Find("Slime_Default").position + new Vector3(6, 0, 0));
 
-        Tap(slime, "Aiming");
+        Tap("Aiming");
         Play.Frames(15);
         Assert.Equal("Y", rifle.Aiminging_YN);
         Assert.Equal(rifle.Gun_Range_Max / 2, Play.Find<Camera>("Main_Camera").orthographicSize, 2);
 
-        Tap(slime, "Fire");
+        Tap("Fire");
         Assert.Equal(enemy.HP_Max - rifle.Gun_Damage, enemy.HP);
         Assert.Equal(rifle.Bullet_Count_Max - 1, rifle.Bullet_Count);
     }
@@ -196,16 +220,16 @@ public class ControlTests
         GameObject slime = Stage("Defender");
         Defender_Cntr defender = slime.GetComponent<Defender_Cntr>();
 
-        Tap(slime, "ShieldUpDownChange", "up");
+        Tap("ShieldUpDownChange", "up");
         Play.Frames(15);
         Assert.InRange(defender.ShieldAngle, 79f, 81f);
         Play.Frames(15);
-        Tap(slime, "ShieldUpDownChange", "none");
+        Tap("ShieldUpDownChange", "none");
         Assert.Equal(90f, defender.ShieldAngle);
         Assert.Equal(90f, defender.Shield.transform.eulerAngles.z, 2);
 
         float x = slime.transform.position.x, damage = defender.SHC.Damage;
-        Tap(slime, "DefenderDash");
+        Tap("DefenderDash");
         Assert.Equal(damage * 1.5f, defender.SHC.Damage);
         Play.Frames(35);
         Assert.InRange(slime.transform.position.x, x + 9.5f, x + 10.5f);
@@ -222,14 +246,14 @@ public class ControlTests
         for (int i = 0; i < 300 && sworder.DashSwordTime < sworder.DashSwordDelay; i++) Play.Frames(1);
         float x = slime.transform.position.x;
 
-        Tap(slime, "SworderDash");
+        Tap("SworderDash");
         Play.Frames(10);
         Assert.Equal(enemy.HP_Max - sword.Damage * 20, enemy.HP);
         Play.Frames(30);
         Assert.InRange(slime.transform.position.x, x + 14.5f, x + 15.5f);
 
         float hp = enemy.HP;
-        Tap(slime, "SworderDash");
+        Tap("SworderDash");
         Play.Frames(10);
         Assert.Equal(hp, enemy.HP);
     }
@@ -241,9 +265,9 @@ public class ControlTests
         Transform sword = slime.transform.Find("Sword");
         Enemy_Class enemy = Target(sword.position);
 
-        Tap(slime, "RotateAndStop", "Y");
+        Tap("RotateAndStop", "Y");
         Play.Frames(15);
-        Tap(slime, "RotateAndStop", "N");
+        Tap("RotateAndStop", "N");
 
         float hits = (enemy.HP_Max - enemy.HP) / sword.GetComponent<Sword_Cntr>().Damage;
         Assert.Equal(3f, hits, 1);
@@ -257,21 +281,21 @@ public class ControlTests
         GameObject slime = Stage("Bomber");
         Bomber_Cntr bomber = slime.GetComponent<Bomber_Cntr>();
 
-        Tap(slime, "BombAngleUpDownChange", "down");
+        Tap("BombAngleUpDownChange", "down");
         Play.Frames(15);
-        Tap(slime, "BombAngleUpDownChange", "none");
+        Tap("BombAngleUpDownChange", "none");
         Assert.InRange(bomber.GunAngle, -6f, -4f);
 
-        Tap(slime, "BombFireAndStop", "Y");
+        Tap("BombFireAndStop", "Y");
         Play.Frames(15);
         Assert.InRange(bomber.Power_Gage.value, bomber.Bomber_Throw_Power_Max * 0.45f, bomber.Bomber_Throw_Power_Max * 0.55f);
-        Tap(slime, "BombFireAndStop", "N");
+        Tap("BombFireAndStop", "N");
         Play.Frames(1);
         Assert.Equal(bomber.Bullet_Count_Max - 1, bomber.Bullet_Count);
         GameObject bomb = Engine.Roots().Single(g => g.name == "SlimeBullet_Bomb_1");
         Assert.True(bomb.activeSelf);
 
-        Tap(slime, "AllFire");
+        Tap("AllFire");
         Play.Frames(30);
         Assert.Equal(0f, bomber.Bullet_Count);
         Assert.Equal("Y", bomber.Reloading_YN);
@@ -286,17 +310,17 @@ public class ControlTests
         GameObject slime = Stage(Class);
         Enemy_Class enemy = Target(slime.transform.Find("Slime_Default").position + new Vector3(ahead, 0, 0));
 
-        Tap(slime, "ChargeSword");
+        Tap("ChargeSword");
         Play.Frames(2);
-        Tap(slime, "SwordAttack");
+        Tap("SwordAttack");
         Play.Frames(60);
         Assert.Equal(enemy.HP_Max, enemy.HP);
 
-        Tap(slime, "ChargeSword");
+        Tap("ChargeSword");
         Play.Frames(90);
         enemy.transform.position = slime.transform.Find("Slime_Default").position + new Vector3(ahead, 0, 0);
         float tally = StageDamage(Class);
-        Tap(slime, "SwordAttack");
+        Tap("SwordAttack");
         Play.Frames(60);
         Assert.True(enemy.HP < enemy.HP_Max);
         Assert.Equal(tally + enemy.HP_Max - enemy.HP, StageDamage(Class), 0.01f);
@@ -310,9 +334,9 @@ public class ControlTests
         Axe_Cntr axe = slime.transform.Find("Sword").GetComponent<Axe_Cntr>();
         Enemy_Class enemy = Target(slime.transform.Find("Sword/Damage_Point").position);
 
-        Tap(slime, "IE_AxeAttack");
+        Tap("IE_AxeAttack");
         Play.Frames(5);
-        Tap(slime, "IE_AxeAttack");
+        Tap("IE_AxeAttack");
         Play.Frames(5);
 
         Assert.Equal(enemy.HP_Max - axe.Damage, enemy.HP);
@@ -326,9 +350,9 @@ public class ControlTests
         Wizard_Cntr wizard = slime.GetComponent<Wizard_Cntr>();
         float mp = wizard.MP;
 
-        Tap(slime, "ChangeMakeThunder_YN", "Y");
+        Tap("ChangeMakeThunder_YN", "Y");
         Play.Frames(20);
-        Tap(slime, "ChangeMakeThunder_YN", "N");
+        Tap("ChangeMakeThunder_YN", "N");
 
         float strikes = (mp + wizard.MP_RegenPerSecond * 20 / 30f - wizard.MP) / wizard.ThunderMana;
         Assert.Equal(2f, strikes, 1);
@@ -346,7 +370,7 @@ public class ControlTests
         Enemy_Class enemy = Target(slime.transform.Find("Slime_Default").position + wizard.Damage_Point);
         float mp = wizard.MP, speed = enemy.MoveSpeed;
 
-        Tap(slime, "MakeElecBall");
+        Tap("MakeElecBall");
         Play.Frames(2);
 
         Assert.Equal(mp - wizard.ElecBallMana, wizard.MP, 0);
@@ -362,7 +386,7 @@ public class ControlTests
         Enemy_Class enemy = Target(slime.transform.Find("Slime_Default").position + new Vector3(9, 0, 0));
         float mp = icer.MP;
 
-        Tap(slime, "IceWall");
+        Tap("IceWall");
         Play.Frames(45);
 
         Assert.InRange(icer.MP, mp - icer.IceWallMana, mp - icer.IceWallMana + 10);
@@ -375,11 +399,11 @@ public class ControlTests
     {
         GameObject slime = Stage("Archer");
 
-        Tap(slime, "CallMiniPortal");
+        Tap("CallMiniPortal");
         GameObject first = GameObject.Find("Ani_BluePortal_Mini_Strike");
         Assert.True(first.activeSelf);
 
-        Tap(slime, "CallMiniPortal");
+        Tap("CallMiniPortal");
         Play.Frames(40);
         Assert.False(first.activeSelf);
         Assert.True(GameObject.Find("Ani_BluePortal_Mini_Strike").activeSelf);
@@ -394,9 +418,9 @@ public class ControlTests
         AudioClip warning = Play.Find<Sound_Manager_Cntr>("Sound_Manager").Sound_NoDot;
         Func<int> playing = () => Engine.Roots().Count(g => g.activeSelf && g.GetComponent<AudioSource>() != null && g.GetComponent<AudioSource>().clip == warning);
 
-        Tap(slime, "NoDot");
+        Tap("NoDot");
         Assert.Equal(1, playing());
-        Tap(slime, "NoDot");
+        Tap("NoDot");
         Assert.Equal(1, playing());
     }
 
@@ -412,12 +436,12 @@ public class ControlTests
         GameObject flash = GameObject.Find("Status_Canvas/UI").transform.Find("Power_Slime").gameObject;
         Assert.True(skill.AblityTime <= skill.AblityDelay);
 
-        Tap(slime, "Ability");
+        Tap("Ability");
         Assert.Equal("N", skill.AblityStatus);
         Assert.False(flash.activeSelf);
 
         for (int i = 0; i < 600 && skill.AblityTime <= skill.AblityDelay; i++) Play.Frames(1);
-        Tap(slime, "Ability");
+        Tap("Ability");
         Assert.Equal("Y", skill.AblityStatus);
         Assert.Equal(0f, skill.AblityTime);
         Assert.True(flash.activeSelf);
@@ -434,7 +458,7 @@ public class ControlTests
         float damage = gunner.GC.Damge, magazine = gunner.GC.Bullet_Count_Max;
         for (int i = 0; i < 600 && gunner.AblityTime <= gunner.AblityDelay; i++) Play.Frames(1);
 
-        Tap(slime, "Ability");
+        Tap("Ability");
         Assert.Equal(damage * 1.5f, gunner.GC.Damge);
         Assert.Equal(1000000f, gunner.GC.Bullet_Count);
 
