@@ -17,6 +17,11 @@ public class NPC_Manager_Cntr : MonoBehaviour {
 
 	private GameObject Slime_Start_Point;
 
+	/// <summary>
+	/// The classes in the order of the lobby's Baby_<Class>_Selected_YN keys.
+	/// </summary>
+	private string[] Slime_Classes = { "Defender", "Gunner", "Sniper", "Turreter", "Bomber", "Sworder", "Shotgunner", "AirStriker", "Archer", "RedArcher", "BigSworder", "GunSworder", "Sickler", "Axer", "Wizard", "Icer", "Ninja", "Hunter" };
+
 	void Awake () {
 		Slime_Start_Point = GameObject.Find ("Slime_Start_Point");
 	}
@@ -33,6 +38,36 @@ public class NPC_Manager_Cntr : MonoBehaviour {
 			SetNpc ("Last", "Top");
 			SetNpc ("Last", "Bottom");
 		}
+
+		// The Baby units and the Boss unit chosen in the lobby join its battles; the tutorial is
+		// not one.
+		if (!ObscuredPrefs.GetString ("Tuto_Doing_YN").Equals ("Y")) {
+			for (int i = 0; i < Slime_Classes.Length; i++) {
+				if (ObscuredPrefs.GetString ("Baby_" + Slime_Classes [i] + "_Selected_YN").Equals ("Y")) {
+					SetSupport (Slime_Classes [i], "Baby", "Bottom");
+				}
+			}
+			if (ObscuredPrefs.GetString ("Selected_Boss") != string.Empty) {
+				SetSupport (ObscuredPrefs.GetString ("Selected_Boss"), "Boss", "Top");
+			}
+		}
+	}
+
+	/// <summary>
+	/// A Baby or Boss unit holds the First line: Stage_Cntr.AllNpcAction("First") is the one call
+	/// that sets NPCs acting and moving, NPC_Class.CheckWall bounds a "First_Line_NPC" between the
+	/// first wall and the enemy's, and AllBotStop stops it when the stage fails. It stays out of
+	/// arr_Npc, the lineup whose lines the Auto camera follows and breaks. Slime_Type is set before
+	/// Slime_Class.Start runs StatSetting.
+	/// </summary>
+	void SetSupport (string Slot, string Type, string Side) {
+		GameObject Npc_Temp = Instantiate (Resources.Load ("Prefab/Slimes/" + Slot + "_NPC")) as GameObject;
+		Npc_Temp.transform.position = Slime_Start_Point.transform.Find ("First").Find (Side).position;
+		Npc_Temp.name = "Slime_" + Slot + "_" + Type;
+		Npc_Temp.tag = "First_Line_NPC";
+		Npc_Temp.transform.SetParent (this.transform);
+		Npc_Temp.GetComponent<NPC_Class> ().Slime_Type = Type;
+		Npc_Temp.GetComponent<Slime_Class> ().DefencePosition = "First_" + Side;
 	}
 
 	/// <summary>

@@ -128,6 +128,37 @@ public class StageTests
         Assert.True(Result.transform.Find("Text_Rank_1").gameObject.activeSelf);
     }
 
+    /// <summary>The lobby at LEVEL, PICKS tapped on its Defence_Position_Manager, then Battle in Control.</summary>
+    static Transform Battle(int level, params string[] picks)
+    {
+        const string DPM = "Manager/Defence_Position_Manager";
+        Play.Lobby();
+        ObscuredPrefs.SetInt("Level", level);
+        for (int i = 0; i < picks.Length; i += 2) Play.Tap(DPM, picks[i], picks[i + 1]);
+        Play.Tap(DPM, "SelectPlayType", "Control");
+        Play.Tap(DPM, "Battle");
+        Play.Until("Stage_1");
+        return GameObject.Find("Manager/NPC_Manager").transform;
+    }
+
+    [Fact]
+    public void The_Baby_and_Boss_units_chosen_in_the_lobby_join_the_battle_the_Boss_stronger()
+    {
+        Transform npcs = Battle(65, "ScreenChange", "Boss", "SelectBoss", "Gunner");   // the first start picked the baby Gunner
+
+        GameObject baby = npcs.Find("Slime_Gunner_Baby").gameObject, boss = npcs.Find("Slime_Gunner_Boss").gameObject;
+        Assert.Equal("First_Line_NPC", baby.tag);
+        Assert.True(boss.GetComponent<Slime_Class>().HP_Max > baby.GetComponent<Slime_Class>().HP_Max);
+    }
+
+    [Fact]
+    public void With_the_Baby_deselected_and_no_Boss_chosen_no_unit_joins()
+    {
+        Transform npcs = Battle(65, "ScreenChange", "Baby", "SelectBaby", "Gunner");
+
+        Assert.Equal(0, npcs.childCount);
+    }
+
     [Fact]
     public void The_stage_fails_when_the_wave_timer_runs_out_on_the_last_line()
     {
