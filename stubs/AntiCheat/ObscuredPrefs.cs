@@ -27,7 +27,5 @@ namespace CodeStage.AntiCheat.ObscuredTypes
 
         public static bool HasKey(string key) { return PrefsFile.Has(key); }
         public static void DeleteKey(string key) { PrefsFile.Delete(key); }
-        public static void DeleteAll() { PrefsFile.DeleteAll(); }
-        public static void Save() { }
     }
 }

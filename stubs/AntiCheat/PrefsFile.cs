@@ -40,12 +40,6 @@ namespace CodeStage.AntiCheat.Storage
             if (Values().Remove(key)) Write();
         }
 
-        internal static void DeleteAll()
-        {
-            Values().Clear();
-            Write();
-        }
-
         // Reads the file the first time, again after Engine.Reset and when persistentDataPath changes.
         static Dictionary<string, (string type, string value)> Values()
         {

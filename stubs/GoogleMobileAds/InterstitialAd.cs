@@ -27,8 +27,6 @@ namespace GoogleMobileAds.Api
 
         public InterstitialAd(string adUnitId) { }
         public void LoadAd(AdRequest request) { loaded = true; }
-        public bool IsLoaded() { return loaded; }
-        public void Destroy() { loaded = false; }
 
         /// <summary>Like the real ad, shows only once per load.</summary>
         public void Show()

@@ -1,6 +1,6 @@
 // Stand-in for the Google Play Games plugin's saved games: each slot is a file under
 // persistentDataPath/SavedGames (its played time and description beside it in <name>.meta).
-// Callbacks run at once. Not the plugin; see README.
+// Callbacks run later, after a frame's Update (Later below), not inside the call. Not the plugin; see README.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -9,14 +9,14 @@ using UnityEngine;
 
 namespace GooglePlayGames.BasicApi
 {
-    public enum DataSource { ReadCacheOrNetwork, ReadNetworkOnly }
+    public enum DataSource { ReadCacheOrNetwork }
 }
 
 namespace GooglePlayGames.BasicApi.SavedGame
 {
-    public enum SavedGameRequestStatus { Success = 1, TimeoutError = -1, InternalError = -2, AuthenticationError = -3, BadInputError = -4 }
+    public enum SavedGameRequestStatus { Success = 1, AuthenticationError = -3, BadInputError = -4 }
 
-    public enum ConflictResolutionStrategy { UseLongestPlaytime, UseOriginal, UseUnmerged, UseManual, UseLastKnownGood, UseMostRecentlySaved }
+    public enum ConflictResolutionStrategy { UseLongestPlaytime }
 
     public interface ISavedGameMetadata
     {
@@ -24,7 +24,6 @@ namespace GooglePlayGames.BasicApi.SavedGame
         string Filename { get; }
         string Description { get; }
         TimeSpan TotalTimePlayed { get; }
-        DateTime LastModifiedTimestamp { get; }
     }
 
     public struct SavedGameMetadataUpdate
@@ -34,7 +33,6 @@ namespace GooglePlayGames.BasicApi.SavedGame
 
         public bool IsDescriptionUpdated { get { return description != null; } }
         public string UpdatedDescription { get { return description; } }
-        public bool IsPlayedTimeUpdated { get { return playedTime.HasValue; } }
         public TimeSpan? UpdatedPlayedTime { get { return playedTime; } }
 
         public struct Builder
@@ -63,7 +61,6 @@ namespace GooglePlayGames.BasicApi.SavedGame
         public string Filename { get; set; }
         public string Description { get; set; }
         public TimeSpan TotalTimePlayed { get; set; }
-        public DateTime LastModifiedTimestamp { get; set; }
     }
 
     /// <summary>
@@ -92,7 +89,6 @@ namespace GooglePlayGames.BasicApi.SavedGame
                 m.TotalTimePlayed = TimeSpan.FromTicks(long.Parse(lines[0]));
                 m.Description = lines.Length > 1 ? lines[1] : "";
             }
-            if (File.Exists(file)) m.LastModifiedTimestamp = File.GetLastWriteTime(file);
             return m;
         }
 
@@ -136,8 +132,7 @@ namespace GooglePlayGames.BasicApi.SavedGame
             {
                 Filename = open.Filename,
                 Description = updateForMetadata.IsDescriptionUpdated ? updateForMetadata.UpdatedDescription : open.Description,
-                TotalTimePlayed = updateForMetadata.UpdatedPlayedTime ?? open.TotalTimePlayed,
-                LastModifiedTimestamp = File.GetLastWriteTime(file)
+                TotalTimePlayed = updateForMetadata.UpdatedPlayedTime ?? open.TotalTimePlayed
             };
             File.WriteAllLines(file + ".meta", new[] { saved.TotalTimePlayed.Ticks.ToString(), saved.Description.Replace('\n', ' ') });
             Console.WriteLine("[GPGS] saved game " + open.Filename + " written (" + updatedBinaryData.Length + " bytes)");

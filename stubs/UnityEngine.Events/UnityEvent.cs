@@ -1,27 +1,5 @@
-// Stand-in for UnityEngine.Events: delegates and events that hold listeners and invoke them. Not Unity.
-using System.Collections.Generic;
-
+// Stand-in for UnityEngine.Events: the delegate that SceneManager.sceneLoaded takes. Not Unity.
 namespace UnityEngine.Events
 {
-    public delegate void UnityAction();
-    public delegate void UnityAction<T0>(T0 arg0);
     public delegate void UnityAction<T0, T1>(T0 arg0, T1 arg1);
-
-    public class UnityEvent
-    {
-        readonly List<UnityAction> listeners = new List<UnityAction>();
-        public void AddListener(UnityAction call) { listeners.Add(call); }
-        public void RemoveListener(UnityAction call) { listeners.Remove(call); }
-        public void RemoveAllListeners() { listeners.Clear(); }
-        public void Invoke() { foreach (UnityAction a in listeners.ToArray()) a(); }
-    }
-
-    public class UnityEvent<T0>
-    {
-        readonly List<UnityAction<T0>> listeners = new List<UnityAction<T0>>();
-        public void AddListener(UnityAction<T0> call) { listeners.Add(call); }
-        public void RemoveListener(UnityAction<T0> call) { listeners.Remove(call); }
-        public void RemoveAllListeners() { listeners.Clear(); }
-        public void Invoke(T0 arg) { foreach (UnityAction<T0> a in listeners.ToArray()) a(arg); }
-    }
 }

@@ -18,7 +18,6 @@ namespace UnityEngine.SceneManagement
         internal static void RaiseLoaded(string name) { sceneLoaded?.Invoke(new Scene { name = name }, LoadSceneMode.Single); }
         internal static void ClearHandlers() { sceneLoaded = null; }
 
-        public static Scene GetActiveScene() { return new Scene { name = Engine.ActiveScene }; }
         public static void LoadScene(string sceneName) { Engine.RequestScene(sceneName); }
         public static void LoadScene(string sceneName, LoadSceneMode mode) { Engine.RequestScene(sceneName); }
         public static AsyncOperation LoadSceneAsync(string sceneName) { return Engine.RequestScene(sceneName, true); }

@@ -17,7 +17,6 @@ namespace UnityEngine.UI
     {
         readonly List<UIVertex> vertices = new List<UIVertex>();
         public int currentVertCount { get { return vertices.Count; } }
-        public void AddVert(UIVertex v) { vertices.Add(v); }
         public void GetUIVertexStream(List<UIVertex> stream) { stream.Clear(); stream.AddRange(vertices); }
         public void PopulateUIVertex(ref UIVertex v, int i) { v = vertices[i]; }
         public void SetUIVertex(UIVertex v, int i) { vertices[i] = v; }

@@ -58,16 +58,6 @@ namespace UnityEngine
         }
         public static GameObject[] Roots() { return AllObjects().Where(g => g.transform.parent == null).ToArray(); }
 
-        internal static Type FindType(string name)
-        {
-            foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())
-            {
-                Type t = a.GetType(name, false);
-                if (t != null) return t;
-            }
-            return null;
-        }
-
         // ---------- life cycle ----------
         static MethodInfo LifeCycle(Type type, string name)
         {

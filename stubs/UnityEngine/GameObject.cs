@@ -66,7 +66,6 @@ namespace UnityEngine
         }
 
         // ---------- components ----------
-        public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
         public Component AddComponent(Type type)
         {
             if (typeof(Transform).IsAssignableFrom(type))
@@ -92,19 +91,7 @@ namespace UnityEngine
             if (destroyed || childrenListed || type.IsAbstract || type.IsInterface || !typeof(Component).IsAssignableFrom(type)) return null;
             return AddComponent(type);
         }
-        public Component GetComponent(string type)
-        {
-            foreach (Component c in components) if (c.GetType().Name == type) return c;
-            Type t = Engine.FindType(type);
-            return t == null ? null : GetComponent(t);
-        }
         public T[] GetComponents<T>() { return components.OfType<T>().ToArray(); }
-        public T GetComponentInChildren<T>() { return GetComponentInChildren<T>(false); }
-        public T GetComponentInChildren<T>(bool includeInactive)
-        {
-            T[] all = GetComponentsInChildren<T>(includeInactive);
-            return all.Length > 0 ? all[0] : default(T);
-        }
         public T[] GetComponentsInChildren<T>() { return GetComponentsInChildren<T>(false); }
         public T[] GetComponentsInChildren<T>(bool includeInactive)
         {
@@ -128,7 +115,6 @@ namespace UnityEngine
         // ---------- messages ----------
         public void SendMessage(string methodName) { SendMessage(methodName, null, SendMessageOptions.RequireReceiver); }
         public void SendMessage(string methodName, object value) { SendMessage(methodName, value, SendMessageOptions.RequireReceiver); }
-        public void SendMessage(string methodName, SendMessageOptions options) { SendMessage(methodName, null, options); }
         public void SendMessage(string methodName, object value, SendMessageOptions options)
         {
             if (!activeInHierarchy) return;

@@ -10,19 +10,6 @@ namespace UnityEngine
     public class YieldInstruction { }
     public sealed class WaitForSeconds : YieldInstruction { internal float seconds; public WaitForSeconds(float seconds) { this.seconds = seconds; } }
     public sealed class WaitForEndOfFrame : YieldInstruction { }
-    public class WaitForSecondsRealtime : CustomYieldInstruction
-    {
-        readonly float until;
-        public WaitForSecondsRealtime(float time) { until = Time.unscaledTime + time; }
-        public override bool keepWaiting { get { return Time.unscaledTime < until; } }
-    }
-    public abstract class CustomYieldInstruction : IEnumerator
-    {
-        public abstract bool keepWaiting { get; }
-        public object Current { get { return null; } }
-        public bool MoveNext() { return keepWaiting; }
-        public void Reset() { }
-    }
 
     public class AsyncOperation : YieldInstruction
     {
@@ -52,8 +39,6 @@ namespace UnityEngine
         internal readonly List<Coroutine> coroutines = new List<Coroutine>();
         internal readonly List<Engine.PendingInvoke> invokes = new List<Engine.PendingInvoke>();
 
-        public static void print(object message) { Debug.Log(message); }
-
         public Coroutine StartCoroutine(IEnumerator routine) { return Engine.StartCoroutine(this, routine, null); }
         public Coroutine StartCoroutine(string methodName) { return StartCoroutine(methodName, null); }
         public Coroutine StartCoroutine(string methodName, object value)
@@ -67,16 +52,8 @@ namespace UnityEngine
         {
             foreach (Coroutine c in coroutines.ToArray()) if (c.methodName == methodName) Engine.Stop(c);
         }
-        public void StopCoroutine(IEnumerator routine)
-        {
-            foreach (Coroutine c in coroutines.ToArray()) if (c.routine == routine) Engine.Stop(c);
-        }
-        public void StopCoroutine(Coroutine routine) { if (routine != null) Engine.Stop(routine); }
         public void StopAllCoroutines() { foreach (Coroutine c in coroutines.ToArray()) Engine.Stop(c); }
 
         public void Invoke(string methodName, float time) { invokes.Add(new Engine.PendingInvoke(methodName, Time.time + time, -1f)); Engine.Track(this); }
-        public void InvokeRepeating(string methodName, float time, float repeatRate) { invokes.Add(new Engine.PendingInvoke(methodName, Time.time + time, repeatRate)); Engine.Track(this); }
-        public void CancelInvoke() { invokes.Clear(); }
-        public void CancelInvoke(string methodName) { invokes.RemoveAll(i => i.method == methodName); }
     }
 }

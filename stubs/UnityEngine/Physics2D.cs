@@ -1,6 +1,5 @@
 // Stand-in for Unity's 2D physics (Physics2D, Rigidbody2D, Collider2D, Box/CircleCollider2D, LayerMask):
-// axis-aligned shapes from the transform, simple bodies, trigger and collision messages, ray and overlap
-// queries. Not Unity; see README.
+// axis-aligned shapes from the transform, simple bodies, trigger messages, ray and overlap queries. Not Unity; see README.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -31,17 +30,6 @@ namespace UnityEngine
         {
             return layerName != null && layers.TryGetValue(layerName, out int layer) ? layer : -1;
         }
-        public static string LayerToName(int layer)
-        {
-            foreach (var pair in layers) if (pair.Value == layer) return pair.Key;
-            return "";
-        }
-        public static int GetMask(params string[] layerNames)
-        {
-            int m = 0;
-            foreach (string n in layerNames) { int layer = NameToLayer(n); if (layer >= 0) m |= 1 << layer; }
-            return m;
-        }
     }
 
     public struct RaycastHit2D
@@ -51,17 +39,7 @@ namespace UnityEngine
         public Vector2 normal;
         public float distance;
         public Transform transform { get { return collider != null ? collider.transform : null; } }
-        public Rigidbody2D rigidbody { get { return collider != null ? collider.attachedRigidbody : null; } }
         public static implicit operator bool(RaycastHit2D hit) { return hit.collider != null; }
-    }
-
-    public class Collision2D
-    {
-        internal Collision2D(Collider2D other) { collider = other; }
-        public Collider2D collider { get; }
-        public Rigidbody2D rigidbody { get { return collider.attachedRigidbody; } }
-        public GameObject gameObject { get { return collider.gameObject; } }
-        public Transform transform { get { return collider.transform; } }
     }
 
     public class Rigidbody2D : Component
@@ -69,7 +47,6 @@ namespace UnityEngine
         Vector2 v;
         Vector2 force;
         bool sleeping;
-        public float mass = 1f;
         public float gravityScale = 1f;
         public bool isKinematic;
         public bool freezeRotation;   // rotation is not simulated
@@ -87,7 +64,7 @@ namespace UnityEngine
         internal void Integrate(float dt)
         {
             if (sleeping) return;
-            if (Dynamic) v += (Physics2D.gravity * gravityScale + force / (mass > 0f ? mass : 1f)) * dt;
+            if (Dynamic) v += (Physics2D.gravity * gravityScale + force) * dt;
             force = Vector2.zero;
             if (v.x != 0f || v.y != 0f) transform.position += (Vector3)(v * dt);
         }
@@ -235,7 +212,6 @@ namespace UnityEngine
     {
         const int DefaultRaycastLayers = ~(1 << 2);
         public static Vector2 gravity = new Vector2(0f, -9.81f);
-        public static bool queriesHitTriggers = true;
 
         static readonly List<Collider2D> colliders = new List<Collider2D>();
         static readonly List<Rigidbody2D> bodies = new List<Rigidbody2D>();
@@ -258,7 +234,6 @@ namespace UnityEngine
             colliders.Clear(); bodies.Clear(); ignoredPairs.Clear(); contacts.Clear();
             Array.Clear(ignoredLayers, 0, ignoredLayers.Length);
             gravity = new Vector2(0f, -9.81f);
-            queriesHitTriggers = true;
         }
 
         public static void IgnoreLayerCollision(int layer1, int layer2, bool ignore = true)
@@ -334,26 +309,20 @@ namespace UnityEngine
             if (bBody != null) bBody.Push(-n * depth, -n);
         }
 
+        // Only triggers send messages: no script has an OnCollision*2D.
         static void Send((Collider2D, Collider2D) pair, bool trigger, string phase)
         {
+            if (!trigger) return;
             Collider2D a = pair.Item1, b = pair.Item2;
-            if (trigger)
-            {
-                if (!a.destroyed) a.gameObject.SendMessage("OnTrigger" + phase + "2D", b, SendMessageOptions.DontRequireReceiver);
-                if (!b.destroyed) b.gameObject.SendMessage("OnTrigger" + phase + "2D", a, SendMessageOptions.DontRequireReceiver);
-            }
-            else
-            {
-                if (!a.destroyed) a.gameObject.SendMessage("OnCollision" + phase + "2D", new Collision2D(b), SendMessageOptions.DontRequireReceiver);
-                if (!b.destroyed) b.gameObject.SendMessage("OnCollision" + phase + "2D", new Collision2D(a), SendMessageOptions.DontRequireReceiver);
-            }
+            if (!a.destroyed) a.gameObject.SendMessage("OnTrigger" + phase + "2D", b, SendMessageOptions.DontRequireReceiver);
+            if (!b.destroyed) b.gameObject.SendMessage("OnTrigger" + phase + "2D", a, SendMessageOptions.DontRequireReceiver);
         }
 
         // ---------- queries ----------
         static IEnumerable<Collider2D> Queryable(int layerMask)
         {
             foreach (Collider2D c in colliders.ToArray())
-                if (c.Live && (layerMask & 1 << c.gameObject.layer) != 0 && (queriesHitTriggers || !c.isTrigger)) yield return c;
+                if (c.Live && (layerMask & 1 << c.gameObject.layer) != 0) yield return c;
         }
 
         public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction, float distance = Mathf.Infinity, int layerMask = DefaultRaycastLayers)

@@ -54,8 +54,7 @@ namespace UnityEngine
     public class ParticleSystem : Component
     {
         public float startSize = 1f;
-        public bool isPlaying { get; private set; }
-        public void Play() { isPlaying = true; }
+        public void Play() { }
     }
 
     // The scripts only switch an animator on and off; no state machine runs.
@@ -99,9 +98,6 @@ namespace UnityEngine
 
     public static class Handheld
     {
-        static Handheld() { Engine.Resetting += () => VibrateCount = 0; }
-        /// <summary>Stand-in only: how many times the device was asked to vibrate.</summary>
-        public static int VibrateCount { get; private set; }
-        public static void Vibrate() { VibrateCount++; }
+        public static void Vibrate() { }
     }
 }

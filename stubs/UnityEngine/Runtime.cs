@@ -10,7 +10,6 @@ namespace UnityEngine
     {
         public static float timeScale = 1f;
         public static float deltaTime { get; private set; }
-        public static float unscaledDeltaTime { get { return Engine.FrameTime; } }
         public static float time { get; private set; }
         internal static double clock;   // the scaled time without float rounding, for waits at tiny time scales
         public static float unscaledTime { get; private set; }
@@ -38,7 +37,6 @@ namespace UnityEngine
         public static void PressKey(KeyCode key) { keys.Add(key); }
         internal static void EndFrame() { keys.Clear(); }
 
-        public static bool GetKey(KeyCode key) { return keys.Contains(key); }
         public static bool GetKeyUp(KeyCode key) { return keys.Contains(key); }
     }
 
@@ -48,7 +46,6 @@ namespace UnityEngine
     public static class Application
     {
         public static string loadedLevelName { get { return Engine.ActiveScene; } }
-        public static void LoadLevel(string name) { Engine.RequestScene(name); }
         public static AsyncOperation LoadLevelAsync(string name) { return Engine.RequestScene(name, true); }
 
         // The device language comes from the environment's LANG, as DESIGN.md says.
@@ -111,7 +108,6 @@ namespace UnityEngine
         public TextAsset(string text) { data = System.Text.Encoding.UTF8.GetBytes(text); }
         internal TextAsset(byte[] bytes) { data = bytes; }
         public string text { get { return System.Text.Encoding.UTF8.GetString(data); } }
-        public byte[] bytes { get { return data; } }
         public override string ToString() { return text; }
     }
 

@@ -1,13 +1,12 @@
 // Stand-in for Unity's Transform: parent and children, local and world position, rotation and
 // scale. Find/FindChild make a missing child, standing in for the absent prefab or scene. Not Unity.
-using System.Collections;
 using System.Collections.Generic;
 
 namespace UnityEngine
 {
     public enum Space { World = 0, Self = 1 }
 
-    public class Transform : Component, IEnumerable
+    public class Transform : Component
     {
         internal Transform parentT;
         internal readonly List<Transform> children = new List<Transform>();
@@ -65,7 +64,6 @@ namespace UnityEngine
             while (children.Count <= index) Find("Child_" + children.Count);
             return children[index];
         }
-        public IEnumerator GetEnumerator() { return children.ToArray().GetEnumerator(); }
         public void SetSiblingIndex(int i)
         {
             if (parentT == null) return;
@@ -127,12 +125,7 @@ namespace UnityEngine
         }
         public Vector3 right { get { return rotation * Vector3.right; } }
         public Vector3 up { get { return rotation * Vector3.up; } }
-        public Vector3 forward { get { return rotation * Vector3.forward; } }
 
-        public void Translate(Vector3 v) { Translate(v, Space.Self); }
-        public void Translate(float x, float y, float z) { Translate(new Vector3(x, y, z), Space.Self); }
-        public void Translate(Vector3 v, Space space) { position += space == Space.Self ? rotation * v : v; }
-        public void Translate(float x, float y, float z, Space space) { Translate(new Vector3(x, y, z), space); }
         public void Rotate(Vector3 euler) { Rotate(euler, Space.Self); }
         public void Rotate(float x, float y, float z) { Rotate(new Vector3(x, y, z), Space.Self); }
         public void Rotate(float x, float y, float z, Space space) { Rotate(new Vector3(x, y, z), space); }
