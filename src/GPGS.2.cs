@@ -55,8 +55,10 @@ public partial class GPGS : MonoBehaviour {
 	/// Only starts the sign-in; the action that asked for it is not repeated, the player asks again.
 	/// </summary>
 	public void LogIn () {
-		Social.localUser.Authenticate ((bool success) => {
-		});
+		Social.localUser.Authenticate (OnAuthenticated);
+	}
+
+	void OnAuthenticated (bool success) {
 	}
 
 	/// <summary>
@@ -144,9 +146,11 @@ public partial class GPGS : MonoBehaviour {
 	/// </summary>
 	public void SendScoreBoard () {
 		if (CheckLogin ()) {
-			Social.ReportScore (ObscuredPrefs.GetInt ("Clear_Max_Stage"), Leaderboard_Clear_Max_Stage, (bool success) => {
-			});
+			Social.ReportScore (ObscuredPrefs.GetInt ("Clear_Max_Stage"), Leaderboard_Clear_Max_Stage, OnScoreReported);
 		}
+	}
+
+	void OnScoreReported (bool success) {
 	}
 
 	/// <summary>
@@ -179,11 +183,24 @@ public partial class GPGS : MonoBehaviour {
 	/// </summary>
 	void UnlockAchievement (string Achievement) {
 		if (!ObscuredPrefs.GetString (Achievement).Equals ("Y")) {
-			Social.ReportProgress (Achievement, 100.0, (bool success) => {
-				if (success) {
-					ObscuredPrefs.SetString (Achievement, "Y");
-				}
-			});
+			Social.ReportProgress (Achievement, 100.0, new Achievement_Report (Achievement).OnAchievementReported);
+		}
+	}
+
+	/// <summary>
+	/// Keeps the name of one reported achievement until the service answers for it.
+	/// </summary>
+	class Achievement_Report {
+		string Achievement;
+
+		public Achievement_Report (string Achievement) {
+			this.Achievement = Achievement;
+		}
+
+		public void OnAchievementReported (bool success) {
+			if (success) {
+				ObscuredPrefs.SetString (Achievement, "Y");
+			}
 		}
 	}
 }
