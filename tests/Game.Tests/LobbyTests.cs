@@ -56,13 +56,16 @@ public class LobbyTests
         ObscuredPrefs.SetInt("Gunner_Level", 3);
         ObscuredPrefs.SetInt("Gunner_Exp", 250);
         ObscuredPrefs.SetInt("Gunner_Rank", 4);
+        Transform info = GameObject.Find("Front_Canvas").transform.Find("Slime_Info");
+        GameObject placeholder = info.Find("Slime_Rank").gameObject;
         Play.Tap(DPM, "ShowSlimeInfo", "Gunner");
 
         Assert.Equal("slime_info_3", Shown("Front_Canvas/Slime_Info/Text_Slime_Name"));
         Assert.Equal("LV 3", Shown("Front_Canvas/Slime_Info/Text_Level"));
         Assert.Equal("250 / 1200", Shown("Front_Canvas/Slime_Info/Icon_Slime/Slime_Exp/Text_Exp"));
         Assert.Equal("position_enhance_3 + 20%", Shown("Front_Canvas/Slime_Info/Text_Rank"));
-        Assert.NotNull(GameObject.Find("Slime_Info").transform.Find("Slime_Rank"));
+        Play.Frames(1);
+        Assert.True(placeholder == null && info.Find("Slime_Rank").gameObject.activeSelf);   // the rank badge took its place
         Play.Tap(DPM, "CloseSlimeInfo");
         Assert.False(Active("Front_Canvas/Slime_Info"));
     }

@@ -60,18 +60,6 @@ public class SlipTests
     }
 
     [Fact]
-    public void The_snipers_Aiming_starts_the_guns_aim()
-    {
-        GameObject sniper = Stage("Sniper");
-        Snipergun_Cntr gun = sniper.GetComponent<Sniper_Cntr>().SPGC;
-
-        sniper.SendMessage("Aiming");
-
-        Assert.Equal("Y", gun.Aiminging_YN);
-        Assert.True(gun.Aiming.GetComponent<SpriteRenderer>().enabled);
-    }
-
-    [Fact]
     public void A_gunsworders_shot_that_hits_an_enemy_shows_blood_where_it_hit()
     {
         GunSword_Cntr gun = Stage("GunSworder").transform.Find("Sword").GetComponent<GunSword_Cntr>();

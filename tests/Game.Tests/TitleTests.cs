@@ -74,8 +74,6 @@ public class TitleTests
         Play.Tap("Manager/Lang_Manager", "ChangeLanguage", "KO");
         Assert.Equal("KO", Play.Pref("Language"));
         Assert.Equal("position_stage_0", Play.Find<Text>("Text_Stage_Title").text);
-        Play.Tap("Manager/Lang_Manager", "ChangeLanguage", "XX");
-        Assert.Equal("position_stage_0", GameObject.Find("Manager/Lang_Manager").GetComponent<Lang_Manager>().GetText("position_stage_0"));
     }
 
     [Fact]

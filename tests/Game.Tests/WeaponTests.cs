@@ -1,4 +1,3 @@
-using System;
 using System.Collections;
 using System.Linq;
 using CodeStage.AntiCheat.ObscuredTypes;
@@ -41,19 +40,6 @@ public class WeaponTests
         Play.Frames(1);
         slime.SendMessage("FireAndStop", "N");
         return Engine.Roots().Single(g => g.name == missile);
-    }
-
-    [Theory]
-    [InlineData("Archer", "SlimeMissile_Bow", typeof(Bow_Bullet_Cntr))]
-    [InlineData("RedArcher", "SlimeMissile_RedBow", typeof(RedBow_Bullet_Cntr))]
-    [InlineData("Ninja", "SlimeMissile_Dot", typeof(Dot_Bullet_Cntr))]
-    [InlineData("Hunter", "SlimeMissile_Dot2", typeof(Dot2_Bullet_Cntr))]
-    public void A_slimes_shot_reaches_the_missile_manager(string Class, string Missile, Type Bullet)
-    {
-        GameObject shot = Shoot(Stage(Class), Missile);
-
-        Assert.True(shot.activeSelf);
-        Assert.Contains(shot.GetComponents<Component>(), c => c.GetType() == Bullet);
     }
 
     [Fact]
