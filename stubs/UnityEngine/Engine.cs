@@ -18,7 +18,6 @@ namespace UnityEngine
         static readonly List<MonoBehaviour> invokers = new List<MonoBehaviour>();
         static readonly List<(Object obj, float at)> doomed = new List<(Object, float)>();
         static readonly Dictionary<(Type, string), MethodInfo> lifeCycle = new Dictionary<(Type, string), MethodInfo>();
-        static int idCounter = 1 << 20;
         static string pendingScene;
         static AsyncOperation pendingOp;
 
@@ -45,13 +44,11 @@ namespace UnityEngine
 
         internal class PendingInvoke
         {
-            public readonly string method; public float at; public readonly float repeat;
-            public PendingInvoke(string m, float at, float repeat) { method = m; this.at = at; this.repeat = repeat; }
+            public readonly string method; public float at;
+            public PendingInvoke(string m, float at) { method = m; this.at = at; }
         }
 
-        internal static int NextId() { return ++idCounter; }
         internal static void Register(GameObject g) { objects.Add(g); }
-        internal static void RootsChanged() { }
         internal static IEnumerable<GameObject> AllObjects()
         {
             for (int i = 0; i < objects.Count; i++) if (!objects[i].destroyed) yield return objects[i];
@@ -208,7 +205,7 @@ namespace UnityEngine
                 Debug.LogError("Coroutine couldn't be started because the the game object '" + mb.name + "' is inactive!");
                 return null;
             }
-            var co = new Coroutine { owner = mb, methodName = name, routine = routine };
+            var co = new Coroutine { owner = mb, methodName = name };
             co.stack.Push(routine);
             mb.coroutines.Add(co);
             running.Add(co);
@@ -277,7 +274,7 @@ namespace UnityEngine
                 foreach (PendingInvoke inv in mb.invokes.ToArray())
                 {
                     if (Time.time + 1e-4f < inv.at || !mb.invokes.Contains(inv)) continue;
-                    if (inv.repeat > 0) inv.at += inv.repeat; else mb.invokes.Remove(inv);
+                    mb.invokes.Remove(inv);
                     MethodInfo m = Messages.Fit(mb.GetType(), inv.method, null, out bool pass);
                     if (m == null) Debug.LogError("Trying to Invoke method: " + mb.GetType().Name + "." + inv.method + " couldn't be called.");
                     else Call(mb, m, pass ? new object[] { null } : null);

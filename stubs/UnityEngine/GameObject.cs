@@ -178,9 +178,8 @@ namespace UnityEngine
             {
                 if (c is Transform) continue;
                 var cc = (Component)c.MemberwiseCloneObject();
-                typeof(Object).GetField("instanceId", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(cc, Engine.NextId());
+                cc.Renew();
                 cc.owner = copy;
-                cc.destroyed = false;
                 Engine.ResetLifeCycle(cc);
                 copy.components.Add(cc);
                 map[c] = cc;

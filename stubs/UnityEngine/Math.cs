@@ -50,7 +50,6 @@ namespace UnityEngine
         public static Vector3 one => new Vector3(1f, 1f, 1f);
         public static Vector3 up => new Vector3(0f, 1f, 0f);
         public static Vector3 right => new Vector3(1f, 0f, 0f);
-        public static Vector3 forward => new Vector3(0f, 0f, 1f);
 
         public float sqrMagnitude => x * x + y * y + z * z;
         public float magnitude => (float)Math.Sqrt(x * x + y * y + z * z);
@@ -119,15 +118,6 @@ namespace UnityEngine
             double d = rad * (180.0 / Math.PI);
             d -= 360.0 * Math.Floor(d / 360.0);
             return 360.0 - d < 1e-4 ? 0f : (float)d;
-        }
-
-        public Quaternion normalized
-        {
-            get
-            {
-                float m = (float)Math.Sqrt(Dot(this, this));
-                return m < Mathf.Epsilon ? identity : new Quaternion(x / m, y / m, z / m, w / m);
-            }
         }
 
         public static float Dot(Quaternion a, Quaternion b) => a.x * b.x + a.y * b.y + a.z * b.z + a.w * b.w;

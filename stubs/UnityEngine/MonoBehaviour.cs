@@ -30,7 +30,6 @@ namespace UnityEngine
         internal bool waitEndOfFrame;
         internal Coroutine waitFor;
         internal AsyncOperation waitOp;
-        internal IEnumerator routine;
         internal int stepFrame;
     }
 
@@ -54,6 +53,6 @@ namespace UnityEngine
         }
         public void StopAllCoroutines() { foreach (Coroutine c in coroutines.ToArray()) Engine.Stop(c); }
 
-        public void Invoke(string methodName, float time) { invokes.Add(new Engine.PendingInvoke(methodName, Time.time + time, -1f)); Engine.Track(this); }
+        public void Invoke(string methodName, float time) { invokes.Add(new Engine.PendingInvoke(methodName, Time.time + time)); Engine.Track(this); }
     }
 }

@@ -91,7 +91,7 @@ namespace UnityEngine
         }
 
         internal object MemberwiseCloneObject() { return MemberwiseClone(); }
-        void Renew() { typeof(Object).GetField("instanceId", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(this, ++nextId); destroyed = false; }
+        internal void Renew() { typeof(Object).GetField("instanceId", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(this, ++nextId); destroyed = false; }
 
         // References to objects inside the cloned hierarchy point at their clones, as in Unity.
         static void Remap(Component comp, Dictionary<Object, Object> map)

@@ -42,7 +42,6 @@ namespace UnityEngine
             if (parentT != null) parentT.children.Remove(this);
             parentT = p;
             if (p != null) p.children.Add(this);
-            Engine.RootsChanged();
             if (worldPositionStays)
             {
                 position = wp; rotation = wr;
