@@ -34,7 +34,7 @@ public static class Prefabs
     // physics on layer Slime, its Enemy_Check range), Slime_Bot the robot form (off until Change("Bot"));
     // the weapons "<Weapon>_1".."_n" are off, and Slime_Class.SetItem switches on and renames the one
     // the saved <Class>_Item_1 picks.
-    static readonly (string Class, string Weapon, string Script, int Count)[] Slimes =
+    public static readonly (string Class, string Weapon, string Script, int Count)[] Slimes =
     {
         ("Defender", "Shield", "Shield_Cntr", 12), ("Gunner", "Gun", "Gun_Cntr Gun=@ Animation_Fire=3", 12),
         ("Sniper", "Snipergun", "Snipergun_Cntr Snipergun=@ Animation_Fire=3", 6), ("Turreter", "Turret", "Turret_Cntr Animation_Fire=3", 12),

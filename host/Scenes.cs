@@ -37,9 +37,6 @@ public static class Scenes
             "Manager/God_Manager: God_Manager_Cntr", "Manager/Shop_Manager: Shop_Manager_Cntr",
             "Manager/Common_Manager: Common_Manager_Cntr", "Manager/Enhance_Manager: Enhance_Manager_Cntr",
             "Manager/Defence_Position_Manager: Defence_Position_Manager_Cntr",
-            "Canvas/Enhance/Enhance_Detail_Gunner/Weapon/1: Item_Cntr Slime=Gunner Weapon_No=1",
-            "Canvas/Enhance/Enhance_Detail_Gunner/Weapon/2: Item_Cntr Slime=Gunner Weapon_No=2",
-            "Canvas/Enhance/Enhance_Detail_Gunner/Weapon/3: Item_Cntr Slime=Gunner Weapon_No=3",
             "Canvas/Shop/Viewport/Content/Scroll_View_Shop_Buff/Viewport/Content/Buff_Medal/Text_Buff_Level: UnityEngine.UI.Text",
             "Canvas/Position/Slot_First_Top#Slot: Slot_Cntr Slot_Name=First_Top",
             "Canvas/Position/Slot_First_Bottom#Slot: Slot_Cntr Slot_Name=First_Bottom",
@@ -55,7 +52,11 @@ public static class Scenes
             "Canvas/Position/Lock_Icer#Lock: Lock_Cntr LockType=Icer", "Canvas/Position/Lock_Ninja#Lock: Lock_Cntr LockType=Ninja",
             "Canvas/Position/Lock_Hunter#Lock: Lock_Cntr LockType=Hunter",
             "Canvas/Baby/Lock_Baby_2#Lock: Lock_Cntr LockType=Baby_2", "Canvas/Baby/Lock_Baby_3#Lock: Lock_Cntr LockType=Baby_3",
-            "Canvas/Stage", "Canvas/Boss",
+            "Canvas/Stage", "Canvas/Boss", "Canvas/God", "Canvas/Levelup",
+            // The unit info's stat bars, on ShowSlimeInfo's 0-100 scale.
+            "Front_Canvas/Slime_Info/HP/bar: UnityEngine.UI.Slider maxValue=100", "Front_Canvas/Slime_Info/SPEED/bar: UnityEngine.UI.Slider maxValue=100",
+            "Front_Canvas/Slime_Info/POWER/bar: UnityEngine.UI.Slider maxValue=100", "Front_Canvas/Slime_Info/ATTACK_SPEED/bar: UnityEngine.UI.Slider maxValue=100",
+            "Front_Canvas/Slime_Info/ATTACK_RANGE/bar: UnityEngine.UI.Slider maxValue=100",
         },
         ["Stage_1"] = new[]
         {
@@ -110,6 +111,19 @@ public static class Scenes
             "Manager/Stage_Manager: Stage_Cntr", "Manager/Tuto_Manager: Tuto_Manager_Cntr",
         },
     };
+
+    static Scenes()
+    {
+        // Each class's weapon icons on the enhance screen, "1".."12" (the Sniper's 6), as its _Get keys.
+        var more = new List<string>();
+        foreach (var s in Prefabs.Slimes)
+            for (int n = 1; n <= (s.Class == "Sniper" ? 6 : 12); n++)
+                more.Add("Canvas/Enhance/Enhance_Detail_" + s.Class + "/Weapon/" + n + ": Item_Cntr Slime=" + s.Class + " Weapon_No=" + n);
+        // The gods' sprites, hidden until SelectPortrait slides one in: child i for god i.
+        for (int i = 0; i < Data_Manager_Cntr.Total_God_Class_Count; i++)
+            more.Add("~Canvas/God/Scroll_Detail_God/Viewport/Content_Detail_God/Sprite_God/God_" + i);
+        placed["Position_1"] = placed["Position_1"].Concat(more).ToArray();
+    }
 
     /// <summary>Places the scripted objects of SCENE, as loading the scene file would.</summary>
     public static void Place(string scene)
