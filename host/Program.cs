@@ -43,6 +43,7 @@ public static class Host
             case "frames": Engine.RunFrames(int.Parse(w[1])); break;
             case "tap": Tap(w[1], w[2], w.Length > 3 ? string.Join(" ", w.Skip(3)) : null); break;
             case "type": GameObject.Find(w[1]).GetComponent<Text>().text = string.Join(" ", w.Skip(2)); break; // typing into an input field's text
+            case "set": Set(w[1], w[2]); break;
             case "key": Input.PressKey((KeyCode)Enum.Parse(typeof(KeyCode), w[1], true)); Engine.RunFrames(1); break;
             case "show": Console.Write(Show()); break;
             case "pref": Console.WriteLine(w[1] + " = " + Pref(w[1])); break;
@@ -63,11 +64,21 @@ public static class Host
         else target.SendMessage(method, arg);
     }
 
-    /// <summary>The active scene and every active Text, as "path: text" lines.</summary>
+    /// <summary>What the player does to a Toggle ("true"/"false" sets isOn) or a Slider (a number sets its value).</summary>
+    public static void Set(string path, string value)
+    {
+        GameObject target = GameObject.Find(path);
+        if (target == null) { Console.WriteLine("set: no active object " + path); return; }
+        if (bool.TryParse(value, out bool on)) target.GetComponent<Toggle>().isOn = on;
+        else target.GetComponent<Slider>().value = float.Parse(value, CultureInfo.InvariantCulture);
+    }
+
+    /// <summary>The active scene, every active Text and Slider, as "path: text" and "path: value / max" lines.</summary>
     public static string Show()
     {
         var lines = new List<string> { "scene: " + Application.loadedLevelName };
         foreach (Text t in UnityEngine.Object.FindObjectsOfType<Text>()) lines.Add(PathOf(t.transform) + ": " + t.text);
+        foreach (Slider b in UnityEngine.Object.FindObjectsOfType<Slider>()) lines.Add(PathOf(b.transform) + ": " + b.value.ToString(CultureInfo.InvariantCulture) + " / " + b.maxValue.ToString(CultureInfo.InvariantCulture));
         return string.Join("\n", lines) + "\n";
     }
 
@@ -77,8 +88,8 @@ public static class Host
     public static string Pref(string key)
     {
         if (!ObscuredPrefs.HasKey(key)) return "(none)";
-        string s = ObscuredPrefs.GetString(key);
-        if (s != "") return s;
+        string s = ObscuredPrefs.GetString(key, null);
+        if (s != null) return s;
         int i = ObscuredPrefs.GetInt(key);
         float f = ObscuredPrefs.GetFloat(key);
         return i != 0 || f == 0f ? i.ToString() : f.ToString(CultureInfo.InvariantCulture);

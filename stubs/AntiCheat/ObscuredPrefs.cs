@@ -23,7 +23,8 @@ namespace CodeStage.AntiCheat.ObscuredTypes
             return v == null ? 0f : float.Parse(v, PrefsFile.Culture);
         }
 
-        public static string GetString(string key) { return PrefsFile.Get(key, PrefsFile.StringType) ?? ""; }
+        public static string GetString(string key) { return GetString(key, ""); }
+        public static string GetString(string key, string defaultValue) { return PrefsFile.Get(key, PrefsFile.StringType) ?? defaultValue; }
 
         public static bool HasKey(string key) { return PrefsFile.Has(key); }
         public static void DeleteKey(string key) { PrefsFile.Delete(key); }
