@@ -31,7 +31,8 @@ public static class Prefabs
 
     // The slimes (Prefab/Slimes/<Class>, and <Class>_NPC for NPC_Manager_Cntr): the root carries the
     // class's controller (the NPC one also its NPC_<Class>); Slime_Default is the body (Slime_Cntr,
-    // physics on layer Slime, its Enemy_Check range), Slime_Bot the robot form (off until Change("Bot"));
+    // physics on layer Slime, tagged for the enemies' shots, its Enemy_Check range; the NPC's also its
+    // Enemy_Check_Trigger, which tells NPC_Class an enemy is near), Slime_Bot the robot form (off until Change("Bot"));
     // the weapons "<Weapon>_1".."_n" are off, and Slime_Class.SetItem switches on and renames the one
     // the saved <Class>_Item_1 picks.
     public static readonly (string Class, string Weapon, string Script, int Count)[] Slimes =
@@ -46,11 +47,12 @@ public static class Prefabs
         ("Ninja", "Gun", "Dot_Cntr", 12), ("Hunter", "Gun", "Dot2_Cntr", 12),
     };
 
-    // The inspector values the slime controls use: the body's walk, the ability's cooldown and
+    // The inspector values the slime controls use: the body's walk (and its status, which the
+    // inspector keeps as "", not null), the ability's cooldown and
     // length in seconds, each weapon's magazine, damage,
     // reload and sound ("clip=1.5" is a blank clip that long), the muzzle and aim points ahead of
     // the gun ("localPosition=x;y"), and the class's own limits. "#" stands for every "<Weapon>_n".
-    const string Walk = "Move_Speed=5 Jump_Height=5", Skill = "AblityDelay=10 AblityDuration=3";
+    const string Walk = "Move_Speed=5 Jump_Height=5 slimeStatus=", Skill = "AblityDelay=10 AblityDuration=3";
     static readonly Dictionary<string, string[]> Values = new Dictionary<string, string[]>
     {
         ["Gunner"] = new[] { "#: Gun_Cntr Bullet_Count_Max=10 Bullet_Count=10 Damge=10 ReloadDelay=2, AudioSource clip=1.5", "#/Target_Point: Transform localPosition=20;0" },
@@ -77,10 +79,12 @@ public static class Prefabs
     {
         // The enemies (Prefab/Enemys/Enemy_<base type>, Enemy_Manager_Cntr): the body "Enemy" walks
         // (every third base type a gunner, with its firing points ahead of it, toward -x), and the
-        // "Shield" in front of it is off until a shield type (+2000) is called.
+        // "Shield" in front of it is off until a shield type (+2000) is called; its "Enemy_Trigger" is
+        // what an NPC's EnemyCheckTrigger_Cntr senses (kept off Default, where a missile would burst).
         for (int type = 1; type <= 23; type++)
         {
-            var enemy = new List<string> { "Enemy#Enemy@Enemy: SpriteRenderer, Rigidbody2D gravityScale=0, BoxCollider2D" };
+            var enemy = new List<string> { "Enemy#Enemy@Enemy: SpriteRenderer, Rigidbody2D gravityScale=0, BoxCollider2D",
+                "Enemy/Enemy_Trigger#Enemy_Trigger@Ignore Raycast: BoxCollider2D isTrigger=true" };
             if (type % 3 == 0)
                 enemy.AddRange(new[]
                 {
@@ -99,7 +103,7 @@ public static class Prefabs
         {
             var entries = new List<string>
             {
-                "Slime_Default@Slime: Slime_Cntr, Rigidbody2D, BoxCollider2D, SpriteRenderer, Animator",
+                "Slime_Default#Slime_Default@Slime: Slime_Cntr, Rigidbody2D, BoxCollider2D, SpriteRenderer, Animator",
                 // The ground and range checks see the land and enemies; on Default a slime's own missile
                 // would burst on them (Missile_Cntr).
                 "Slime_Default/Jump_Check@Ignore Raycast: Jump_Check_Cntr, BoxCollider2D isTrigger=true",
@@ -122,6 +126,7 @@ public static class Prefabs
                     if (!v.StartsWith("#")) entries.Add(v);
                     else for (int n = 1; n <= s.Count; n++) entries.Add(s.Weapon + "_" + n + v.Substring(1));
             held["Prefab/Slimes/" + s.Class] = new[] { "!#Party: " + s.Class + "_Cntr HP_Max=100" }.Concat(entries).ToArray();
+            entries.Add("Slime_Default/Enemy_Check_Trigger@Ignore Raycast: EnemyCheckTrigger_Cntr, CircleCollider2D isTrigger=true radius=10");
             held["Prefab/Slimes/" + s.Class + "_NPC"] = new[] { "!: " + s.Class + "_Cntr HP_Max=100, NPC_" + s.Class }.Concat(entries).ToArray();
         }
     }

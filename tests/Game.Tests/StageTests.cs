@@ -76,12 +76,15 @@ public class StageTests
     }
 
     [Fact]
-    public void Auto_a_won_stage_pays_every_class_and_goes_on_to_the_next_stage_by_itself()
+    public void Auto_the_npcs_win_the_stage_by_play_pay_every_class_and_go_on_to_the_next_stage_by_itself()
     {
         Play.Stage("Auto", 1, "Gunner", "Sniper");
+        Doing();
+        Enemy_Class first = GameObject.FindGameObjectWithTag("Enemy").GetComponent<Enemy_Class>();
 
-        PlayToResult();
-        RunUntil(() => Play.Pref("Selected_Stage") == "2", 300);
+        // Nothing here hurts it: the NPCs sense it coming (EnemyCheckTrigger_Cntr) and shoot it down.
+        RunUntil(() => first.Die_YN == "Y", 900);
+        RunUntil(() => Play.Pref("Selected_Stage") == "2", 9000);
         Play.Until("Stage_1");
 
         Assert.Equal("1", Play.Pref("Clear_Max_Stage"));
