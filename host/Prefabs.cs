@@ -17,6 +17,10 @@ public static class Prefabs
     {
         ["Prefab/Animation/Ani_Blood_001"] = new[] { "Ani: Ani_Blood_001_Cntr AnimationSprites=4 Animation_Delay=0.05" },
         ["Prefab/Animation/Ani_Die_001"] = new[] { "Ani: Ani_Die_001_Cntr AnimationSprites=4 Animation_Delay=0.05" },
+        // The bullet strike's portal opens up left of the camera, turned (-296.5, -66, 3.9) by
+        // AirStrike_Manager_Cntr; that turn puts Target_Point 30 right of and 6 below Bullet_Point,
+        // so the barrage sprays the ground ahead, where the enemies come.
+        ["Prefab/Animation/Ani_YellowPortal_Strike"] = new[] { "Bullet_Point", "Target_Point: Transform localPosition=10;-28;-7" },
         // The slimes' projectiles hit by trigger, each tweened to its Target_Position far ahead
         // (Missile_Manager_Cntr); a dot's planted sprite is a "Dot_Bomb".
         ["Prefab/Slimes/Bullet"] = new[] { ": BoxCollider2D isTrigger=true" },
