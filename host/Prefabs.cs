@@ -36,9 +36,9 @@ public static class Prefabs
     // The slimes (Prefab/Slimes/<Class>, and <Class>_NPC for NPC_Manager_Cntr): the root carries the
     // class's controller (the NPC one also its NPC_<Class>); Slime_Default is the body (Slime_Cntr,
     // physics on layer Slime, tagged for the enemies' shots, its Enemy_Check range; the NPC's also its
-    // Enemy_Check_Trigger, which tells NPC_Class an enemy is near), Slime_Bot the robot form (off until Change("Bot"));
-    // the weapons "<Weapon>_1".."_n" are off, and Slime_Class.SetItem switches on and renames the one
-    // the saved <Class>_Item_1 picks.
+    // Enemy_Check_Trigger, which tells NPC_Class an enemy is near), Slime_Bot the robot form (off
+    // until Change("Bot")); the weapons "<Weapon>_1".."_n" are off, and Slime_Class.SetItem switches
+    // on and renames the one the saved <Class>_Item_1 picks.
     public static readonly (string Class, string Weapon, string Script, int Count)[] Slimes =
     {
         ("Defender", "Shield", "Shield_Cntr", 12), ("Gunner", "Gun", "Gun_Cntr Gun=@ Animation_Fire=3", 12),
