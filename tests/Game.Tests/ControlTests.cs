@@ -13,7 +13,7 @@ public class ControlTests
 {
     /// <summary>
     /// CLASS alone in First_Top, stage 2 in Control play, as the lobby's Battle leaves the saved
-    /// data (SAVED sets more); title → Loading_1 → Stage_1, past the intro until the camera hands
+    /// data (SAVED sets more), with no Baby unit; title → Loading_1 → Stage_1, past the intro until the camera hands
     /// the player the slime. The enemies' start point is moved far ahead, so that the waves are
     /// still on their way while a test places its own enemy.
     /// </summary>
@@ -25,6 +25,7 @@ public class ControlTests
         ObscuredPrefs.SetInt("Clear_Max_Stage", 1);
         ObscuredPrefs.SetInt("Selected_Stage", 2);
         ObscuredPrefs.SetString("Slot_First_Top", Class);
+        ObscuredPrefs.SetString("Baby_Gunner_Selected_YN", "N");   // the first start's baby would shoot the test's enemy
         saved?.Invoke();
         SceneManager.LoadScene("Loading_1");
         Play.Until("Stage_1");

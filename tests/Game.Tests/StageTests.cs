@@ -76,12 +76,15 @@ public class StageTests
     }
 
     [Fact]
-    public void Auto_a_won_stage_pays_every_class_and_goes_on_to_the_next_stage_by_itself()
+    public void Auto_the_npcs_win_the_stage_by_play_pay_every_class_and_go_on_to_the_next_stage_by_itself()
     {
         Play.Stage("Auto", 1, "Gunner", "Sniper");
+        Doing();
+        Enemy_Class first = GameObject.FindGameObjectWithTag("Enemy").GetComponent<Enemy_Class>();
 
-        PlayToResult();
-        RunUntil(() => Play.Pref("Selected_Stage") == "2", 300);
+        // Nothing here hurts it: the NPCs sense it coming (EnemyCheckTrigger_Cntr) and shoot it down.
+        RunUntil(() => first.Die_YN == "Y", 900);
+        RunUntil(() => Play.Pref("Selected_Stage") == "2", 9000);
         Play.Until("Stage_1");
 
         Assert.Equal("1", Play.Pref("Clear_Max_Stage"));
@@ -162,9 +165,11 @@ public class StageTests
     [Fact]
     public void The_stage_fails_when_the_wave_timer_runs_out_on_the_last_line()
     {
-        // A Defender alone kills nothing, so each line holds only for the wave timer: First, then
-        // Second, then Last. (Stage 1 before any clear plays the fixed Gunner and Sniper.)
+        // A Defender alone kills nothing, and the waves start far ahead, so each line holds only for
+        // the wave timer: First, then Second, then Last. (Stage 1 before any clear plays the fixed
+        // Gunner and Sniper.)
         Play.Stage("Control", 2, () => ObscuredPrefs.SetInt("Clear_Max_Stage", 1), "Defender");
+        GameObject.Find("Enemy_Start_Point").transform.position = new Vector3(200, 0, 0);
         Stage_Cntr stc = Doing();
 
         RunUntil(() => stc.StageStatus == "Failed", (int)(4 * stc.Wave_Time_Max * 30));
