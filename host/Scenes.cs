@@ -125,8 +125,7 @@ public static class Scenes
             more.Add("~Canvas/God/Scroll_Detail_God/Viewport/Content_Detail_God/Sprite_God/God_" + i);
         placed["Position_1"] = placed["Position_1"].Concat(more).ToArray();
         // No slime is on Stage_1 until SetParty or NPC_Manager_Cntr places it.
-        foreach (var s in Prefabs.Slimes)
-            placed["Stage_1"] = placed["Stage_1"].Concat(new[] { "-Slime_" + s.Class, "-Slime_" + s.Class + "_NPC" }).ToArray();
+        placed["Stage_1"] = placed["Stage_1"].Concat(Prefabs.Slimes.SelectMany(s => new[] { "-Slime_" + s.Class, "-Slime_" + s.Class + "_NPC" })).ToArray();
     }
 
     /// <summary>Places the scripted objects of SCENE, as loading the scene file would.</summary>

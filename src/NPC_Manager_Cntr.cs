@@ -39,35 +39,22 @@ public class NPC_Manager_Cntr : MonoBehaviour {
 			SetNpc ("Last", "Bottom");
 		}
 
-		// The Baby units and the Boss unit chosen in the lobby join its battles; the tutorial is
-		// not one.
+		// The Baby units and the Boss unit chosen in the lobby join its battles (the tutorial is not
+		// one) on the First line: Stage_Cntr.AllNpcAction("First") is the one call that sets NPCs
+		// acting and moving, NPC_Class.CheckWall bounds a "First_Line_NPC" between the first wall and
+		// the enemy's, and AllBotStop stops it when the stage fails. They stay out of arr_Npc, the
+		// lineup whose lines the Auto camera follows and breaks.
 		if (!ObscuredPrefs.GetString ("Tuto_Doing_YN").Equals ("Y")) {
 			for (int i = 0; i < Slime_Classes.Length; i++) {
 				if (ObscuredPrefs.GetString ("Baby_" + Slime_Classes [i] + "_Selected_YN").Equals ("Y")) {
-					SetSupport (Slime_Classes [i], "Baby", "Bottom");
+					Place (Slime_Classes [i], "First", "Bottom", "Baby");
 				}
 			}
-			if (ObscuredPrefs.GetString ("Selected_Boss") != string.Empty) {
-				SetSupport (ObscuredPrefs.GetString ("Selected_Boss"), "Boss", "Top");
+			string Boss = ObscuredPrefs.GetString ("Selected_Boss");
+			if (Boss != string.Empty) {
+				Place (Boss, "First", "Top", "Boss");
 			}
 		}
-	}
-
-	/// <summary>
-	/// A Baby or Boss unit holds the First line: Stage_Cntr.AllNpcAction("First") is the one call
-	/// that sets NPCs acting and moving, NPC_Class.CheckWall bounds a "First_Line_NPC" between the
-	/// first wall and the enemy's, and AllBotStop stops it when the stage fails. It stays out of
-	/// arr_Npc, the lineup whose lines the Auto camera follows and breaks. Slime_Type is set before
-	/// Slime_Class.Start runs StatSetting.
-	/// </summary>
-	void SetSupport (string Slot, string Type, string Side) {
-		GameObject Npc_Temp = Instantiate (Resources.Load ("Prefab/Slimes/" + Slot + "_NPC")) as GameObject;
-		Npc_Temp.transform.position = Slime_Start_Point.transform.Find ("First").Find (Side).position;
-		Npc_Temp.name = "Slime_" + Slot + "_" + Type;
-		Npc_Temp.tag = "First_Line_NPC";
-		Npc_Temp.transform.SetParent (this.transform);
-		Npc_Temp.GetComponent<NPC_Class> ().Slime_Type = Type;
-		Npc_Temp.GetComponent<Slime_Class> ().DefencePosition = "First_" + Side;
 	}
 
 	/// <summary>
@@ -78,17 +65,24 @@ public class NPC_Manager_Cntr : MonoBehaviour {
 	void SetNpc (string Line, string Side) {
 		string Slot = ObscuredPrefs.GetString ("Slot_" + Line + "_" + Side);
 		if (Slot != string.Empty) {
-			GameObject Npc_Temp = Instantiate (Resources.Load ("Prefab/Slimes/" + Slot + "_NPC")) as GameObject;
-			Npc_Temp.transform.position = Slime_Start_Point.transform.Find (Line).Find (Side).position;
-			Npc_Temp.name = "Slime_" + Slot + "_NPC";
-			Npc_Temp.tag = Line + "_Line_NPC";
-			Npc_Temp.transform.SetParent (this.transform);
 			// Slime_Class.StatSetting reads Slime_Type for every slime not tagged Party; "NPC" is
 			// neither "Baby" nor "Boss", so no player bonus is applied.
-			Npc_Temp.GetComponent<NPC_Class> ().Slime_Type = "NPC";
-			Npc_Temp.GetComponent<Slime_Class> ().DefencePosition = Line + "_" + Side;
-
-			arr_Npc.Add (Npc_Temp);
+			arr_Npc.Add (Place (Slot, Line, Side, "NPC"));
 		}
+	}
+
+	/// <summary>
+	/// "Slime_<Slot>_<Type>" from the NPC prefab, at the start point of Line and Side, tagged for its
+	/// line. Slime_Type is set before Slime_Class.Start runs StatSetting.
+	/// </summary>
+	GameObject Place (string Slot, string Line, string Side, string Type) {
+		GameObject Npc_Temp = Instantiate (Resources.Load ("Prefab/Slimes/" + Slot + "_NPC")) as GameObject;
+		Npc_Temp.transform.position = Slime_Start_Point.transform.Find (Line).Find (Side).position;
+		Npc_Temp.name = "Slime_" + Slot + "_" + Type;
+		Npc_Temp.tag = Line + "_Line_NPC";
+		Npc_Temp.transform.SetParent (this.transform);
+		Npc_Temp.GetComponent<NPC_Class> ().Slime_Type = Type;
+		Npc_Temp.GetComponent<Slime_Class> ().DefencePosition = Line + "_" + Side;
+		return Npc_Temp;
 	}
 }

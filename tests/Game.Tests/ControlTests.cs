@@ -13,8 +13,8 @@ public class ControlTests
 {
     /// <summary>
     /// CLASS alone in First_Top, stage 2 in Control play, as the lobby's Battle leaves the saved
-    /// data (SAVED sets more), with no Baby unit; title → Loading_1 → Stage_1, past the intro until the camera hands
-    /// the player the slime. The enemies' start point is moved far ahead, so that the waves are
+    /// data (SAVED sets more), with no Baby unit; title → Loading_1 → Stage_1, past the intro until
+    /// the camera hands the player the slime. The enemies' start point is moved far ahead, so that the waves are
     /// still on their way while a test places its own enemy.
     /// </summary>
     static GameObject Stage(string Class, Action saved = null)
