@@ -28,6 +28,8 @@ public static class Prefabs
         ["Prefab/Slimes/Missile"] = new[] { "@Ignore Raycast: BoxCollider2D isTrigger=true size=0.6;0.3, Rigidbody2D isKinematic=true", "Target_Position: Transform localPosition=30;0" },
         ["Prefab/Slimes/Bow_Bullet"] = new[] { ": BoxCollider2D isTrigger=true", "Target_Position: Transform localPosition=30;0" },
         ["Prefab/Slimes/RedBow_Bullet"] = new[] { ": BoxCollider2D isTrigger=true", "Target_Position: Transform localPosition=30;0" },
+        // The wind arrow hurts through the whirl around it (Wind_Shield_Cntr), a box scaled by the arrow.
+        ["Prefab/Slimes/WindBow_Bullet"] = new[] { ": WindBow_Bullet_Cntr", "Wind_Shield: Wind_Shield_Cntr DamageDelay=0.2, BoxCollider2D isTrigger=true size=1;1", "Target_Position: Transform localPosition=30;0" },
         ["Prefab/Slimes/Dot_Bullet"] = new[] { ": BoxCollider2D isTrigger=true", "Target_Position: Transform localPosition=30;0" },
         ["Prefab/Slimes/Dot2_Bullet"] = new[] { ": BoxCollider2D isTrigger=true", "Target_Position: Transform localPosition=30;0" },
         ["Prefab/Particle/Dot_Bullet_Sprite"] = new[] { "#Dot_Bomb" },
@@ -65,6 +67,7 @@ public static class Prefabs
         ["Turreter"] = new[] { "#: Turret_Cntr Bullet_Count_Max=30 Bullet_Count=30 Damage=5 ReloadDelay=3, AudioSource clip=1.5", "#/Target_Point: Transform localPosition=20;0", "#/Animation_Fire_Start_Point: SpriteRenderer" },
         ["Shotgunner"] = new[] { "#: Shotgun_Cntr Bullet_Count_Max=6 Bullet_Count=6 Damge=5 ReloadDelay=3, AudioSource clip=1.5", "#/Target_Point: Transform localPosition=20;0", "#/Animation_Fire_Start_Point: SpriteRenderer" },
         ["AirStriker"] = new[] { "#: Bazooka_Cntr Gun_Distance=0.5;0.5 Bullet_Count_Max=4 Bullet_Count=4 Bullet_Speed=20 Bullet_Scale=1;1;1 Damge=20 ReloadDelay=3, AudioSource clip=1.5" },
+        ["RedArcher"] = new[] { ": RedArcher_Cntr WindArrowDelay=10" },
         ["Bomber"] = new[] { ": Bomber_Cntr BomberLimitAngleUp=90 Bullet_Count_Max=5 Bullet_Count=5 Bomber_Throw_Power_Max=500 Bomb_Damage=10 Bomb_Range=3 Bomb_Size=1 ReloadDelay=3", "Slime_Default: AudioSource clip=1.5" },
         ["Defender"] = new[] { ": Defender_Cntr ShieldLimitAngleUp=90" },
         ["Sworder"] = new[] { ": Sworder_Cntr DamageDelay=0.2 DashSwordDelay=5" },

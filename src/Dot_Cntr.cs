@@ -9,6 +9,7 @@ public class Dot_Cntr : MonoBehaviour {
 
 	private GameObject Missile_Manager;
 	private GameObject Bullet_Point;
+	private GameObject Slime_Default;
 
 	[HideInInspector]
 	public float ShotTime;
@@ -20,6 +21,11 @@ public class Dot_Cntr : MonoBehaviour {
 	/// </summary>
 	public float Bullet_Speed = 2f;
 	public Vector3 Bullet_Scale = new Vector3 (1, 1, 1);
+	public Vector3 Gun_Distance;
+
+	private float WaveAmount;
+	private float WaveAmountPlus = 0.004f;
+	private float WaveAmountWidth = 0.1f;
 
 	private ArrayList arr = new ArrayList();
 
@@ -33,10 +39,38 @@ public class Dot_Cntr : MonoBehaviour {
 	void Awake () {
 		Missile_Manager = GameObject.Find ("Missile_Manager");
 		Bullet_Point = transform.Find ("Bullet_Point").gameObject;
+		Slime_Default = transform.parent.Find ("Slime_Default").gameObject;
+	}
+
+	void OnEnable () {
+		StartCoroutine ("IE_WaveAmount");
 	}
 
 	void Update () {
 		ShotTime += 1 * Time.deltaTime;
+	}
+
+	/// <summary>
+	/// Keeps the thrower at the body, bobbing, as Gun_Cntr keeps its gun; the owner's localScale.x
+	/// mirrors the offset when it faces left.
+	/// </summary>
+	IEnumerator IE_WaveAmount () {
+		while (true) {
+			WaveAmount += WaveAmountPlus * Time.deltaTime * 100;
+
+			if (WaveAmount > WaveAmountWidth) {
+				WaveAmount = WaveAmountWidth;
+				WaveAmountPlus = WaveAmountPlus * -1;
+			}
+			else if (WaveAmount < -1 * WaveAmountWidth) {
+				WaveAmount = -1 * WaveAmountWidth;
+				WaveAmountPlus = WaveAmountPlus * -1;
+			}
+
+			transform.position = Slime_Default.transform.position + new Vector3 (Gun_Distance.x, Gun_Distance.y + WaveAmount, 0) * transform.parent.localScale.x;
+
+			yield return new WaitForSeconds (0.005f);
+		}
 	}
 
 	/// <summary>

@@ -42,6 +42,7 @@ public class Party_Manager_Cntr : MonoBehaviour {
 	public void GunUpDownChange (string Direction) { Now_Selected_Slime.SendMessage ("GunUpDownChange", Direction); }
 	public void FireAndStop (string FireAndStop) { Now_Selected_Slime.SendMessage ("FireAndStop", FireAndStop); }
 	public void Fire () { Now_Selected_Slime.SendMessage ("Fire"); }
+	public void WindShot () { Now_Selected_Slime.SendMessage ("WindShot"); }
 	public void Aiming () { Now_Selected_Slime.SendMessage ("Aiming"); }
 	public void ShieldUpDownChange (string Direction) { Now_Selected_Slime.SendMessage ("ShieldUpDownChange", Direction); }
 	public void DefenderDash () { Now_Selected_Slime.SendMessage ("DefenderDash"); }
@@ -57,6 +58,7 @@ public class Party_Manager_Cntr : MonoBehaviour {
 	public void SwordAttack () { Now_Selected_Slime.SendMessage ("SwordAttack"); }
 	public void IE_AxeAttack () { Now_Selected_Slime.SendMessage ("IE_AxeAttack"); }
 	public void IE_AxeAttackRage () { Now_Selected_Slime.SendMessage ("IE_AxeAttackRage"); }
+	public void IE_SickleThrow () { Now_Selected_Slime.SendMessage ("IE_SickleThrow"); }
 	public void ChangeMakeThunder_YN (string YN) { Now_Selected_Slime.SendMessage ("ChangeMakeThunder_YN", YN); }
 	public void MakeElecBall () { Now_Selected_Slime.SendMessage ("MakeElecBall"); }
 	public void IceWall () { Now_Selected_Slime.SendMessage ("IceWall"); }

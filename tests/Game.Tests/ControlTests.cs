@@ -132,13 +132,18 @@ public class ControlTests
     public void Firing_a_launcher_sends_its_missile_out_through_the_missile_manager_to_the_enemy_ahead(string Class, string Missile)
     {
         GameObject slime = Stage(Class);
-        Enemy_Class enemy = Target(slime.transform.Find("Slime_Default").position + new Vector3(6, 0, 0));
+        Transform body = slime.transform.Find("Slime_Default");
+        Tap("MoveChange", "right");
+        Play.Frames(30);
+        Tap("MoveChange", "");
+        Enemy_Class enemy = Target(body.position + new Vector3(6, 0, 0));
         float tally = StageDamage(Class);
 
         Tap("FireAndStop", "Y");
         Play.Frames(3);
         Tap("FireAndStop", "N");
-        Assert.Contains(Engine.Roots(), g => g.name == Missile && g.activeSelf);
+        // It leaves from where the slime has walked to.
+        Assert.InRange(Engine.Roots().First(g => g.name == Missile && g.activeSelf).transform.position.x, body.position.x - 1, body.position.x + 4);
 
         Play.Frames(90);
         Assert.True(enemy.HP < enemy.HP_Max);
@@ -325,6 +330,24 @@ public class ControlTests
         Play.Frames(60);
         Assert.True(enemy.HP < enemy.HP_Max);
         Assert.Equal(tally + enemy.HP_Max - enemy.HP, StageDamage(Class), 0.01f);
+    }
+
+    [Theory]
+    [InlineData("RedArcher", "WindShot")]
+    [InlineData("Sickler", "IE_SickleThrow")]
+    public void The_wind_shot_and_the_full_rage_throw_go_through_the_pads_spend_their_charge_and_hit(string Class, string Shot)
+    {
+        GameObject slime = Stage(Class);
+        RedArcher_Cntr archer = slime.GetComponent<RedArcher_Cntr>();
+        Sickler_Cntr sickler = slime.GetComponent<Sickler_Cntr>();
+        if (archer != null) archer.WindArrowTime = 30; else sickler.Rage = 100;
+        Enemy_Class enemy = Target(slime.transform.Find("Slime_Default").position + new Vector3(8, 0, 0));
+
+        Tap(Shot);
+        Play.Frames(1);
+        Assert.Equal(0f, archer != null ? archer.WindArrowTime : sickler.Rage);
+        Play.Frames(60);
+        Assert.True(enemy.HP < enemy.HP_Max);
     }
 
     [Fact]
