@@ -30,7 +30,7 @@ public static class Prefabs
         ["Prefab/Slimes/RedBow_Bullet"] = new[] { ": BoxCollider2D isTrigger=true", "Target_Position: Transform localPosition=30;0" },
         ["Prefab/Slimes/Dot_Bullet"] = new[] { ": BoxCollider2D isTrigger=true", "Target_Position: Transform localPosition=30;0" },
         ["Prefab/Slimes/Dot2_Bullet"] = new[] { ": BoxCollider2D isTrigger=true", "Target_Position: Transform localPosition=30;0" },
-        ["Prefab/Particle/Dot_Bullet_Sprite"] = new[] { "#Dot_Bomb" },
+        ["Prefab/Particle/Dot_Bullet_Sprite"] = new[] { "#Dot_Bomb" }, ["Prefab/Particle/Dot2_Bullet_Sprite"] = new[] { "#Dot_Bomb" },
     };
 
     // The slimes (Prefab/Slimes/<Class>, and <Class>_NPC for NPC_Manager_Cntr): the root carries the
@@ -72,7 +72,7 @@ public static class Prefabs
             "#/Target_Point: Transform localPosition=20;0", "#/Sword_Center: BoxCollider2D isTrigger=true size=6;4" },
         ["BigSworder"] = new[] { ": BigSworder_Cntr DamageDelay=0.2", "#: BigSword_Cntr Sword_Range=6;4" },
         ["Sickler"] = new[] { ": Sickler_Cntr DamageDelay=0.2 Throwing_DIstance=10", "#: Sickle_Cntr Sword_Distance=1;0, CircleCollider2D isTrigger=true radius=1.5" },
-        ["Axer"] = new[] { ": Axer_Cntr DamageDelay=0.5", "#/Damage_Point: Transform localPosition=1.5;0, BoxCollider2D isTrigger=true size=3;3" },
+        ["Axer"] = new[] { ": Axer_Cntr DamageDelay=0.5 RageDelay=3", "#/Damage_Point: Transform localPosition=1.5;0, BoxCollider2D isTrigger=true size=3;3" },
         ["Wizard"] = new[] { ": Wizard_Cntr MP_Max=100 MP_RegenPerSecond=5 ElecBallMana=20 ThunderMana=10 Thunder_Delay=0.5 DamageDelay=0.5 Damage_Point=5;0", "#: Scroll_Cntr Scroll_Range=3" },
         ["Icer"] = new[] { ": Icer_Cntr MP_Max=100 MP_RegenPerSecond=5 IceWallMana=30", "#: Scroll_Cntr Scroll_Range=3" },
         ["Ninja"] = new[] { ": Ninja_Cntr MP_Max=100 MP_RegenPerSecond=5" },
@@ -82,12 +82,13 @@ public static class Prefabs
     static Prefabs()
     {
         // The enemies (Prefab/Enemys/Enemy_<base type>, Enemy_Manager_Cntr): the body "Enemy" walks
-        // (every third base type a gunner, with its firing points ahead of it, toward -x), and the
-        // "Shield" in front of it is off until a shield type (+2000) is called; its "Enemy_Trigger" is
-        // what an NPC's EnemyCheckTrigger_Cntr senses (kept off Default, where a missile would burst).
+        // and falls back onto the land when lifted (every third base type a gunner, with its firing
+        // points ahead of it, toward -x), and the "Shield" in front of it is off until a shield type
+        // (+2000) is called; its "Enemy_Trigger" is what an NPC's EnemyCheckTrigger_Cntr senses (kept
+        // off Default, where a missile would burst).
         for (int type = 1; type <= 23; type++)
         {
-            var enemy = new List<string> { "Enemy#Enemy@Enemy: SpriteRenderer, Rigidbody2D gravityScale=0, BoxCollider2D",
+            var enemy = new List<string> { "Enemy#Enemy@Enemy: SpriteRenderer, Rigidbody2D, BoxCollider2D",
                 "Enemy/Enemy_Trigger#Enemy_Trigger@Ignore Raycast: BoxCollider2D isTrigger=true" };
             if (type % 3 == 0)
                 enemy.AddRange(new[]

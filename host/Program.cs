@@ -73,12 +73,14 @@ public static class Host
         else target.GetComponent<Slider>().value = float.Parse(value, CultureInfo.InvariantCulture);
     }
 
-    /// <summary>The active scene, every active Text and Slider, as "path: text" and "path: value / max" lines.</summary>
+    /// <summary>The active scene, every active Text and Slider, as "path: text" and "path: value / max" lines;
+    /// one scaled to 0 (itself or a parent), which the player cannot see, is left out.</summary>
     public static string Show()
     {
         var lines = new List<string> { "scene: " + Application.loadedLevelName };
-        foreach (Text t in UnityEngine.Object.FindObjectsOfType<Text>()) lines.Add(PathOf(t.transform) + ": " + t.text);
-        foreach (Slider b in UnityEngine.Object.FindObjectsOfType<Slider>()) lines.Add(PathOf(b.transform) + ": " + b.value.ToString(CultureInfo.InvariantCulture) + " / " + b.maxValue.ToString(CultureInfo.InvariantCulture));
+        Func<Component, bool> seen = c => c.transform.lossyScale.x * c.transform.lossyScale.y != 0f;
+        foreach (Text t in UnityEngine.Object.FindObjectsOfType<Text>().Where(seen)) lines.Add(PathOf(t.transform) + ": " + t.text);
+        foreach (Slider b in UnityEngine.Object.FindObjectsOfType<Slider>().Where(seen)) lines.Add(PathOf(b.transform) + ": " + b.value.ToString(CultureInfo.InvariantCulture) + " / " + b.maxValue.ToString(CultureInfo.InvariantCulture));
         return string.Join("\n", lines) + "\n";
     }
 

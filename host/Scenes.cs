@@ -32,7 +32,7 @@ public static class Scenes
         {
             "Manager/Lang_Manager: Lang_Manager", "GPGS: GPGS", "Device_Manager: Device_Manager",
             "Manager/Sound_Manager: Sound_Manager_Cntr", "Chat_Princess: Chat_Cntr",
-            "Manager/Popup_Manager: Popup_Manager_Cntr", "Main Camera#MainCamera: UnityEngine.Camera",
+            "Manager/Popup_Manager: Popup_Manager_Cntr", "~Front_Canvas/Popup_Descript", "~Front_Canvas/Level_Confirm", "Main Camera#MainCamera: UnityEngine.Camera",
             "Manager/Levelup_Manager: Levelup_Manager_Cntr",
             "Manager/God_Manager: God_Manager_Cntr", "Manager/Shop_Manager: Shop_Manager_Cntr",
             "Manager/Common_Manager: Common_Manager_Cntr", "Manager/Enhance_Manager: Enhance_Manager_Cntr",
@@ -79,10 +79,11 @@ public static class Scenes
             // The skill flash, hidden until a slime's ability shows it (Stage_Cntr.SkillEffect).
             "~Status_Canvas/UI/Power_Slime",
             // The ground under the slimes (the body's gravity would drop them for ever), the goal the
-            // enemies must not reach, and the first wall, where an enemy breaks the first line.
+            // enemies must not reach, and the first wall, where an enemy breaks the first line (the
+            // walls kept off Default, where a slime's missile would burst on them: Missile_Cntr).
             "Map/Land@Land: UnityEngine.BoxCollider2D size=400;1 offset=0;-1.1",
-            "Wall_Goal: UnityEngine.BoxCollider2D isTrigger=true size=1;40", "Wall_Goal: UnityEngine.Transform position=-60;0",
-            "Wall_Game/Wall_First_Line: UnityEngine.BoxCollider2D isTrigger=true size=1;40",
+            "Wall_Goal@Ignore Raycast: UnityEngine.BoxCollider2D isTrigger=true size=1;40", "Wall_Goal: UnityEngine.Transform position=-60;0",
+            "Wall_Game/Wall_First_Line@Ignore Raycast: UnityEngine.BoxCollider2D isTrigger=true size=1;40",
             // Where each line's slimes stand, between its wall and the one ahead; Relay's waiting point.
             "Slime_Start_Point/First/Top: UnityEngine.Transform position=0;0", "Slime_Start_Point/First/Bottom: UnityEngine.Transform position=-3;0",
             "Slime_Start_Point/Second/Top: UnityEngine.Transform position=-20;0", "Slime_Start_Point/Second/Bottom: UnityEngine.Transform position=-23;0",

@@ -113,7 +113,8 @@ namespace UnityEngine
         internal static void ResetLifeCycle(Component c)
         {
             c.awoken = c.started = c.enableCalled = false;
-            if (c is MonoBehaviour mb) { mb.coroutines.Clear(); mb.invokes.Clear(); }
+            // A clone (MemberwiseClone) gets lists of its own, not its template's.
+            if (c is MonoBehaviour mb) { mb.coroutines = new List<Coroutine>(); mb.invokes = new List<PendingInvoke>(); }
         }
 
         internal static void ComponentAdded(Component c)

@@ -35,8 +35,8 @@ namespace UnityEngine
 
     public class MonoBehaviour : Behaviour
     {
-        internal readonly List<Coroutine> coroutines = new List<Coroutine>();
-        internal readonly List<Engine.PendingInvoke> invokes = new List<Engine.PendingInvoke>();
+        internal List<Coroutine> coroutines = new List<Coroutine>();
+        internal List<Engine.PendingInvoke> invokes = new List<Engine.PendingInvoke>();
 
         public Coroutine StartCoroutine(IEnumerator routine) { return Engine.StartCoroutine(this, routine, null); }
         public Coroutine StartCoroutine(string methodName) { return StartCoroutine(methodName, null); }

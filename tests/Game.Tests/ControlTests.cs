@@ -38,11 +38,11 @@ public class ControlTests
     }
 
     /// <summary>An enemy called as the waves call it, its body placed AT.</summary>
-    static Enemy_Class Target(Vector3 at, float scale = 1f)
+    static Enemy_Class Target(Vector3 at, float scale = 1f, string name = "Enemy_Target")
     {
-        var HT = new Hashtable { { "Type", 1 }, { "StartPoint", "1" }, { "Level", 100 }, { "Scale", scale }, { "Name", "Enemy_Target" } };
+        var HT = new Hashtable { { "Type", 1 }, { "StartPoint", "1" }, { "Level", 100 }, { "Scale", scale }, { "Name", name } };
         GameObject.Find("Enemy_Manager").SendMessage("CallEnemy", HT);
-        GameObject body = GameObject.Find("Enemy_Target/Enemy");
+        GameObject body = GameObject.Find(name + "/Enemy");
         body.transform.position = at;
         return body.GetComponent<Enemy_Class>();
     }
@@ -320,11 +320,21 @@ public class ControlTests
         Tap("ChargeSword");
         Play.Frames(90);
         enemy.transform.position = slime.transform.Find("Slime_Default").position + new Vector3(ahead, 0, 0);
+        Enemy_Class second = Target(enemy.transform.position, 1f, "Enemy_Second");
         float tally = StageDamage(Class);
         Tap("SwordAttack");
         Play.Frames(60);
         Assert.True(enemy.HP < enemy.HP_Max);
-        Assert.Equal(tally + enemy.HP_Max - enemy.HP, StageDamage(Class), 0.01f);
+        Assert.Equal(tally + enemy.HP_Max - enemy.HP + second.HP_Max - second.HP, StageDamage(Class), 0.01f);
+
+        // The struck enemies (the GunSworder's knocked up) are back on the land and walk on.
+        Play.Frames(120);
+        foreach (Enemy_Class e in new[] { enemy, second })
+        {
+            float x = e.transform.position.x;
+            Play.Frames(10);
+            Assert.True(e.transform.position.x < x && e.transform.position.y < 0.5f);
+        }
     }
 
     [Fact]
@@ -342,6 +352,12 @@ public class ControlTests
 
         Assert.Equal(enemy.HP_Max - axe.Damage, enemy.HP);
         Assert.Equal(axer.Rage_Plus, axer.Rage);
+
+        // Its rage attack swings double blows until RageDelay is over.
+        axer.Rage = 100;
+        Tap("IE_AxeAttackRage");
+        Play.Frames(90);
+        Assert.True(enemy.HP < enemy.HP_Max - axe.Damage * 5);
     }
 
     [Fact]

@@ -1,3 +1,4 @@
+using System;
 using System.Collections;
 using System.Linq;
 using CodeStage.AntiCheat.ObscuredTypes;
@@ -113,19 +114,27 @@ public class WeaponTests
         Assert.Equal(damage, bomb.Damage);
     }
 
-    [Fact]
-    public void A_dot_bomb_explodes_on_the_ninjas_DotBomb()
+    [Theory]
+    [InlineData("Ninja")]
+    [InlineData("Hunter")]
+    public void A_dot_bomb_explodes_on_DotBomb_for_two_mana(string Class)
     {
-        var (ninja, enemy, damage, _) = NinjaDotOnEnemy();
-        float hp = enemy.HP, tally = Data_Manager_Cntr.StageDamage_Ninja;
+        GameObject slime = Stage(Class);
+        Func<float> mp = () => Class == "Ninja" ? slime.GetComponent<Ninja_Cntr>().MP : slime.GetComponent<Hunter_Cntr>().MP;
+        Func<float> tally = () => (float)typeof(Data_Manager_Cntr).GetField("StageDamage_" + Class).GetValue(null);
+        Enemy_Class enemy = Enemy(Shoot(slime, Class == "Ninja" ? "SlimeMissile_Dot" : "SlimeMissile_Dot2").transform.position);
+        Play.Frames(1);
+        float damage = Class == "Ninja" ? slime.GetComponent<Ninja_Cntr>().DOTC.Damage : slime.GetComponent<Hunter_Cntr>().DOT2C.Damage;
+        float hp = enemy.HP, before = mp(), counted = tally();
         GameObject bomb = GameObject.FindGameObjectsWithTag("Dot_Bomb").Single();
 
-        ninja.SendMessage("DotBomb");
+        slime.SendMessage("DotBomb");
 
         Assert.False(bomb.activeSelf);
+        Assert.Equal(before - 2, mp());
         Assert.Equal(hp - damage * 2, enemy.HP);
-        Assert.Equal(tally + damage * 2, Data_Manager_Cntr.StageDamage_Ninja);
-        Assert.Contains(Engine.Roots(), g => g.name == "Ani_Dot_Explo" && g.activeSelf);
+        Assert.Equal(counted + damage * 2, tally());
+        Assert.Contains(Engine.Roots(), g => g.name == (Class == "Ninja" ? "Ani_Dot_Explo" : "Ani_Dot2_Explo") && g.activeSelf);
     }
 
     [Fact]
