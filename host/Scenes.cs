@@ -32,7 +32,9 @@ public static class Scenes
         {
             "Manager/Lang_Manager: Lang_Manager", "GPGS: GPGS", "Device_Manager: Device_Manager",
             "Manager/Sound_Manager: Sound_Manager_Cntr", "Chat_Princess: Chat_Cntr",
-            "Manager/Popup_Manager: Popup_Manager_Cntr", "~Front_Canvas/Popup_Descript", "~Front_Canvas/Level_Confirm", "Main Camera#MainCamera: UnityEngine.Camera",
+            // The popups, hidden until opened: two by SetActive, the level reset's by its scale (ConfirmLevelReset).
+            "Manager/Popup_Manager: Popup_Manager_Cntr", "~Front_Canvas/Popup_Descript", "~Front_Canvas/Level_Confirm",
+            "Front_Canvas/Reset_Confirm_Window: UnityEngine.Transform localScale=0;0;0", "Main Camera#MainCamera: UnityEngine.Camera",
             "Manager/Levelup_Manager: Levelup_Manager_Cntr",
             "Manager/God_Manager: God_Manager_Cntr", "Manager/Shop_Manager: Shop_Manager_Cntr",
             "Manager/Common_Manager: Common_Manager_Cntr", "Manager/Enhance_Manager: Enhance_Manager_Cntr",
