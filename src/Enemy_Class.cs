@@ -1,5 +1,6 @@
 using UnityEngine;
 using System.Collections;
+using DG.Tweening;
 
 /// <summary>
 /// The body of every enemy (the "Enemy" child of an Enemy_Manager root). Enemy_Manager_Cntr sets
@@ -151,6 +152,25 @@ public class Enemy_Class : MonoBehaviour {
 		// As for slimes and shields, only a hit that takes HP below zero kills.
 		if (HP < 0) {
 			Die();
+		}
+	}
+
+	/// <summary>
+	/// A Defender's shield that the body runs into (or that dashes into it) hits it for the shield's
+	/// Damage, counted as the Defender's, and pushes it back as a missile does.
+	/// </summary>
+	protected void OnCollisionEnter2D (Collision2D coll) {
+		if (coll.gameObject.tag.Equals("Shield")) {
+			Shield_Cntr SHC = coll.gameObject.GetComponent<Shield_Cntr>();
+			Data_Manager_Cntr.StageDamage_Defender += SHC.Damage;
+			Hurt(SHC.Damage);
+			// A body the hit killed is already back in the pool.
+			if (gameObject.activeInHierarchy) {
+				// Away from the shield, and less for a body scaled above 2.
+				float Push = SHC.Knockback_Power / (transform.localScale.x < 2f ? 2f : transform.localScale.x);
+				transform.DOKill();
+				transform.DOMoveX(transform.position.x + (transform.position.x < coll.gameObject.transform.position.x ? -Push : Push), 0.5f);
+			}
 		}
 	}
 

@@ -1,5 +1,5 @@
-// Stand-in for Unity's 2D physics (Physics2D, Rigidbody2D, Collider2D, Box/CircleCollider2D, LayerMask):
-// axis-aligned shapes from the transform, simple bodies, trigger messages, ray and overlap queries. Not Unity; see README.
+// Stand-in for Unity's 2D physics (Physics2D, Rigidbody2D, Collider2D, Collision2D, Box/CircleCollider2D, LayerMask):
+// axis-aligned shapes from the transform, simple bodies, trigger and collision messages, ray and overlap queries. Not Unity; see README.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -76,6 +76,12 @@ namespace UnityEngine
             float into = Vector2.Dot(v, n);
             if (into < 0f) v -= n * into;
         }
+    }
+
+    // What a solid contact tells each side: the other object.
+    public class Collision2D
+    {
+        public GameObject gameObject { get; internal set; }
     }
 
     public class Collider2D : Behaviour
@@ -309,13 +315,14 @@ namespace UnityEngine
             if (bBody != null) bBody.Push(-n * depth, -n);
         }
 
-        // Only triggers send messages: no script has an OnCollision*2D.
+        // A trigger pair gets OnTrigger…2D with the other collider, a solid pair OnCollision…2D with
+        // a Collision2D that names the other object.
         static void Send((Collider2D, Collider2D) pair, bool trigger, string phase)
         {
-            if (!trigger) return;
             Collider2D a = pair.Item1, b = pair.Item2;
-            if (!a.destroyed) a.gameObject.SendMessage("OnTrigger" + phase + "2D", b, SendMessageOptions.DontRequireReceiver);
-            if (!b.destroyed) b.gameObject.SendMessage("OnTrigger" + phase + "2D", a, SendMessageOptions.DontRequireReceiver);
+            string message = (trigger ? "OnTrigger" : "OnCollision") + phase + "2D";
+            if (!a.destroyed) a.gameObject.SendMessage(message, trigger ? (object)b : new Collision2D { gameObject = b.gameObject }, SendMessageOptions.DontRequireReceiver);
+            if (!b.destroyed) b.gameObject.SendMessage(message, trigger ? (object)a : new Collision2D { gameObject = a.gameObject }, SendMessageOptions.DontRequireReceiver);
         }
 
         // ---------- queries ----------

@@ -37,10 +37,10 @@ public class ControlTests
         return party.Now_Selected_Slime;
     }
 
-    /// <summary>An enemy called as the waves call it, its body placed AT.</summary>
-    static Enemy_Class Target(Vector3 at, float scale = 1f)
+    /// <summary>An enemy of TYPE (3 a gunner) called as the waves call it, its body placed AT.</summary>
+    static Enemy_Class Target(Vector3 at, float scale = 1f, int type = 1)
     {
-        var HT = new Hashtable { { "Type", 1 }, { "StartPoint", "1" }, { "Level", 100 }, { "Scale", scale }, { "Name", "Enemy_Target" } };
+        var HT = new Hashtable { { "Type", type }, { "StartPoint", "1" }, { "Level", 100 }, { "Scale", scale }, { "Name", "Enemy_Target" } };
         GameObject.Find("Enemy_Manager").SendMessage("CallEnemy", HT);
         GameObject body = GameObject.Find("Enemy_Target/Enemy");
         body.transform.position = at;
@@ -216,7 +216,7 @@ public class ControlTests
     }
 
     [Fact]
-    public void A_defenders_shield_tilts_while_held_up_to_straight_up_and_its_dash_charges_ahead()
+    public void A_defenders_shield_tilts_takes_the_shots_stops_hurts_and_pushes_back_an_enemy_and_its_dash_charges_ahead_harder()
     {
         GameObject slime = Stage("Defender");
         Defender_Cntr defender = slime.GetComponent<Defender_Cntr>();
@@ -229,12 +229,29 @@ public class ControlTests
         Assert.Equal(90f, defender.ShieldAngle);
         Assert.Equal(90f, defender.Shield.transform.eulerAngles.z, 2);
 
-        float x = slime.transform.position.x, damage = defender.SHC.Damage;
+        // A gunner walks in, shooting: its first shot (after 2 s) hits the shield, not the body,
+        // and then the shield stops it, hurts it and pushes it back Knockback_Power / 2.
+        defender.SHC.Knockback_Power = 12;
+        float damage = defender.SHC.Damage;
+        Enemy_Class enemy = Target(slime.transform.Find("Slime_Default").position + new Vector3(5, 0, 0), 1f, 3);
+        for (int i = 0; i < 150 && enemy.HP == enemy.HP_Max; i++) Play.Frames(1);
+        Assert.True(defender.SHC.HP < defender.SHC.HP_Max - 50);
+        Assert.Equal(defender.HP_Max, defender.HP);
+        Assert.Equal(enemy.HP_Max - damage, enemy.HP, 3);
+        Assert.Equal(damage, Data_Manager_Cntr.StageDamage_Defender, 3);
+        Play.Frames(15);
+        float gap = enemy.transform.position.x - 0.5f - (defender.Shield.transform.position.x + 0.2f);   // the half widths
+        Assert.Equal(6, gap, 1);
+
+        float x = slime.transform.position.x;
         Tap("DefenderDash");
         Assert.Equal(damage * 1.5f, defender.SHC.Damage);
         Play.Frames(35);
         Assert.InRange(slime.transform.position.x, x + 9.5f, x + 10.5f);
         Assert.Equal(damage, defender.SHC.Damage);
+        Assert.Equal(enemy.HP_Max - damage * 2.5f, enemy.HP, 3);
+        Assert.Equal(damage * 2.5f, Data_Manager_Cntr.StageDamage_Defender, 3);
+        Assert.True(enemy.transform.position.x > slime.transform.Find("Shield").position.x);
     }
 
     [Fact]
