@@ -67,8 +67,9 @@ public static class Prefabs
         ["AirStriker"] = new[] { "#: Bazooka_Cntr Gun_Distance=0.5;0.5 Bullet_Count_Max=4 Bullet_Count=4 Bullet_Speed=20 Bullet_Scale=1;1;1 Damge=20 ReloadDelay=3, AudioSource clip=1.5" },
         ["Bomber"] = new[] { ": Bomber_Cntr BomberLimitAngleUp=90 Bullet_Count_Max=5 Bullet_Count=5 Bomber_Throw_Power_Max=500 Bomb_Damage=10 Bomb_Range=3 Bomb_Size=1 ReloadDelay=3", "Slime_Default: AudioSource clip=1.5" },
         // The shield (tagged and on its layer for the enemies' rays and shots) stops the enemies with
-        // its box, 1 ahead of the body.
-        ["Defender"] = new[] { ": Defender_Cntr ShieldLimitAngleUp=90", "##Shield@Party's Shield: Shield_Cntr Audio=@ HP_Max=100 HP=100 Shield_Size=1 Shield_Distance=1, BoxCollider2D size=0.4;2" },
+        // its box, 1 ahead of the body, and pushes back those it meets (a knockback of 0 would hold
+        // them where they met it while the shield walks through them).
+        ["Defender"] = new[] { ": Defender_Cntr ShieldLimitAngleUp=90", "##Shield@Party's Shield: Shield_Cntr Audio=@ HP_Max=100 HP=100 Damage=10 Knockback_Power=4 Shield_Size=1 Shield_Distance=1, BoxCollider2D size=0.4;2" },
         ["Sworder"] = new[] { ": Sworder_Cntr DamageDelay=0.2 DashSwordDelay=5" },
         ["GunSworder"] = new[] { ": GunSworder_Cntr DamageDelay=0.2 Airbon_Power=4", "#: GunSword_Cntr Bullet_Count_Max=10 Bullet_Count=10 ShotDelay=0.2 ReloadDelay=2, AudioSource clip=1.5",
             "#/Target_Point: Transform localPosition=20;0", "#/Sword_Center: BoxCollider2D isTrigger=true size=6;4" },
