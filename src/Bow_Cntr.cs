@@ -28,10 +28,6 @@ public class Bow_Cntr : MonoBehaviour {
 	public float ShotDelay = 0.2f; //연사속도
 	public Vector3 Gun_Distance;
 
-	private float WaveAmount;
-	private float WaveAmountPlus = 0.004f;
-	private float WaveAmountWidth = 0.1f;
-
 	private GameObject ReloadCount;
 	private Text Text_Reload;
 	public float ReloadDelay = 3f;
@@ -55,35 +51,15 @@ public class Bow_Cntr : MonoBehaviour {
 		ReloadCount.SetActive(false);
 	}
 
+	/// <summary>
+	/// Keeps the bow at the body, bobbing, as Gun_Cntr keeps its gun.
+	/// </summary>
 	void OnEnable () {
-		StartCoroutine ("IE_WaveAmount");
+		StartCoroutine (Common.IE_WaveAmount (transform, Slime_Default.transform, Gun_Distance));
 	}
 
 	void Update () {
 		ShotTime += 1 * Time.deltaTime;
-	}
-
-	/// <summary>
-	/// Keeps the bow at the body, bobbing, as Gun_Cntr keeps its gun; the owner's localScale.x
-	/// mirrors the offset when it faces left.
-	/// </summary>
-	IEnumerator IE_WaveAmount () {
-		while (true) {
-			WaveAmount += WaveAmountPlus * Time.deltaTime * 100;
-
-			if (WaveAmount > WaveAmountWidth) {
-				WaveAmount = WaveAmountWidth;
-				WaveAmountPlus = WaveAmountPlus * -1;
-			}
-			else if (WaveAmount < -1 * WaveAmountWidth) {
-				WaveAmount = -1 * WaveAmountWidth;
-				WaveAmountPlus = WaveAmountPlus * -1;
-			}
-
-			transform.position = Slime_Default.transform.position + new Vector3 (Gun_Distance.x, Gun_Distance.y + WaveAmount, 0) * transform.parent.localScale.x;
-
-			yield return new WaitForSeconds (0.005f);
-		}
 	}
 
 	public void Fire () {

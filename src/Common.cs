@@ -1,5 +1,6 @@
 using UnityEngine;
 using System.Text;
+using System.Collections;
 using ObscuredTypes = CodeStage.AntiCheat.ObscuredTypes;
 
 public class Common : MonoBehaviour {
@@ -9,6 +10,35 @@ public class Common : MonoBehaviour {
     /// "1,234,567". Values of 1000000000 or more return an empty string, because no branch matches
     /// them. Negative values are returned unformatted, through the first branch.
     /// </summary>
+    /// <summary>
+    /// Keeps WEAPON (a child of its slime) at BODY + DISTANCE, bobbing up and down by 0.1, as
+    /// Gun_Cntr.IE_WaveAmount keeps its gun; the slime's localScale.x mirrors the offset when it
+    /// faces left. Bow_Cntr and Dot_Cntr run it while enabled.
+    /// </summary>
+    public static IEnumerator IE_WaveAmount(Transform Weapon, Transform Body, Vector3 Distance)
+    {
+        float WaveAmount = 0, WaveAmountPlus = 0.004f, WaveAmountWidth = 0.1f;
+        while (true)
+        {
+            WaveAmount += WaveAmountPlus * Time.deltaTime * 100;
+
+            if (WaveAmount > WaveAmountWidth)
+            {
+                WaveAmount = WaveAmountWidth;
+                WaveAmountPlus = WaveAmountPlus * -1;
+            }
+            else if (WaveAmount < -1 * WaveAmountWidth)
+            {
+                WaveAmount = -1 * WaveAmountWidth;
+                WaveAmountPlus = WaveAmountPlus * -1;
+            }
+
+            Weapon.position = Body.position + new Vector3(Distance.x, Distance.y + WaveAmount, 0) * Weapon.parent.localScale.x;
+
+            yield return new WaitForSeconds(0.005f);
+        }
+    }
+
     public static string ChangeToMoney(int Money)
     {
         string MoneyStr = string.Empty;

@@ -23,10 +23,6 @@ public class Dot_Cntr : MonoBehaviour {
 	public Vector3 Bullet_Scale = new Vector3 (1, 1, 1);
 	public Vector3 Gun_Distance;
 
-	private float WaveAmount;
-	private float WaveAmountPlus = 0.004f;
-	private float WaveAmountWidth = 0.1f;
-
 	private ArrayList arr = new ArrayList();
 
 	protected virtual string Missile_Type { get { return "SlimeMissile_Dot"; } }
@@ -42,35 +38,15 @@ public class Dot_Cntr : MonoBehaviour {
 		Slime_Default = transform.parent.Find ("Slime_Default").gameObject;
 	}
 
+	/// <summary>
+	/// Keeps the thrower at the body, bobbing, as Gun_Cntr keeps its gun.
+	/// </summary>
 	void OnEnable () {
-		StartCoroutine ("IE_WaveAmount");
+		StartCoroutine (Common.IE_WaveAmount (transform, Slime_Default.transform, Gun_Distance));
 	}
 
 	void Update () {
 		ShotTime += 1 * Time.deltaTime;
-	}
-
-	/// <summary>
-	/// Keeps the thrower at the body, bobbing, as Gun_Cntr keeps its gun; the owner's localScale.x
-	/// mirrors the offset when it faces left.
-	/// </summary>
-	IEnumerator IE_WaveAmount () {
-		while (true) {
-			WaveAmount += WaveAmountPlus * Time.deltaTime * 100;
-
-			if (WaveAmount > WaveAmountWidth) {
-				WaveAmount = WaveAmountWidth;
-				WaveAmountPlus = WaveAmountPlus * -1;
-			}
-			else if (WaveAmount < -1 * WaveAmountWidth) {
-				WaveAmount = -1 * WaveAmountWidth;
-				WaveAmountPlus = WaveAmountPlus * -1;
-			}
-
-			transform.position = Slime_Default.transform.position + new Vector3 (Gun_Distance.x, Gun_Distance.y + WaveAmount, 0) * transform.parent.localScale.x;
-
-			yield return new WaitForSeconds (0.005f);
-		}
 	}
 
 	/// <summary>
