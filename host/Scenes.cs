@@ -111,6 +111,8 @@ public static class Scenes
             "Right_Pad/Wizard_Pad#Class_Pad", "Right_Pad/Icer_Pad#Class_Pad", "Right_Pad/Ninja_Pad#Class_Pad", "Right_Pad/Hunter_Pad#Class_Pad",
             // The tutorial's enemy, which Tuto_Manager_Cntr calls in chapter 5 unless it is already there.
             "-Tuto_Enemy",
+            // The chat under the gods' intro, which hides itself at its Start before Stage_Cntr.Start shows it.
+            "Front_Canvas/Down_Chat: Down_Chat_Cntr",
             // The stage's camera size, which Stage_Cntr.Start hands to Camera_Cntr.ZoomTo (its base is 6).
             "Manager/Stage_Manager: Stage_Cntr CameraZoomSize=6", "Manager/Tuto_Manager: Tuto_Manager_Cntr",
         },

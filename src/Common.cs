@@ -6,11 +6,6 @@ using ObscuredTypes = CodeStage.AntiCheat.ObscuredTypes;
 public class Common : MonoBehaviour {
 
     /// <summary>
-    /// Formats a non-negative amount with comma thousands separators. For example, 1234567 becomes
-    /// "1,234,567". Values of 1000000000 or more return an empty string, because no branch matches
-    /// them. Negative values are returned unformatted, through the first branch.
-    /// </summary>
-    /// <summary>
     /// Keeps WEAPON (a child of its slime) at BODY + DISTANCE, bobbing up and down by 0.1, as
     /// Gun_Cntr.IE_WaveAmount keeps its gun; the slime's localScale.x mirrors the offset when it
     /// faces left. Bow_Cntr and Dot_Cntr run it while enabled.
@@ -39,6 +34,11 @@ public class Common : MonoBehaviour {
         }
     }
 
+    /// <summary>
+    /// Formats a non-negative amount with comma thousands separators. For example, 1234567 becomes
+    /// "1,234,567". Values of 1000000000 or more return an empty string, because no branch matches
+    /// them. Negative values are returned unformatted, through the first branch.
+    /// </summary>
     public static string ChangeToMoney(int Money)
     {
         string MoneyStr = string.Empty;
