@@ -6,7 +6,7 @@ using System.Collections;
 
 /// <summary>
 /// Loads and shows the fullscreen interstitial only past stage 10 and when ads are not turned off.
-/// Showing also requires the cooldown to have run out and the play type not to be "Auto".
+/// Showing also requires a loaded ad, the cooldown to have run out and the play type not to be "Auto".
 /// </summary>
 public class AdMob_Manager_Cntr : MonoBehaviour
 {
@@ -68,7 +68,8 @@ public class AdMob_Manager_Cntr : MonoBehaviour
         if ( ObscuredPrefs.GetInt("Selected_Stage") > 10 
             && ObscuredPrefs.GetInt("Ad_Show_Time") <= 0 
             && !ObscuredPrefs.GetString("Ad").Equals("N")
-            && !ObscuredPrefs.GetString("PlayType").Equals("Auto"))
+            && !ObscuredPrefs.GetString("PlayType").Equals("Auto")
+            && this.interstitial.IsLoaded())
         {
             // Restarts the cooldown at 160 one-second ticks before showing.
             ObscuredPrefs.SetInt("Ad_Show_Time", 160);

@@ -27,6 +27,7 @@ namespace GoogleMobileAds.Api
 
         public InterstitialAd(string adUnitId) { }
         public void LoadAd(AdRequest request) { loaded = true; }
+        public bool IsLoaded() { return loaded; }
 
         /// <summary>Like the real ad, shows only once per load.</summary>
         public void Show()
