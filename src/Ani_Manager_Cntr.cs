@@ -389,6 +389,11 @@ public class Ani_Manager_Cntr : MonoBehaviour {
             // null and SetParent throws.
             case "Ani_AbilityReady":
 
+                // An instance destroyed along with its last parent cannot be reused, so it is dropped.
+                while (StackAni_AbilityReady.Count > 0 && StackAni_AbilityReady.Peek() == null)
+                {
+                    StackAni_AbilityReady.Pop();
+                }
                 if (StackAni_AbilityReady.Count < 1)
                 {
                     ObjectAni = Instantiate(Resources.Load("Prefab/Animation/" + Ani_Name)) as GameObject;
