@@ -511,6 +511,7 @@ public class BigSworder_Cntr : Slime_Class {
 				if(collider.gameObject.tag.Equals("Enemy_Shield")&&DamageDelay<DamageTime&&collider.gameObject.activeInHierarchy){
 					
 					collider.SendMessage("Defend_Enemy_Sword");
+					DamageTime = 0;
 					
 					if(Charge_Power>1.5f){
 						collider.SendMessage("Die");
