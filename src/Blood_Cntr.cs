@@ -368,8 +368,11 @@ public class Blood_Cntr : MonoBehaviour
 
 					if (Blood != null)
 					{
-						Blood.GetComponent<SpriteRenderer>().sortingLayerID		= Blood_Object.GetComponent<SpriteRenderer>().sortingLayerID;
-						Blood.GetComponent<SpriteRenderer>().sortingOrder		= Blood_Object.GetComponent<SpriteRenderer>().sortingOrder + 1;
+						if (Blood_Object != null)
+						{
+							Blood.GetComponent<SpriteRenderer>().sortingLayerID		= Blood_Object.GetComponent<SpriteRenderer>().sortingLayerID;
+							Blood.GetComponent<SpriteRenderer>().sortingOrder		= Blood_Object.GetComponent<SpriteRenderer>().sortingOrder + 1;
+						}
 
 						Blood.name 				= Blood.name.Replace("(Clone)", string.Empty);
 
