@@ -130,7 +130,7 @@ public class Bomber_Cntr : Slime_Class {
 
 		//NPC 재장전 시간
 		if (ChangeStatus.Equals ("Bot")) {
-			if (ReloadTime >= 0 && Reloading_YN.Equals ("Y")) {
+			if (ReloadTime >= 0 && Reloading_YN.Equals ("Y") && !ReloadCount.activeSelf) {
 				ReloadTime -= 1 * Time.deltaTime;
 
 				if (ReloadTime < 0) {
