@@ -340,7 +340,7 @@ public class Bullet_Manager_Cntr : MonoBehaviour
 
 	/// <summary>
 	/// Slot 0 is the type and slot 1 the object; bullet types return to the bullet pool,
-	/// "SlimeBullet_Bomb" to the bomb pool.
+	/// bomb types to the bomb pool.
 	/// </summary>
 	public void UncallBullet (ArrayList arrUnCallBullet)
 	{
@@ -358,6 +358,12 @@ public class Bullet_Manager_Cntr : MonoBehaviour
 			StackSlimeBullet.Push (Owner_Object);
 			break;
 		case "SlimeBullet_Bomb":
+		case "SlimeBullet_Bomb_1":
+		case "SlimeBullet_Bomb_2":
+		case "SlimeBullet_Bomb_3":
+		case "SlimeBullet_Bomb_4":
+		case "SlimeBullet_Bomb_5":
+		case "SlimeBullet_Bomb_6":
 			// Turns renderer, physics and collider back on before pooling so a reused bomb starts
 			// whole.
 			Owner_Object.GetComponent<SpriteRenderer> ().enabled = true;
