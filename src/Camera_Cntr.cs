@@ -351,11 +351,11 @@ public class Camera_Cntr : MonoBehaviour {
 				cameraPosition.z = -100;
 			}
 		} else {
-			cameraPosition = Camera_Target.transform.position;
+			cameraPosition = Camera_Target != null ? Camera_Target.transform.position : cameraPosition;
 			cameraPosition.z = -100;			
-			// Once the hold time has passed, ReturnZoom is started on every frame until it sets
-			// Camera_Target_YN back to "N".
-			if (CameraTargetZoomTime > CameraTargetZoomDelay) {
+			// Once the hold time has passed, or the target is gone, ReturnZoom is started on every
+			// frame until it sets Camera_Target_YN back to "N".
+			if (Camera_Target == null || CameraTargetZoomTime > CameraTargetZoomDelay) {
 				StartCoroutine("ReturnZoom");
 			}
 		}
@@ -431,7 +431,7 @@ public class Camera_Cntr : MonoBehaviour {
 			
 			// The NPC count decides when to fall back to Blood_Manager, the same way the party
 			// count does in PositionToParty.
-			if (index + 1 == NPCC.arr_Npc.Count && Camera_Slime == null) {
+			if (index + 1 >= NPCC.arr_Npc.Count && Camera_Slime == null) {
 				GameObject.Find("Blood_Manager").gameObject.transform.position = Slime_Start_Point.transform.FindChild(STC.CurrentLine).FindChild("Bottom").position;
 				Camera_Slime = GameObject.Find("Blood_Manager").gameObject;
 			}
@@ -465,9 +465,9 @@ public class Camera_Cntr : MonoBehaviour {
 				cameraPosition.z = -100;
 			}
 		} else {
-			cameraPosition = Camera_Target.transform.position;
+			cameraPosition = Camera_Target != null ? Camera_Target.transform.position : cameraPosition;
 			cameraPosition.z = -100;			
-			if (CameraTargetZoomTime > CameraTargetZoomDelay) {
+			if (Camera_Target == null || CameraTargetZoomTime > CameraTargetZoomDelay) {
 				StartCoroutine("ReturnZoom");
 			}
 		}
