@@ -517,7 +517,6 @@ public partial class Defence_Position_Manager_Cntr : MonoBehaviour {
 					// portrait is not left faded mid-blink. GameObject.Find returns null if no
 					// button has that name.
 					GameObject.Find("Button_" + BeforeSelectedPortrait + "_Position").GetComponent<Image>().DOFade(1f, 0);
-					StartCoroutine("IE_ShowSelectedPortrait");
 				}
 				StartCoroutine("IE_ShowSelectedPortrait");
 			} else {
