@@ -108,8 +108,8 @@ public class Enemy_Bow_Bullet_Cntr : MonoBehaviour
         }
 
         // No early return, so later checks still run after a hit; any collider with no parent
-        // throws here.
-        if (coll.transform.parent.name.Contains("Wind"))
+        // is skipped here.
+        if (coll.transform.parent != null && coll.transform.parent.name.Contains("Wind"))
         {
             coll.gameObject.SendMessage("Defend_Enemy_Arrow");
             this.gameObject.SetActive(false);
