@@ -119,8 +119,8 @@ public class Enemy_Bullet_Cntr : MonoBehaviour
         }
 
         // These checks are independent and do not return early, so a collider with no parent
-        // throws here.
-        if (coll.transform.parent.name.Contains("Wind"))
+        // is skipped here.
+        if (coll.transform.parent != null && coll.transform.parent.name.Contains("Wind"))
         {
             coll.gameObject.SendMessage("Defend_Enemy_Bullet");
             this.gameObject.SetActive(false);
