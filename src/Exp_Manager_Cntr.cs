@@ -71,7 +71,7 @@ public class Exp_Manager_Cntr : MonoBehaviour {
 		if (ObscuredPrefs.GetInt ("Level") < Data_Manager_Cntr.Team_Level_Limit) {
 			// Loops so that one large award can raise several levels, carrying the leftover points
 			// into each next level.
-			while (ObscuredPrefs.GetInt ("Current_Exp") >= ObscuredPrefs.GetInt ("Target_Exp")) {
+			while (ObscuredPrefs.GetInt ("Current_Exp") >= ObscuredPrefs.GetInt ("Target_Exp") && ObscuredPrefs.GetInt ("Level") < Data_Manager_Cntr.Team_Level_Limit) {
 				ObscuredPrefs.SetInt ("Current_Exp", ObscuredPrefs.GetInt ("Current_Exp") - ObscuredPrefs.GetInt ("Target_Exp"));
 				ObscuredPrefs.SetInt ("Target_Exp", (ObscuredPrefs.GetInt ("Level") + 1) * Data_Manager_Cntr.Level_Exp_Int);
 				// The coroutine runs up to its first yield right away, so Level is raised before
