@@ -99,12 +99,13 @@ public partial class GPGS : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// On failure nothing runs, so the title's Saving_Window stays open with its loading text.
+	/// On failure the read-failure handling runs, so the title's Saving_Window shows the error and closes.
 	/// </summary>
 	void OnSavedGameOpenedToRead (SavedGameRequestStatus status, ISavedGameMetadata game) {
 		if (status == SavedGameRequestStatus.Success) {
 			LoadGameData (game);
 		} else {
+			OnSavedGameDataRead (status, null);
 		}
 	}
 
