@@ -34,7 +34,7 @@ public partial class God_Manager_Cntr : MonoBehaviour {
 	Slider Expbar;
 	Text Text_Exp;
 	
-	GameObject GPGS_Manager = GameObject.Find("GPGS");
+	GameObject GPGS_Manager;
 	
 	string God_Sprite_Moving_YN = "N";
 	
@@ -190,6 +190,7 @@ public partial class God_Manager_Cntr : MonoBehaviour {
 
 
 
+		GPGS_Manager = GameObject.Find("GPGS");
 		GPGSC = GameObject.Find("GPGS").GetComponent<GPGS>();
 
 	}
@@ -225,12 +226,12 @@ public partial class God_Manager_Cntr : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Applies stage experience to the currently selected goddess only. The stored experience is
-	/// replaced by the value of Selected_Stage, not added to it.
+	/// Applies stage experience to the currently selected goddess only. The value of Selected_Stage
+	/// is added to the stored experience.
 	/// </summary>
 	public static void GetGodExp() {
 		int God_Count = ObscuredPrefs.GetInt("Selected_God_No");
-		ObscuredPrefs.SetInt("God_" + God_Count + "_Exp",ObscuredPrefs.GetInt("Selected_Stage"));
+		ObscuredPrefs.SetInt("God_" + God_Count + "_Exp",ObscuredPrefs.GetInt("God_" + God_Count + "_Exp") + ObscuredPrefs.GetInt("Selected_Stage"));
 
 
 
