@@ -508,6 +508,11 @@ public class Hunter_Cntr : Slime_Class
 
                 MP_Max = Orgin_MP_Max;
 
+                if (MP > MP_Max)
+                {
+                    MP = MP_Max;
+                }
+
                 Slime_Default.transform.FindChild("Ani_AbilityDoing").gameObject.SetActive(false);
                 Slime_Bot.transform.FindChild("Ani_AbilityDoing").gameObject.SetActive(false);
                 AblityStatus = "N";
