@@ -193,7 +193,7 @@ public class
 		// were applied before this one.
 		SCROLLC.Damage += SCROLLC.Damage * (ObscuredPrefs.GetInt("Buff_Damage_Icer") * 0.1F) * percent;
 		AblityDuration += AblityDuration * (ObscuredPrefs.GetInt("Buff_Time_Icer") * 0.1F) * percent;
-		HP_Max += ObscuredPrefs.GetInt("Buff_HP_Icer") * 0.1F * percent;
+		HP_Max += HP_Max * (ObscuredPrefs.GetInt("Buff_HP_Icer") * 0.1F) * percent;
 		HP = HP_Max;
 
 	}
