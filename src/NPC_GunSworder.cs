@@ -55,6 +55,7 @@ public class NPC_GunSworder : NPC_Class
         else
         {
             StopCoroutine("IE_NPCAttack");
+            GUNSWRDER.Gun_Fire_YN = "N";
         }
 
     }
