@@ -50,6 +50,7 @@ public class NPC_Sworder : NPC_Class {
 			StartCoroutine ("IE_NPCAttack");
 		}else{
 			StopCoroutine ("IE_NPCAttack");
+			SRC.RotateAndStop("N");
 		}
 	}
 	IEnumerator IE_NPCAttack() {
