@@ -59,6 +59,8 @@ public class NPC_Turreter : NPC_Class {
 			StartCoroutine ("IE_Shot");
 		} else {
 			StopCoroutine ("IE_Shot");
+			CancelInvoke ("DefenceShot_NPC");
+			TRTC.Turret_Fire_YN = "N";
 		}
 	}
 	IEnumerator IE_Shot() { 

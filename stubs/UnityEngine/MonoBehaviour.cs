@@ -54,5 +54,6 @@ namespace UnityEngine
         public void StopAllCoroutines() { foreach (Coroutine c in coroutines.ToArray()) Engine.Stop(c); }
 
         public void Invoke(string methodName, float time) { invokes.Add(new Engine.PendingInvoke(methodName, Time.time + time)); Engine.Track(this); }
+        public void CancelInvoke(string methodName) { invokes.RemoveAll(i => i.method == methodName); }
     }
 }
