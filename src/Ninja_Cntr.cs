@@ -468,14 +468,16 @@ public class Ninja_Cntr : Slime_Class {
 				Text_Button_DotBomb.text = DotBombs.Length.ToString ();
 			}
 
-			// Restores the stats snapshotted in Ability. MP is not restored, so any mana above the
-			// old max remains until it is spent.
+			// Restores the stats snapshotted in Ability. MP is clamped to the restored max.
 			if( AblityDurationTime < 0f && AblityStatus == "Y") {
 				DOTC.ShotDelay = Orgin_Gun_Shot_Delay;
 				DOTC.Damage = Orgin_Gun_Damage;
 				SLMC.Move_Speed = Orgin_Move_Speed;
 				SLMC.Jump_Height = Orgin_Jump_Height;
 				MP_Max = Orgin_MP_Max;
+				if (MP > MP_Max) {
+					MP = MP_Max;
+				}
 				
 				Slime_Default.transform.FindChild("Ani_AbilityDoing").gameObject.SetActive(false);
 				Slime_Bot.transform.FindChild("Ani_AbilityDoing").gameObject.SetActive(false);
