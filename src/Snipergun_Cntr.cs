@@ -317,7 +317,7 @@ public class Snipergun_Cntr : MonoBehaviour
 
                     // The reload sound starts once the time left falls to the clip length minus
                     // 0.7 s. ReloadComplete_YN makes sure it starts only once per reload.
-                    if (ReloadTime <= Audio.clip.length - 0.7f && ReloadComplete_YN.Equals("N"))
+                    if (ReloadTime <= Reload_Clip.length - 0.7f && ReloadComplete_YN.Equals("N"))
                     {
                         ReloadComplete_YN = "Y";
 
