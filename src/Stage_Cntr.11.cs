@@ -215,10 +215,13 @@ public partial class Stage_Cntr : MonoBehaviour
                 Turreter_Mini_Life_Slider.value = TRTC.HP;
                 // The turreter's ammo comes from the Turret_Cntr cached from the "Turret" child,
                 // not from the fighter's own controller.
-                Turreter_Bulletbar.maxValue = TRC.Bullet_Count_Max;
-                Turreter_Bulletbar.value = TRC.Bullet_Count;
-                Turreter_Mini_Bulletbar.maxValue = TRC.Bullet_Count_Max;
-                Turreter_Mini_Bulletbar.value = TRC.Bullet_Count;
+                if (TRC != null)
+                {
+                    Turreter_Bulletbar.maxValue = TRC.Bullet_Count_Max;
+                    Turreter_Bulletbar.value = TRC.Bullet_Count;
+                    Turreter_Mini_Bulletbar.maxValue = TRC.Bullet_Count_Max;
+                    Turreter_Mini_Bulletbar.value = TRC.Bullet_Count;
+                }
             }
             if (Slime_Bomber != null)
             {
