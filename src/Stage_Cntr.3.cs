@@ -312,9 +312,9 @@ public partial class Stage_Cntr : MonoBehaviour {
 	{
 		while(true)
 		{
-			// The wait is one frame's duration, not one second, so the loop body runs about once
-			// per frame; the timers then add or subtract deltaTime, so they count real seconds.
-			yield return new WaitForSeconds(1f * Time.deltaTime);
+			// The loop waits a single frame, so the body runs once per frame; the timers then
+			// add or subtract deltaTime, so they count real seconds.
+			yield return null;
 
 			// Air strikes never fire in stages 1 to 3.
 			if(ObscuredPrefs.GetInt("Selected_Stage") > 3)
