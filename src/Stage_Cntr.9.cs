@@ -136,7 +136,7 @@ public partial class Stage_Cntr : MonoBehaviour {
                     Buff_Slime.transform.FindChild("Slime_Exp").FindChild("Expbar").GetComponent<Slider>().maxValue = (float)(ObscuredPrefs.GetInt(Selected_Slimes[i].ToString().Replace("Slime_", string.Empty) + "_Level") * Data_Manager_Cntr.Slime_Level_Exp_Int);
                     Buff_Slime.transform.FindChild("Slime_Exp").FindChild("Expbar").GetComponent<Slider>().value = ObscuredPrefs.GetInt(Selected_Slimes[i].ToString().Replace("Slime_", string.Empty) + "_Exp");
                 }
-            } else {
+            } else if(ResultType.Equals("Win")) {
                 ObscuredPrefs.SetInt("Defender_Exp", ObscuredPrefs.GetInt("Defender_Exp")+ Step);
                 // The auto branch uses a strict greater-than, so here Exp must pass the threshold
                 // instead of just reaching it as in the selected-unit branch above. All eighteen
