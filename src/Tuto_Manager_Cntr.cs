@@ -252,9 +252,9 @@ public class Tuto_Manager_Cntr : MonoBehaviour
 
     public void SetTutoNextPrevButtonSetting()
     {
-        // Chapter 13 follows the automatic jump from 12, so going back into the scripted step is
-        // blocked.
-        if (Current_Chapter.Equals(0) || Current_Chapter.Equals(13))
+        // Chapter 12 is a scripted step and chapter 13 follows its automatic jump, so going back
+        // from either is blocked.
+        if (Current_Chapter.Equals(0) || Current_Chapter.Equals(12) || Current_Chapter.Equals(13))
         {
             Button_Tuto_Left.SetActive(false);
         }
