@@ -131,7 +131,7 @@ public class Wizard_Cntr : Slime_Class
 		// 26.
 		SCROLLC.Damage += (SCROLLC.Damage * (ObscuredPrefs.GetInt("Buff_Damage_Wizard") * 0.1f)) * percent;
     AblityDuration += (AblityDuration * (ObscuredPrefs.GetInt("Buff_Time_Wizard") * 0.1f)) * percent;
-		HP_Max += (ObscuredPrefs.GetInt("Buff_HP_Wizard") * 0.1f) * percent;
+		HP_Max += (HP_Max * (ObscuredPrefs.GetInt("Buff_HP_Wizard") * 0.1f)) * percent;
 		HP = HP_Max;
 	}
 	public override void SetCollectGodBuff(float percent)
