@@ -416,6 +416,10 @@ public class Ani_Manager_Cntr : MonoBehaviour {
             // is returned only by an outside UncallAni call.
             case "Ani_AbilityDoing":
 
+                while (StackAni_AbilityDoing.Count > 0 && StackAni_AbilityDoing.Peek() == null)
+                {
+                    StackAni_AbilityDoing.Pop();
+                }
                 if (StackAni_AbilityDoing.Count < 1)
                 {
                     ObjectAni = Instantiate(Resources.Load("Prefab/Animation/" + Ani_Name)) as GameObject;
