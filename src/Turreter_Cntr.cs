@@ -112,12 +112,11 @@ public class Turreter_Cntr : Slime_Class
 	
 	public override void SetShopBuff(float percent)
 	{
-		// Each shop level adds 10% of the current damage and duration, so calling this after other
+		// Each shop level adds 10% of the current damage, duration and HP, so calling this after other
 		// damage buffs compounds them.
 		TC.Damage = TC.Damage + (TC.Damage * (ObscuredPrefs.GetInt("Buff_Damage_Turreter") * 0.1F) * percent);
 		AblityDuration = AblityDuration + (AblityDuration * (ObscuredPrefs.GetInt("Buff_Time_Turreter") * 0.1F) * percent);
-		// HP gains a flat 0.1 per level rather than a percentage.
-		HP_Max = HP_Max + (ObscuredPrefs.GetInt("Buff_HP_Turreter") * 0.1F * percent);
+		HP_Max = HP_Max + (HP_Max * (ObscuredPrefs.GetInt("Buff_HP_Turreter") * 0.1F) * percent);
 		HP = HP_Max;
 	}
 	
