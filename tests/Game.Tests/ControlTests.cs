@@ -322,6 +322,8 @@ public class ControlTests
         Play.Frames(30);
         Assert.Equal(0f, bomber.Bullet_Count);
         Assert.Equal("Y", bomber.Reloading_YN);
+        Play.Frames(150);
+        Assert.False(bomb.activeSelf);
     }
 
     [Theory]
@@ -505,6 +507,8 @@ public class ControlTests
 
         Play.Frames(30 * (int)skill.AblityDuration + 120);
         Assert.Equal("N", skill.AblityStatus);
+        if (skill is Hunter_Cntr hunter) Assert.True(hunter.MP <= hunter.MP_Max);
+        if (skill is Ninja_Cntr ninja) Assert.True(ninja.MP <= ninja.MP_Max);
     }
 
     [Fact]

@@ -327,6 +327,7 @@ public class StageTests
         for (int i = 0; i < 12; i++) { Play.Tap(tuto, "NextChapter"); Play.Frames(5); }
         Assert.Equal("tuto_chat_24", Text("Front_Canvas/Tuto_Guide/Text_Tuto_Normal"));
         Assert.Null(GameObject.Find("Front_Canvas/Tuto_Guide/Button_Tuto_Right"));
+        Assert.Null(GameObject.Find("Front_Canvas/Tuto_Guide/Button_Tuto_Left"));
         // The tutorial's enemy walks to the first line; when it breaks, chapter 13 comes by itself.
         RunUntil(() => Text("Front_Canvas/Tuto_Guide/Text_Tuto_Normal") == "tuto_chat_26", 300);
         Assert.Equal("Second", Stc.CurrentLine);
@@ -393,6 +394,7 @@ public class StageTests
         Play.Until("Stage_1");
 
         Assert.Equal("2", Text("Status_Canvas/UI/Stage_Text"));
+        Assert.Equal(0, ObscuredPrefs.GetInt("Defender_Exp"));
     }
 
     [Fact]
