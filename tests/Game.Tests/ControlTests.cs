@@ -1,4 +1,4 @@
-// Controlling the selected slime in Stage_1 (issue 9, job 33) and calling air support (job 35):
+// Controlling the selected slime in Stage_1 and calling air support:
 // each control is a tap on Party_Manager, as its pad sends it, which hands it to the slime the
 // camera gave the player (Stage_Cntr.SetParty places it).
 using System;

@@ -5,8 +5,8 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// Values written under one name and read under another, and slips that gave a wrong result
-/// (issue 10), through the classes that read them.
+/// Values written under one name and read under another, and slips that gave a wrong result,
+/// through the classes that read them.
 /// </summary>
 public class SlipTests
 {

@@ -1,4 +1,4 @@
-// The stage's jobs (issue 9; jobs 31, 32, 36-39): Stage_1 from the title through Loading_1 as the
+// The stage's jobs: Stage_1 from the title through Loading_1 as the
 // lobby's Battle starts it, played with the game's own timing; enemies die as a weapon kills them,
 // by "Hurt" on their "Enemy" bodies.
 using System;

@@ -5,7 +5,7 @@ using UnityEngine.Advertisements;
 using UnityEngine.UI;
 using Xunit;
 
-// Position_1 (issue 8, jobs 17-27 and 29): stat upgrade and reset, weapons, gods, shop, coupons and
+// Position_1: stat upgrade and reset, weapons, gods, shop, coupons and
 // help popups, through the lobby managers as the host places them.
 public class UpgradeShopTests
 {

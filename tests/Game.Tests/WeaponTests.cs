@@ -6,7 +6,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The slimes' weapons and projectiles (issue 6), through the slime classes as Stage_Cntr.SetParty
+/// The slimes' weapons and projectiles, through the slime classes as Stage_Cntr.SetParty
 /// places them in Stage_1 and the managers the scene holds.
 /// </summary>
 public class WeaponTests
