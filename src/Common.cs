@@ -7,8 +7,8 @@ public class Common : MonoBehaviour {
 
     /// <summary>
     /// Keeps WEAPON (a child of its slime) at BODY + DISTANCE, bobbing up and down by 0.1, as
-    /// Gun_Cntr.IE_WaveAmount keeps its gun; the slime's localScale.x mirrors the offset when it
-    /// faces left. Bow_Cntr and Dot_Cntr run it while enabled.
+    /// Gun_Cntr.IE_WaveAmount keeps its gun; the slime's localScale.x sizes the offset. Bow_Cntr and
+    /// Dot_Cntr run it while enabled.
     /// </summary>
     public static IEnumerator IE_WaveAmount(Transform Weapon, Transform Body, Vector3 Distance)
     {
