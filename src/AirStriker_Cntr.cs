@@ -516,17 +516,17 @@ public class AirStriker_Cntr : Slime_Class
         switch (Direction) //up, down, none
         {
             case "up":
-                Guide_Line.transform.localScale = new Vector3(4.0f, 4.0f, 4.0f);
+                if (Guide_Line != null) Guide_Line.transform.localScale = new Vector3(4.0f, 4.0f, 4.0f);
                 Gun_Up_YN = "Y";
                 Gun_Down_YN = "N";
                 break;
             case "down":
-                Guide_Line.transform.localScale = new Vector3(4.0f, 4.0f, 4.0f);
+                if (Guide_Line != null) Guide_Line.transform.localScale = new Vector3(4.0f, 4.0f, 4.0f);
                 Gun_Up_YN = "N";
                 Gun_Down_YN = "Y";
                 break;
             case "none":
-                Guide_Line.transform.localScale = new Vector3(0.0f, 0.0f, 0.0f);
+                if (Guide_Line != null) Guide_Line.transform.localScale = new Vector3(0.0f, 0.0f, 0.0f);
                 Gun_Up_YN = "N";
                 Gun_Down_YN = "N";
                 break;

@@ -555,19 +555,19 @@ public class Archer_Cntr : Slime_Class
 		{
 
 		case "up":
-			Guide_Line.transform.localScale = new Vector3 (1.6f, 1.6f, 1.6f);
+			if (Guide_Line != null) Guide_Line.transform.localScale = new Vector3 (1.6f, 1.6f, 1.6f);
 			Gun_Up_YN = "Y";
 			Gun_Down_YN = "N";
 			break;
 
 		case "down":
-			Guide_Line.transform.localScale = new Vector3 (1.6f, 1.6f, 1.6f);
+			if (Guide_Line != null) Guide_Line.transform.localScale = new Vector3 (1.6f, 1.6f, 1.6f);
 			Gun_Up_YN = "N";
 			Gun_Down_YN = "Y";
 			break;
 
 		case "none":
-			Guide_Line.transform.localScale = new Vector3 (0f, 0f, 0f);
+			if (Guide_Line != null) Guide_Line.transform.localScale = new Vector3 (0f, 0f, 0f);
 			Gun_Up_YN = "N";
 			Gun_Down_YN = "N";
 			break;

@@ -510,17 +510,17 @@ public class Gunner_Cntr : Slime_Class {
 		switch (Direction) {
 		case "up" :
 			// The guide line is shown only while aiming and is scaled back to zero on "none".
-			Guide_Line.transform.localScale = new Vector3 (16, 16, 16);
+			if (Guide_Line != null) Guide_Line.transform.localScale = new Vector3 (16, 16, 16);
 			Gun_Up_YN = ("Y");
 			Gun_Down_YN = ("N");
 			break;
 		case "down" :
-			Guide_Line.transform.localScale = new Vector3 (16, 16, 16);
+			if (Guide_Line != null) Guide_Line.transform.localScale = new Vector3 (16, 16, 16);
 			Gun_Up_YN = ("N");
 			Gun_Down_YN = ("Y");
 			break;
 		case "none" :
-			Guide_Line.transform.localScale = new Vector3 (0, 0, 0);
+			if (Guide_Line != null) Guide_Line.transform.localScale = new Vector3 (0, 0, 0);
 			Gun_Up_YN = ("N");
 			Gun_Down_YN = ("N");
 
@@ -539,7 +539,7 @@ public class Gunner_Cntr : Slime_Class {
 			} else {
 				GunAngle = 90;
 			}
-			Guide_Line.transform.eulerAngles = new Vector3(0, 0, GunAngle);
+			if (Guide_Line != null) Guide_Line.transform.eulerAngles = new Vector3(0, 0, GunAngle);
 			break;
 		case "down" :		
 			if (GunAngle > -90) {
@@ -547,7 +547,7 @@ public class Gunner_Cntr : Slime_Class {
 			} else {
 				GunAngle = -90;
 			}
-			Guide_Line.transform.eulerAngles = new Vector3(0, 0, GunAngle);
+			if (Guide_Line != null) Guide_Line.transform.eulerAngles = new Vector3(0, 0, GunAngle);
 
 			break;
 		}

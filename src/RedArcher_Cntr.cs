@@ -418,9 +418,9 @@ public class RedArcher_Cntr : Slime_Class
 		switch (Direction) 
 		{
 		// The guide line shows only while aiming and shrinks to zero scale when aiming stops.
-		case "up": Guide_Line.transform.localScale = new Vector3 (1.6f, 1.6f, 1.6f); Gun_Up_YN = "Y"; Gun_Down_YN = "N"; break;
-		case "down": Guide_Line.transform.localScale = new Vector3 (1.6f, 1.6f, 1.6f); Gun_Up_YN = "N"; Gun_Down_YN = "Y"; break;
-		case "none": Guide_Line.transform.localScale = new Vector3 (0, 0, 0); Gun_Up_YN = "N"; Gun_Down_YN = "N"; break;
+		case "up": if (Guide_Line != null) Guide_Line.transform.localScale = new Vector3 (1.6f, 1.6f, 1.6f); Gun_Up_YN = "Y"; Gun_Down_YN = "N"; break;
+		case "down": if (Guide_Line != null) Guide_Line.transform.localScale = new Vector3 (1.6f, 1.6f, 1.6f); Gun_Up_YN = "N"; Gun_Down_YN = "Y"; break;
+		case "none": if (Guide_Line != null) Guide_Line.transform.localScale = new Vector3 (0, 0, 0); Gun_Up_YN = "N"; Gun_Down_YN = "N"; break;
 		}
 	}
 

@@ -366,9 +366,9 @@ public class Shotgunner_Cntr : Slime_Class {
 	//가이드 라인
 	public void GunUpDownChange(string Direction) {
 		switch (Direction) {
-		case "up" : Guide_Line.transform.localScale = new Vector3(3.2f, 3.2f, 3.2f); Gun_Up_YN = "Y"; Gun_Down_YN = "N"; break;
-		case "down" : Guide_Line.transform.localScale = new Vector3(3.2f, 3.2f, 3.2f); Gun_Up_YN = "N"; Gun_Down_YN = "Y"; break;
-		case "none" : Guide_Line.transform.localScale = new Vector3(0, 0, 0); Gun_Up_YN = "N"; Gun_Down_YN = "N"; break;
+		case "up" : if (Guide_Line != null) Guide_Line.transform.localScale = new Vector3(3.2f, 3.2f, 3.2f); Gun_Up_YN = "Y"; Gun_Down_YN = "N"; break;
+		case "down" : if (Guide_Line != null) Guide_Line.transform.localScale = new Vector3(3.2f, 3.2f, 3.2f); Gun_Up_YN = "N"; Gun_Down_YN = "Y"; break;
+		case "none" : if (Guide_Line != null) Guide_Line.transform.localScale = new Vector3(0, 0, 0); Gun_Up_YN = "N"; Gun_Down_YN = "N"; break;
 		}
 	}
 	

@@ -171,6 +171,13 @@ public class ControlTests
         Play.Frames(30);
         Tap("GunUpDownChange", "none");
         Assert.InRange(gun.eulerAngles.z, 360f - 51f, 360f - 49f);
+
+        // A gun without a guide line (Awake leaves it unset) aims all the same.
+        slime.GetComponent<Slime_Class>().Guide_Line = null;
+        Tap("GunUpDownChange", "up");
+        Play.Frames(30);
+        Tap("GunUpDownChange", "none");
+        Assert.InRange(gun.eulerAngles.z, 49f, 51f);
     }
 
     [Fact]
